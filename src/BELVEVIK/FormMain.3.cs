@@ -354,7 +354,7 @@ namespace Belvevik
                 }
             }
 
-            ObjectList<int, Message> Messages = tabel.messages;
+            ObjectList<int, ELTANEX.Message> Messages = tabel.messages;
             for( int Loop = 0; Loop < Messages.Count; Loop++ )
             {
                 if( Messages.Values[Loop].GetTp() == (int)Tables.LCDtp.TP_ON )

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using TSL_Editor;
 using System.Net.Sockets;
 
 namespace Belvevik

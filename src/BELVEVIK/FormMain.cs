@@ -7,8 +7,6 @@ using System.Resources;
 using Microsoft.Win32;
 using System.Xml;
 using System.Diagnostics;
-using Belvevik.BELVEVIK280;
-using Belvevik.BELVEVIK270.GUI;
 using ELTANEX;
 
 namespace Belvevik

@@ -7,6 +7,7 @@ namespace ELTANEX {
     /// </summary>
     [Serializable()]
     public class FncSet {
+        public static class Fnc { public const int FNC_MOTOR = 6; }
         private int mFnc;
         private int mOpt;
         private int mLd;

@@ -17,6 +17,9 @@ namespace ELTANEX
     [Serializable]
     public class Tables
     {
+        public enum fnctype { SENS_FNC = 20, AUDIO_FNC = 31, MSG_FNC = 54, INTERFACE_FNC = 100, ROOM_FNC = 101 }
+        public enum LCDtp { TP_ON = 255 }
+        public enum inputradio { OFF = 0, NOCHANGE = 3, ON = 255 }
         /// <summary>
         /// Deserialization runs neither the constructor nor field initializers. A file that
         /// predates this field therefore leaves it null, and InitNonSerialized creates it.

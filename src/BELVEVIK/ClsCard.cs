@@ -1,0 +1,6 @@
+using System;
+namespace Belvevik
+{
+    /// Cardsoft card record, stored in ELTANEX.Tables.cards
+    [Serializable] public class ClsCard { }
+}

@@ -1,0 +1,5 @@
+using System;
+namespace Belvevik
+{
+    public class ComTbl { public ComTbl() { throw new NotImplementedException(); } }
+}

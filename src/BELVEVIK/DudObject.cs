@@ -1,0 +1,9 @@
+using System;
+namespace Belvevik
+{
+    public class DudObject
+    {
+        public DudObject(float value, int type) { throw new NotImplementedException(); }
+        public float GetIndex() { throw new NotImplementedException(); }
+    }
+}
