@@ -1,6 +1,18 @@
 using System;
 using System.Windows.Forms;
+
 namespace Belvevik
 {
-    public class FormDrag : Form { public FormDrag(FormMain parent) { throw new NotImplementedException(); } }
+    /// <summary>
+    /// Borderless window that shows the dragged image under the mouse; FormMain keeps it hidden
+    /// until a drag starts.
+    /// </summary>
+    public partial class FormDrag : Form
+    {
+        public FormDrag(FormMain parent)
+        {
+            InitializeComponent();
+            Owner = parent;
+        }
+    }
 }

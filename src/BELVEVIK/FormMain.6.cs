@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
@@ -6,7 +9,6 @@ using ELTANEX;
 
 namespace Belvevik
 {
-    // Missing non-designer members of FormMain
     public partial class FormMain
     {
         public ClsGlb Glb;
@@ -21,19 +23,48 @@ namespace Belvevik
         private Thread GuiThread;
         private ImageList mImg32;
 
-        private void ReadGuiIcons() { throw new NotImplementedException(); }
-        private void fillGuiIconImageLists() { throw new NotImplementedException(); }
-        private void btnLeft_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void btnRight_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void trvClocks_DrawNode(object sender, DrawTreeNodeEventArgs e) { throw new NotImplementedException(); }
-        private string MakeNodeText(Clock clock) { throw new NotImplementedException(); }
-        private void SetTimeSoftOptions() { throw new NotImplementedException(); }
-        private void UpdateAll() { throw new NotImplementedException(); }
-        private void RecalculateScrollbars() { throw new NotImplementedException(); }
-        private void WeekChanged() { throw new NotImplementedException(); }
-        private void FillCmbReaders() { throw new NotImplementedException(); }
-        private void FillCards() { throw new NotImplementedException(); }
-        private void InitGui() { throw new NotImplementedException(); }
-        private void NewGuitoolStripButton_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Reads the icon library "GUI Icons\{CYLADEX|User}\{category}" beside the executable into
+        /// mGuiIcons. An icon is its "-on.gif", a motor its "-opening.gif"; the other states lie
+        /// beside it. mIcon is the category as numbered in ELTANEX.GuiIcons. A missing folder is
+        /// skipped, so without a library the list stays empty.
+        /// </summary>
+        private void ReadGuiIcons()
+        {
+            string[] libraries = { "CYLADEX", "User" };
+            string[] categories = { "Lights", "Devices", "Moods", "Motors", "Sensors", "Audio", "Urls" };
+            FileInfo fi = new FileInfo(Application.ExecutablePath);
+            foreach (string library in libraries)
+            {
+                for (int category = 0; category < categories.Length; category++)
+                {
+                    string folder = fi.DirectoryName + "\\GUI Icons\\" + library + "\\" + categories[category];
+                    if (!Directory.Exists(folder))
+                        continue;
+                    bool motor = categories[category] == "Motors";
+                    string state = motor ? "-opening.gif" : "-on.gif";
+                    foreach (string file in Directory.GetFiles(folder, "*" + state))
+                    {
+                        string name = Path.GetFileName(file);
+                        name = name.Substring(0, name.Length - state.Length);
+                        GuiIcon icon = new GuiIcon(folder + "\\" + name + state, name, null, (int)GuiIcons.LIGHT + category, library == "CYLADEX", motor);
+                        icon.SetImage(icon.mPath);
+                        mGuiIcons[library + "\\" + categories[category] + "\\" + name] = icon;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// mImg32 holds every library icon at 32 x 32, under the same key as in mGuiIcons.
+        /// </summary>
+        private void fillGuiIconImageLists()
+        {
+            mImg32 = new ImageList();
+            mImg32.ColorDepth = ColorDepth.Depth32Bit;
+            mImg32.ImageSize = new Size(32, 32);
+            foreach (KeyValuePair<string, GuiIcon> icon in mGuiIcons)
+                mImg32.Images.Add(icon.Key, icon.Value.mImage);
+        }
     }
 }
