@@ -7,82 +7,319 @@ namespace ELTANEX
     [Serializable]
     public class AudioZone : TTObject, ICloneable, IPrintable
     {
-        public AudioZone(int st, int vol, string name) : base(name) { }
+        private int mSt;
+        private int mVol;
+
+        public AudioZone(int st, int vol, string name)
+            : base(name)
+        {
+            mSt = st;
+            mVol = vol;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
     [Serializable]
     public class IfElseFnc : TTObject, ICloneable, IPrintable
     {
-        public IfElseFnc(string name, FncSet condition, FncSet conTrue, FncSet conFalse) : base(name) { }
-        public FncSet GetCondition() { throw new NotImplementedException(); }
-        public FncSet GetConTrue() { throw new NotImplementedException(); }
-        public FncSet GetConFalse() { throw new NotImplementedException(); }
+        private FncSet mCondition;
+        private FncSet mConTrue;
+        private FncSet mConFalse;
+
+        public IfElseFnc(string name, FncSet condition, FncSet conTrue, FncSet conFalse)
+            : base(name)
+        {
+            mCondition = condition;
+            mConTrue = conTrue;
+            mConFalse = conFalse;
+        }
+
+        public FncSet GetCondition()
+        {
+            return mCondition;
+        }
+
+        public FncSet GetConTrue()
+        {
+            return mConTrue;
+        }
+
+        public FncSet GetConFalse()
+        {
+            return mConFalse;
+        }
+
+        public void SetCondition(FncSet fncSet)
+        {
+            mCondition = fncSet;
+        }
+
+        public void SetConTrue(FncSet fncSet)
+        {
+            mConTrue = fncSet;
+        }
+
+        public void SetConFalse(FncSet fncSet)
+        {
+            mConFalse = fncSet;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
     [Serializable]
     public class MotorFnc : TTObject, ICloneable, IPrintable
     {
-        public MotorFnc(FncSet c1, FncSet c2, string name) : base(name) { }
-        public FncSet GetPower() { throw new NotImplementedException(); }
-        public FncSet GetDirection() { throw new NotImplementedException(); }
+        private FncSet mPower;
+        private FncSet mDirection;
+
+        public MotorFnc(FncSet c1, FncSet c2, string name)
+            : base(name)
+        {
+            mPower = c1;
+            mDirection = c2;
+        }
+
+        public FncSet GetPower()
+        {
+            return mPower;
+        }
+
+        public FncSet GetDirection()
+        {
+            return mDirection;
+        }
+
+        public void SetPower(FncSet fncSet)
+        {
+            mPower = fncSet;
+        }
+
+        public void SetDirection(FncSet fncSet)
+        {
+            mDirection = fncSet;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
     [Serializable]
     public class LocalMood : Function, ICloneable, IPrintable
     {
-        public LocalMood(FncSet[] outputs, int pri, int uit, int prim, string name) : base(name) { }
-        public FncSet GetOutput(int index) { throw new NotImplementedException(); }
-        public bool GetToggle() { throw new NotImplementedException(); }
+        private FncSet[] mOutputs;
+        private int mPrim;
+
+        /// <summary>
+        /// pri and uit are the room and icon, as pri and uut are in the old general mood record;
+        /// prim tells a toggle mood.
+        /// </summary>
+        public LocalMood(FncSet[] outputs, int pri, int uit, int prim, string name)
+            : base(name, uit, pri)
+        {
+            mOutputs = outputs;
+            mPrim = prim;
+        }
+
+        public FncSet GetOutput(int index)
+        {
+            return mOutputs[index];
+        }
+
+        public void SetOutput(int index, FncSet fncSet)
+        {
+            mOutputs[index] = fncSet;
+        }
+
+        public bool GetToggle()
+        {
+            return mPrim != 0;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
+    /// <summary>
+    /// A sensor zone. Per channel (0, 1) it holds a function and three loads, which are taa,
+    /// taat, pu and pd of the old record in that order; atimmin and atimmax are its day and night
+    /// bytes.
+    /// </summary>
     [Serializable]
     public class Sensor : TTObject, ICloneable, IPrintable
     {
-        public Sensor(int soort, byte teltype, byte atimmin, byte atimmax, byte teltime, int[] taa, int[] taat, int[] pu, int[] pd, string name) : base(name) { }
-        public int GetSensType() { throw new NotImplementedException(); }
-        public int GetFnc(int channel) { throw new NotImplementedException(); }
-        public int GetLd1(int channel) { throw new NotImplementedException(); }
-        public int GetLd2(int channel) { throw new NotImplementedException(); }
-        public int GetLd3(int channel) { throw new NotImplementedException(); }
-        public int GetDayByte() { throw new NotImplementedException(); }
-        public int GetNightByte() { throw new NotImplementedException(); }
+        private int mSoort;
+        private byte mTeltype;
+        private byte mAtimmin;
+        private byte mAtimmax;
+        private byte mTeltime;
+        private int[] mTaa;
+        private int[] mTaat;
+        private int[] mPu;
+        private int[] mPd;
+
+        public Sensor(int soort, byte teltype, byte atimmin, byte atimmax, byte teltime, int[] taa, int[] taat, int[] pu, int[] pd, string name)
+            : base(name)
+        {
+            mSoort = soort;
+            mTeltype = teltype;
+            mAtimmin = atimmin;
+            mAtimmax = atimmax;
+            mTeltime = teltime;
+            mTaa = taa;
+            mTaat = taat;
+            mPu = pu;
+            mPd = pd;
+        }
+
+        public int GetSensType()
+        {
+            return mSoort;
+        }
+
+        public int GetFnc(int channel)
+        {
+            return mTaa[channel];
+        }
+
+        public int GetLd1(int channel)
+        {
+            return mTaat[channel];
+        }
+
+        public int GetLd2(int channel)
+        {
+            return mPu[channel];
+        }
+
+        public int GetLd3(int channel)
+        {
+            return mPd[channel];
+        }
+
+        public int GetDayByte()
+        {
+            return mAtimmin;
+        }
+
+        public int GetNightByte()
+        {
+            return mAtimmax;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
     [Serializable]
     public class Condition : TTObject, ICloneable, IPrintable
     {
-        public Condition(string name, FncSet[] fncs, int[] logic) : base(name) { }
-        public FncSet GetOutput(int index) { throw new NotImplementedException(); }
+        private FncSet[] mFncs;
+        private int[] mLogic;
+
+        public Condition(string name, FncSet[] fncs, int[] logic)
+            : base(name)
+        {
+            mFncs = fncs;
+            mLogic = logic;
+        }
+
+        public FncSet GetOutput(int index)
+        {
+            return mFncs[index];
+        }
+
+        public void SetOutput(int index, FncSet fncSet)
+        {
+            mFncs[index] = fncSet;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
+    /// <summary>
+    /// A message; its name is the text. The fnc byte of the old record is the touch panel it
+    /// goes to: an interface key, Tables.LCDtp.TP_ON for all panels, 0 for none.
+    /// </summary>
     [Serializable]
     public class Message : TTObject, ICloneable, IPrintable
     {
-        public Message(string melding, string datum, string tijd, int fnc, int pri) : base(melding) { }
-        public int GetTp() { throw new NotImplementedException(); }
-        public void SetTp(int tp) { throw new NotImplementedException(); }
+        private string mDatum;
+        private string mTijd;
+        private int mFnc;
+        private int mPri;
+
+        public Message(string melding, string datum, string tijd, int fnc, int pri)
+            : base(melding)
+        {
+            mDatum = datum;
+            mTijd = tijd;
+            mFnc = fnc;
+            mPri = pri;
+        }
+
+        public int GetTp()
+        {
+            return mFnc;
+        }
+
+        public void SetTp(int tp)
+        {
+            mFnc = tp;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
     [Serializable]
     public class ProcesFnc : TTObject, ICloneable, IPrintable
     {
-        public ProcesFnc(string name, FncSet chk, FncSet outp, int opt) : base(name) { }
-        public FncSet GetChk() { throw new NotImplementedException(); }
-        public FncSet GetOutp() { throw new NotImplementedException(); }
+        private FncSet mChk;
+        private FncSet mOutp;
+        private int mOpt;
+
+        public ProcesFnc(string name, FncSet chk, FncSet outp, int opt)
+            : base(name)
+        {
+            mChk = chk;
+            mOutp = outp;
+            mOpt = opt;
+        }
+
+        public FncSet GetChk()
+        {
+            return mChk;
+        }
+
+        public FncSet GetOutp()
+        {
+            return mOutp;
+        }
+
+        public void SetChk(FncSet fncSet)
+        {
+            mChk = fncSet;
+        }
+
+        public void SetOutp(FncSet fncSet)
+        {
+            mOutp = fncSet;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
     [Serializable]
     public class Flag : Function, ICloneable, IPrintable
     {
-        public Flag(string name, int res1, int res2) : base(name) { }
+        private int mRes1;
+        private int mRes2;
+
+        public Flag(string name, int res1, int res2)
+            : base(name)
+        {
+            mRes1 = res1;
+            mRes2 = res2;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
@@ -92,13 +329,44 @@ namespace ELTANEX
         public SecZone(string name) : base(name) { }
     }
 
+    /// <summary>
+    /// A room. Its 6-byte record holds the audio zone first, then 5 sensor zones, in the order
+    /// an input interface record holds its audio and sensor zone.
+    /// </summary>
     [Serializable]
     public class Room : TTObject, ICloneable, IPrintable
     {
-        public Room(string name) : base(name) { }
-        public Room(string name, int iconNr, int[] record) : base(name) { }
-        public int GetAudioZone() { throw new NotImplementedException(); }
-        public int GetSensorZone(int index) { throw new NotImplementedException(); }
+        private int mIconNr;
+        private int[] mRecord;
+
+        public Room(string name)
+            : base(name)
+        {
+            mRecord = new int[6];
+        }
+
+        public Room(string name, int iconNr, int[] record)
+            : base(name)
+        {
+            mIconNr = iconNr;
+            mRecord = record;
+        }
+
+        public int GetIconNr()
+        {
+            return mIconNr;
+        }
+
+        public int GetAudioZone()
+        {
+            return mRecord[0];
+        }
+
+        public int GetSensorZone(int index)
+        {
+            return mRecord[index + 1];
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Belvevik;
 
 namespace ELTANEX
@@ -7,30 +9,157 @@ namespace ELTANEX
     [Serializable]
     public class IInterface : TTObject, ICloneable, IPrintable
     {
+        private int mKind;
+        /// <summary>
+        /// The options value of setOptions/getOptions. For kind 42 it is the number of addresses
+        /// the module takes (FormList copy, Tables.DeleteIInterface).
+        /// </summary>
         public int mOption;
-        public IInterface(string name, int kind) : base(name) { }
-        public int getKind() { throw new NotImplementedException(); }
-        public void SetKind(int kind) { throw new NotImplementedException(); }
-        public InputSwitch getSw(int index) { throw new NotImplementedException(); }
-        public void addSw(int index, FncSet shortFnc, FncSet longFnc, string dimUit, string tOn, string tOff, bool uit, bool irOut, bool timX2, bool sleep) { throw new NotImplementedException(); }
-        public void setAudiozone(int zone) { throw new NotImplementedException(); }
-        public void setSensorzone(int zone) { throw new NotImplementedException(); }
-        public void setOptions(int options) { throw new NotImplementedException(); }
-        public int getOptions() { throw new NotImplementedException(); }
-        public int GetSensorZone() { throw new NotImplementedException(); }
-        public int GetAudioZone() { throw new NotImplementedException(); }
-        public bool IsLCDTP() { throw new NotImplementedException(); }
-        public new IInterface Clone() { throw new NotImplementedException(); }
+        private int mAudiozone;
+        private int mSensorzone;
+        private InputSwitch[] mSw;
+
+        public IInterface(string name, int kind)
+            : base(name)
+        {
+            mKind = kind;
+            // Every interface has its 8 switches, so getSw never returns null.
+            mSw = new InputSwitch[8];
+            for (int i = 0; i < mSw.Length; i++)
+                mSw[i] = new InputSwitch(new FncSet(), new FncSet(), "", "", "", true, true, false, false);
+        }
+
+        public int getKind()
+        {
+            return mKind;
+        }
+
+        public void SetKind(int kind)
+        {
+            mKind = kind;
+        }
+
+        public InputSwitch getSw(int index)
+        {
+            return mSw[index];
+        }
+
+        public void addSw(int index, FncSet shortFnc, FncSet longFnc, string dimUit, string tOn, string tOff, bool uit, bool irOut, bool timX2, bool sleep)
+        {
+            mSw[index] = new InputSwitch(shortFnc, longFnc, dimUit, tOn, tOff, uit, irOut, timX2, sleep);
+        }
+
+        public void setAudiozone(int zone)
+        {
+            mAudiozone = zone;
+        }
+
+        public void setSensorzone(int zone)
+        {
+            mSensorzone = zone;
+        }
+
+        public void setOptions(int options)
+        {
+            mOption = options;
+        }
+
+        public int getOptions()
+        {
+            return mOption;
+        }
+
+        public int GetSensorZone()
+        {
+            return mSensorzone;
+        }
+
+        public int GetAudioZone()
+        {
+            return mAudiozone;
+        }
+
+        /// <summary>
+        /// LCD touch panels are the kinds ShortNames.IntShort calls "LCD": 5, and 43/44 (the two
+        /// halves of the two-address panel).
+        /// </summary>
+        public bool IsLCDTP()
+        {
+            return mKind == 5 || mKind == 43 || mKind == 44;
+        }
+
+        /// <summary>
+        /// Deep copy through serialization, so the copy shares no switch or FncSet with this one.
+        /// </summary>
+        public IInterface Clone()
+        {
+            BinaryFormatter bformatter = new BinaryFormatter();
+            MemoryStream stream = new MemoryStream();
+            bformatter.Serialize(stream, this);
+            stream.Position = 0;
+            return (IInterface)bformatter.Deserialize(stream);
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
-    /// Return type of IInterface.getSw(int); real name unknown
+    /// <summary>
+    /// One of the 8 buttons/inputs of an IInterface, as addSw receives it.
+    /// </summary>
     [Serializable]
     public class InputSwitch
     {
-        public FncSet getSFncSet() { throw new NotImplementedException(); }
-        public FncSet getLFncSet() { throw new NotImplementedException(); }
-        public int getSFnc() { throw new NotImplementedException(); }
-        public string GetComment() { throw new NotImplementedException(); }
+        private FncSet mSFncSet;
+        private FncSet mLFncSet;
+        private string mComment;
+        private string mTOn;
+        private string mTOff;
+        private bool mUit;
+        private bool mIrOut;
+        private bool mTimX2;
+        private bool mSleep;
+
+        public InputSwitch(FncSet shortFnc, FncSet longFnc, string comment, string tOn, string tOff, bool uit, bool irOut, bool timX2, bool sleep)
+        {
+            mSFncSet = shortFnc;
+            mLFncSet = longFnc;
+            mComment = comment;
+            mTOn = tOn;
+            mTOff = tOff;
+            mUit = uit;
+            mIrOut = irOut;
+            mTimX2 = timX2;
+            mSleep = sleep;
+        }
+
+        public FncSet getSFncSet()
+        {
+            return mSFncSet;
+        }
+
+        public FncSet getLFncSet()
+        {
+            return mLFncSet;
+        }
+
+        public void setSFncSet(FncSet fncSet)
+        {
+            mSFncSet = fncSet;
+        }
+
+        public void setLFncSet(FncSet fncSet)
+        {
+            mLFncSet = fncSet;
+        }
+
+        public int getSFnc()
+        {
+            return mSFncSet.GetFnc();
+        }
+
+        public string GetComment()
+        {
+            return mComment;
+        }
     }
 }
