@@ -7,9 +7,21 @@ namespace ELTANEX
     {
         public class SortItem
         {
-            public SortItem(int fnc, int ld) { throw new NotImplementedException(); }
-            public int GetFnc() { throw new NotImplementedException(); }
-            public int GetLd() { throw new NotImplementedException(); }
+            private int mFnc;
+            private int mLd;
+            public SortItem(int fnc, int ld)
+            {
+                mFnc = fnc;
+                mLd = ld;
+            }
+            public int GetFnc()
+            {
+                return mFnc;
+            }
+            public int GetLd()
+            {
+                return mLd;
+            }
         }
         public FncSelector() { throw new NotImplementedException(); }
         public event FncSelectorHandler Changed;
