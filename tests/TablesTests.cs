@@ -1,0 +1,129 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using ELTANEX;
+using Xunit;
+
+namespace BELVEVIK.Tests
+{
+    public class TablesTests
+    {
+        // A new installation as FormMain.NewWELSAREX makes it.
+        private static Tables NewInstallation(int system)
+        {
+            Tables tabel = new Tables(system);
+            tabel.InitTabel();
+            return tabel;
+        }
+
+        private static int FindLastFunction(Tables tabel, int fnc)
+        {
+            return (int)typeof(Tables).GetMethod("FindLastFunction", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tabel, new object[] { fnc });
+        }
+
+        // Limits: inputs, outputs, relays, dimmers, motors, sensors, audio zones, clocks.
+        [Theory]
+        [InlineData(TelBase.WXGA, new[] { 100, 67, 240, 120, 88, 36, 32, 70 }, new[] { "Remote master" }, new string[0])]
+        [InlineData(TelBase.DIN, new[] { 51, 36, 120, 56, 56, 24, 16, 100 }, new[] { "Remote master" }, new string[0])]
+        [InlineData(TelBase.MICROS, new[] { 36, 23, 96, 24, 32, 18, 10, 50 },
+            new[] { "Remote master", "MICROS input 1", "MICROS input 2", "MICROS input 3", "MICROS input 4", "MICROS analog input" },
+            new[] { "MICROS output 1", "MICROS output 2", "MICROS output 3" })]
+        public void NewInstallationHasTheLimitsAndObjectsOfItsSystem(int system, int[] limits, string[] inputs, string[] outputs)
+        {
+            Tables tabel = NewInstallation(system);
+            Assert.Equal(limits, new[] { tabel.GetMaxIInterfaces(), tabel.GetMaxOInterface(), tabel.GetMaxRelais(), tabel.GetMaxDimmer(),
+                tabel.GetMaxMotor(), tabel.GetMaxSensor(), tabel.GetMaxAudio(), tabel.GetMaxClocks() });
+            Assert.Equal(inputs, tabel.iinterfaces.Keys.Select(k => tabel.GetName(100, k)));
+            Assert.Equal(outputs, tabel.ointerfaces.Values.Select(o => o.GetName()));
+            Assert.Equal(new[] { "None", "Kitchen", "Living room", "Bedroom", "Garden" }, tabel.rooms.Keys.Select(k => tabel.GetName(101, k)));
+            // New modules go to the first address above the fixed ones, below the system's limit.
+            Assert.Equal(inputs.Length, tabel.GetNextInputAdress());
+            Assert.Equal(outputs.Length, tabel.GetNextOutputAdress());
+            Assert.True(tabel.IInterfaceFree(limits[0] - 1));
+            Assert.False(tabel.IInterfaceFree(limits[0]));
+        }
+
+        [Fact]
+        public void ANamedRelayOfTheMicrosIsFoundByName()
+        {
+            Tables tabel = NewInstallation(TelBase.MICROS);
+            Assert.Equal(0, FindLastFunction(tabel, 1));
+            Assert.Equal("", tabel.GetName(1, 11));
+            // Relay 11 is slot 2 of the fixed output with latch 1: 1 * 8 + 2 + 1.
+            Output lamp = tabel.ointerfaces[1].GetOutput(2);
+            lamp.SetName("Hall lamp");
+            lamp.SetRoom(2);
+            lamp.SetIcon(2);
+            Assert.Equal("Hall lamp", tabel.GetName(1, 11));
+            Assert.Equal(11, FindLastFunction(tabel, 1));
+            Assert.Equal(" 11  Living room - Light - Hall lamp", tabel.MakeString(1, 11));
+            int sortOrder = Belvevik.Belvevik.SortOrder;
+            try
+            {
+                Belvevik.Belvevik.SortOrder = 2;
+                Assert.Equal(" 11  Light - Living room - Hall lamp", tabel.MakeString(1, 11));
+            }
+            finally
+            {
+                Belvevik.Belvevik.SortOrder = sortOrder;
+            }
+            Assert.Equal("No function", tabel.MakeString(0, 0));
+            Assert.Equal(4, FindLastFunction(tabel, 101));
+            // An empty table has no last function.
+            Assert.Equal(0, FindLastFunction(tabel, 8));
+        }
+
+        [Fact]
+        public void ASavedProjectTellsItsVersionAndSystemAndLoadsBack()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                // FormMain.SaveWELSAREX: K&P, version, system, the tables, K&P.
+                string file = Path.Combine(dir, "COMPACT.welsarex");
+                using (Stream s = File.Open(file, FileMode.Create))
+                {
+                    s.Write(new byte[] { 75, 38, 80, 75, TelBase.DIN }, 0, 5);
+                    new BinaryFormatter().Serialize(s, NewInstallation(TelBase.DIN));
+                    s.Write(new byte[] { 75, 38, 80 }, 0, 3);
+                }
+                welsarexLezer lezer = new welsarexLezer();
+                Assert.Equal(75, lezer.CheckFileVersion(file));
+                Assert.Equal(TelBase.DIN, lezer.CheckSystem(file));
+                Tables back = lezer.readTables(file);
+                Assert.Equal(TelBase.DIN, back.mSystem);
+                Assert.Equal("Remote master", back.GetName(100, 0));
+                Assert.Equal(" 01  Kitchen", back.MakeString(101, 1));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AFileWithAWrongHeaderIsRefused()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                // A clock file's header.
+                string file = Path.Combine(dir, "clocks.welsarex");
+                File.WriteAllBytes(file, new byte[] { 84, 68, 83, 2, 1 });
+                welsarexLezer lezer = new welsarexLezer();
+                Assert.Equal(0, lezer.CheckFileVersion(file));
+                Assert.Equal(0, lezer.CheckSystem(file));
+                string missing = Path.Combine(dir, "missing.welsarex");
+                Assert.Equal(0, lezer.CheckFileVersion(missing));
+                Assert.Equal(0, lezer.CheckSystem(missing));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
