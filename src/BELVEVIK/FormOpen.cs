@@ -184,6 +184,7 @@ namespace Belvevik
 			Visible = false;
 			FrmMain.Activate();
 			FrmMain.OpenWELSAREX();				
+			Close();
 		}
 
 		private void btnNewMicros_Click(object sender, System.EventArgs e)
@@ -192,8 +193,8 @@ namespace Belvevik
 			FrmMain.Activate();
 			// The argument picks the control-unit type: 3 here, 1 for Compact, 0 for Project.
 			FrmMain.NewWELSAREX(3);
-			this.Dispose();
-            Close();
+			Close();
+            this.Dispose();
 		}
 
 		private void btnNewCompact_Click(object sender, System.EventArgs e)
@@ -201,8 +202,8 @@ namespace Belvevik
             Visible = false;
             FrmMain.Activate();
             FrmMain.NewWELSAREX(1);
-            this.Dispose();
             Close();
+            this.Dispose();
 		}
 
         private void btnNewProject_Click(object sender, EventArgs e)
@@ -210,8 +211,8 @@ namespace Belvevik
             Visible = false;
             FrmMain.Activate();
             FrmMain.NewWELSAREX(0);
-            this.Dispose();
             Close();
+            this.Dispose();
         }
 	}
 }

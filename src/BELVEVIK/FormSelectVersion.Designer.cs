@@ -88,7 +88,7 @@ namespace Belvevik
             this.MinimizeBox = false;
             this.Name = "FormSelectVersion";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.grbVersion.ResumeLayout(false);
             this.grbVersion.PerformLayout();
             this.ResumeLayout(false);

@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Belvevik;
+using ELTANEX;
+using Xunit;
+
+namespace BELVEVIK.Tests
+{
+    public class MainWindowTests
+    {
+        private static object Call(FormMain form, string method, params object[] args)
+        {
+            return typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        private static T Field<T>(FormMain form, string field)
+        {
+            return (T)typeof(FormMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        // A main window holding a new MICROS installation of version 2.80, as NewWELSAREX leaves it,
+        // with relay 11 named.
+        private static FormMain MainWindowWithInstallation()
+        {
+            FormMain form = new FormMain();
+            Belvevik.Belvevik.Version = 80;
+            form.tabel = new Tables(TelBase.MICROS);
+            form.tabel.InitTabel();
+            form.TDSSystem = TelBase.MICROS;
+            form.tabel.ointerfaces[1].GetOutput(2).SetName("Hall lamp");
+            return form;
+        }
+
+        // Answers every modal window opened meanwhile (the version question, messages) with OK.
+        private static void AnswerDialogs(Action action)
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        [Fact]
+        public void ASavedProjectOpensAgainWithItsTablesSystemAndVersion()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "MainWindowTests.welsarex");
+            using (FormMain form = MainWindowWithInstallation())
+                Call(form, "SaveWELSAREX", file);
+
+            Belvevik.Belvevik.Version = 75;
+            using (FormMain form = new FormMain())
+            {
+                form.mFilename = file;
+                Call(form, "OpenFile", file);
+                Assert.Equal("Hall lamp", form.tabel.GetName(1, 11));
+                Assert.Equal(TelBase.MICROS, form.TDSSystem);
+                Assert.Equal(80, Belvevik.Belvevik.Version);
+                Assert.True(form.Saved);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AFileThatIsNoProjectLeavesAUsableNewInstallation()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "MainWindowTests.txt");
+            File.WriteAllText(file, "no project");
+            using (FormMain form = new FormMain())
+            {
+                form.mFilename = file;
+                AnswerDialogs(() => Call(form, "OpenFile", file));
+                Assert.NotNull(form.tabel);
+                Assert.Equal(form.TDSSystem, form.tabel.mSystem);
+                Assert.Equal("Kitchen", form.tabel.GetName(101, 1));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void TheWebServerFileListsRoomsOutputsAndSensorsUnderTheirHeaders()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MainWindowTests")).FullName;
+            string current = Environment.CurrentDirectory;
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                form.tabel.sensors.Add(1, new Sensor(2, 0, 5, 9, 0, new int[2], new int[2], new int[2], new int[2], "Hall sensor"));
+                Environment.CurrentDirectory = folder;
+                try
+                {
+                    Call(form, "createWebservToolStripMenuItem_Click", form, EventArgs.Empty);
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = current;
+                }
+            }
+            string[] lines = File.ReadAllLines(Path.Combine(folder, "WebSrv1.txt"));
+            Assert.Equal("CYLADEX WEBSRV V100", lines[0]);
+            int rooms = Array.IndexOf(lines, ">>>101:5");
+            Assert.Equal(new[] { "None", "Kitchen", "Living room", "Bedroom", "Garden" }, lines.Skip(rooms + 1).Take(5));
+            // Relays are listed by load from 0, so relay 11 is the twelfth name.
+            int relays = Array.IndexOf(lines, ">>>1:12");
+            Assert.Equal("Hall lamp", lines[relays + 12]);
+            int sensors = Array.IndexOf(lines, ">>>20:1");
+            Assert.Equal("2,0,5,9,Hall sensor", lines[sensors + 1]);
+        }
+
+        [Fact]
+        public void TheHierarchicListShowsAFunctionUnderTheOutputItSwitches()
+        {
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                form.tabel.timedfncs.Add(1, new TimedFnc("Stairs", new FncSet(1, 11)));
+                ToolStripButton button = Field<ToolStripButton>(form, "HierarchicList");
+                button.Checked = true;
+                Call(form, "HierarchicList_Click", button, EventArgs.Empty);
+
+                TreeNode relay = Field<TreeView>(form, "trvList").Nodes[0].Nodes[0];
+                Assert.StartsWith("REL ", relay.Text);
+                Assert.Contains("Hall lamp", relay.Text);
+                TreeNode function = Assert.Single(relay.Nodes.Cast<TreeNode>());
+                Assert.StartsWith("TMD ", function.Text);
+                Assert.Contains("Stairs", function.Text);
+                Assert.Equal(new[] { 5, 1 }, (int[])function.Tag);
+            }
+        }
+    }
+}
