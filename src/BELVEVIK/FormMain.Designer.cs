@@ -361,7 +361,6 @@ namespace Belvevik
             // 
             this.newGuiToolStripMenuItem.Name = "newGuiToolStripMenuItem";
             resources.ApplyResources(this.newGuiToolStripMenuItem, "newGuiToolStripMenuItem");
-            this.newGuiToolStripMenuItem.Click += new System.EventHandler(this.NewGuitoolStripButton_Click);
             // 
             // deleteGuiToolStripMenuItem
             // 
