@@ -266,7 +266,7 @@ namespace Belvevik
 
             fnc = 20;
             last = WriteWebSrvHeader(fnc, sw);
-            for (int sensor = 0; sensor <= last; sensor++)
+            for (int sensor = 0; sensor <= last && sensor < tabel.sensors.Count; sensor++)
             {
                 sw.Write(tabel.sensors.Values[sensor].GetSensType() + ",");
                 if (tabel.sensors.Values[sensor].GetFnc(0) == 0)
