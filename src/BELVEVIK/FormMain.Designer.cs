@@ -318,16 +318,19 @@ namespace Belvevik
             // 
             this.newClockToolStripMenuItem.Name = "newClockToolStripMenuItem";
             resources.ApplyResources(this.newClockToolStripMenuItem, "newClockToolStripMenuItem");
+            this.newClockToolStripMenuItem.Click += new System.EventHandler(this.tsbNewClock_Click);
             // 
             // editClockToolStripMenuItem
             // 
             this.editClockToolStripMenuItem.Name = "editClockToolStripMenuItem";
             resources.ApplyResources(this.editClockToolStripMenuItem, "editClockToolStripMenuItem");
+            this.editClockToolStripMenuItem.Click += new System.EventHandler(this.tsbEditClock_Click);
             // 
             // deleteClockToolStripMenuItem
             // 
             this.deleteClockToolStripMenuItem.Name = "deleteClockToolStripMenuItem";
             resources.ApplyResources(this.deleteClockToolStripMenuItem, "deleteClockToolStripMenuItem");
+            this.deleteClockToolStripMenuItem.Click += new System.EventHandler(this.tsbDeleteClock_Click);
             // 
             // editCardsToolStripMenuItem
             // 
@@ -426,6 +429,7 @@ namespace Belvevik
             // 
             this.importClocksToolStripMenuItem.Name = "importClocksToolStripMenuItem";
             resources.ApplyResources(this.importClocksToolStripMenuItem, "importClocksToolStripMenuItem");
+            this.importClocksToolStripMenuItem.Click += new System.EventHandler(this.importClocksToolStripMenuItem_Click);
             // 
             // importCardsToolStripMenuItem
             // 
@@ -615,16 +619,19 @@ namespace Belvevik
             // 
             this.tsbNewClock.Name = "tsbNewClock";
             resources.ApplyResources(this.tsbNewClock, "tsbNewClock");
+            this.tsbNewClock.Click += new System.EventHandler(this.tsbNewClock_Click);
             // 
             // tsbEditClock
             // 
             this.tsbEditClock.Name = "tsbEditClock";
             resources.ApplyResources(this.tsbEditClock, "tsbEditClock");
+            this.tsbEditClock.Click += new System.EventHandler(this.tsbEditClock_Click);
             // 
             // tsbDeleteClock
             // 
             this.tsbDeleteClock.Name = "tsbDeleteClock";
             resources.ApplyResources(this.tsbDeleteClock, "tsbDeleteClock");
+            this.tsbDeleteClock.Click += new System.EventHandler(this.tsbDeleteClock_Click);
             // 
             // tstCardSoft
             // 
@@ -783,23 +790,28 @@ namespace Belvevik
             // 
             this.trvClocks.Dock = System.Windows.Forms.DockStyle.Fill;
             this.trvClocks.Name = "trvClocks";
+            this.trvClocks.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.trvClocks_AfterSelect);
+            this.trvClocks.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.trvClocks_NodeMouseDoubleClick);
             // 
             // btnPrevWeek
             // 
             resources.ApplyResources(this.btnPrevWeek, "btnPrevWeek");
             this.btnPrevWeek.Name = "btnPrevWeek";
             this.btnPrevWeek.UseVisualStyleBackColor = true;
+            this.btnPrevWeek.Click += new System.EventHandler(this.btnPrevWeek_Click);
             // 
             // dateTimePicker1
             // 
             resources.ApplyResources(this.dateTimePicker1, "dateTimePicker1");
             this.dateTimePicker1.Name = "dateTimePicker1";
+            this.dateTimePicker1.ValueChanged += new System.EventHandler(this.dateTimePicker1_ValueChanged);
             // 
             // btnNextWeek
             // 
             resources.ApplyResources(this.btnNextWeek, "btnNextWeek");
             this.btnNextWeek.Name = "btnNextWeek";
             this.btnNextWeek.UseVisualStyleBackColor = true;
+            this.btnNextWeek.Click += new System.EventHandler(this.btnNextWeek_Click);
             // 
             // tlpWeek
             // 
