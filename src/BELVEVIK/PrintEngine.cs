@@ -52,11 +52,13 @@ namespace Belvevik
         public Brush PrintBrush { get { return Brushes.Black; } }
 
         /// <summary>
-        /// Expands [PAGE] to the number of the page being printed and [DATE] to today's date.
+        /// Expands [PAGE] to the number of the page being printed and [DATE] to today's date. A
+        /// null text (a short name or resource text that is missing) stays null, which DrawString
+        /// prints as nothing.
         /// </summary>
         public string ReplaceTokens(string text)
         {
-            return text.Replace("[PAGE]", mPage.ToString()).Replace("[DATE]", DateTime.Now.ToShortDateString());
+            return text?.Replace("[PAGE]", mPage.ToString()).Replace("[DATE]", DateTime.Now.ToShortDateString());
         }
 
         public void AddPrintObject(IPrintable obj, int key, int type)

@@ -17,7 +17,12 @@ namespace ELTANEX
             mVol = vol;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[31] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(31, key), 4, 1);
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -65,7 +70,24 @@ namespace ELTANEX
             mConFalse = fncSet;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The condition, then the function for true and the one for false, each as level, short
+        /// name, name and delay.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[4] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(4, key), 4, 1);
+            element.AddBlankLine(6);
+            FncSelector sel = new FncSelector();
+            sel.setTables(tabel);
+            foreach (FncSet fs in new FncSet[] { mCondition, mConTrue, mConFalse })
+            {
+                sel.setFncSet(fs);
+                element.AddText(new string[] { sel.GetLevelString(), sNames.FncShort[fs.GetFnc()], tabel.MakeString(fs.GetFnc(), fs.GetLd()), sel.GetDelayString() }, new int[] { 10, 80, 120, 5 }, 3);
+            }
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -101,7 +123,23 @@ namespace ELTANEX
             mDirection = fncSet;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The power line, then the direction line.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[6] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(6, key), 4, 1);
+            element.AddBlankLine(6);
+            FncSelector sel = new FncSelector();
+            sel.setTables(tabel);
+            foreach (FncSet fs in new FncSet[] { mPower, mDirection })
+            {
+                sel.setFncSet(fs);
+                element.AddText(new string[] { sel.GetLevelString(), sNames.FncShort[fs.GetFnc()], tabel.MakeString(fs.GetFnc(), fs.GetLd()), sel.GetDelayString() }, new int[] { 10, 80, 120, 5 }, 3);
+            }
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -136,7 +174,29 @@ namespace ELTANEX
             return mPrim != 0;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Local and timed local moods share this class; FormPrint prints the timed ones
+        /// extended, so Extended picks the short name and list (9) over the local one (8). Only
+        /// the outputs that hold a function are printed.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            int code = Extended ? 9 : 8;
+            element.AddText(sNames.FncShort[code] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(code, key), 4, 1);
+            element.AddBlankLine(6);
+            FncSelector sel = new FncSelector();
+            sel.setTables(tabel);
+            foreach (FncSet fs in mOutputs)
+            {
+                if (fs.GetFnc() != 0)
+                {
+                    sel.setFncSet(fs);
+                    element.AddText(new string[] { sel.GetLevelString(), sNames.FncShort[fs.GetFnc()], tabel.MakeString(fs.GetFnc(), fs.GetLd()), sel.GetDelayString() }, new int[] { 10, 80, 120, 5 }, 3);
+                }
+            }
+            element.AddBlankLine();
+        }
     }
 
     /// <summary>
@@ -206,7 +266,21 @@ namespace ELTANEX
             return mAtimmax;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Each channel that holds a function, with its first load.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[20] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(20, key), 4, 1);
+            element.AddBlankLine(6);
+            for (int i = 0; i < 2; i++)
+            {
+                if (mTaa[i] != 0)
+                    element.AddText(new string[] { sNames.FncShort[mTaa[i]], tabel.MakeString(mTaa[i], mTaat[i]) }, new int[] { 10, 80 }, 3);
+            }
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -232,7 +306,26 @@ namespace ELTANEX
             mFncs[index] = fncSet;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Only the parts that hold a function are printed.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[60] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(60, key), 4, 1);
+            element.AddBlankLine(6);
+            FncSelector sel = new FncSelector();
+            sel.setTables(tabel);
+            foreach (FncSet fs in mFncs)
+            {
+                if (fs.GetFnc() != 0)
+                {
+                    sel.setFncSet(fs);
+                    element.AddText(new string[] { sel.GetLevelString(), sNames.FncShort[fs.GetFnc()], tabel.MakeString(fs.GetFnc(), fs.GetLd()), sel.GetDelayString() }, new int[] { 10, 80, 120, 5 }, 3);
+                }
+            }
+            element.AddBlankLine();
+        }
     }
 
     /// <summary>
@@ -266,7 +359,23 @@ namespace ELTANEX
             mFnc = tp;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The text, then the touch panels it goes to: the interface whose key is the panel
+        /// number, or with TP_ON every LCD touch panel, as the hierarchic list links them.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[54] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(54, key), 4, 1);
+            element.AddBlankLine(6);
+            for (int i = 0; i < tabel.iinterfaces.Count; i++)
+            {
+                IInterface tp = tabel.iinterfaces.Values[i];
+                if ((mFnc == (int)Tables.LCDtp.TP_ON && tp.IsLCDTP()) || mFnc == tabel.iinterfaces.Keys[i])
+                    element.AddText(new string[] { sNames.IntShort[tp.getKind()], tabel.MakeString(100, tabel.iinterfaces.Keys[i]) }, new int[] { 10, 80 }, 3);
+            }
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -304,7 +413,23 @@ namespace ELTANEX
             mOutp = fncSet;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The checked function, then the output function.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[3] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(3, key), 4, 1);
+            element.AddBlankLine(6);
+            FncSelector sel = new FncSelector();
+            sel.setTables(tabel);
+            foreach (FncSet fs in new FncSet[] { mChk, mOutp })
+            {
+                sel.setFncSet(fs);
+                element.AddText(new string[] { sel.GetLevelString(), sNames.FncShort[fs.GetFnc()], tabel.MakeString(fs.GetFnc(), fs.GetLd()), sel.GetDelayString() }, new int[] { 10, 80, 120, 5 }, 3);
+            }
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -320,7 +445,12 @@ namespace ELTANEX
             mRes2 = res2;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[15] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(15, key), 4, 1);
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -367,6 +497,22 @@ namespace ELTANEX
             return mRecord[index + 1];
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The audio zone and the sensor zones the room has; zone 0 is none.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.FncShort[101] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(101, key), 4, 1);
+            element.AddBlankLine(6);
+            if (mRecord[0] != 0)
+                element.AddText(new string[] { sNames.FncShort[31], tabel.MakeString(31, mRecord[0]) }, new int[] { 10, 80 }, 3);
+            for (int i = 1; i < mRecord.Length; i++)
+            {
+                if (mRecord[i] != 0)
+                    element.AddText(new string[] { sNames.FncShort[20], tabel.MakeString(20, mRecord[i]) }, new int[] { 10, 80 }, 3);
+            }
+            element.AddBlankLine();
+        }
     }
 }

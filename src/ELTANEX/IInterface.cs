@@ -100,7 +100,41 @@ namespace ELTANEX
             return (IInterface)bformatter.Deserialize(stream);
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The interface with its audio and sensor zone; Extended adds each button's short and
+        /// long press functions.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            System.Resources.ResourceManager rm = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.MainForm", typeof(FormMain).Assembly);
+            System.Resources.ResourceManager rm1 = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.PrintForm", typeof(FormMain).Assembly);
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.IntShort[mKind] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(100, key), 4, 1);
+            element.AddBlankLine(6);
+            if (mAudiozone != 0)
+                element.AddData(rm.GetString("AUD_ZONE"), tabel.MakeString(31, mAudiozone), 3, 10);
+            if (mSensorzone != 0)
+                element.AddData(rm.GetString("SENS_ZONE"), tabel.MakeString(20, mSensorzone), 3, 10);
+            if (Extended)
+            {
+                FncSelector sel = new FncSelector();
+                sel.setTables(tabel);
+                for (int i = 0; i < mSw.Length; i++)
+                {
+                    FncSet[] fncs = { mSw[i].getSFncSet(), mSw[i].getLFncSet() };
+                    string[] press = { rm1.GetString("SHORT"), rm1.GetString("LONG") };
+                    for (int j = 0; j < 2; j++)
+                    {
+                        if (fncs[j].GetFnc() != 0)
+                        {
+                            sel.setFncSet(fncs[j]);
+                            element.AddText(new string[] { (i + 1) + " " + press[j], sel.GetLevelString(), sNames.FncShort[fncs[j].GetFnc()], tabel.MakeString(fncs[j].GetFnc(), fncs[j].GetLd()), sel.GetDelayString() }, new int[] { 10, 90, 170, 210, 5 }, 3);
+                        }
+                    }
+                }
+            }
+            element.AddBlankLine();
+        }
     }
 
     /// <summary>

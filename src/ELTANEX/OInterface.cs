@@ -93,7 +93,30 @@ namespace ELTANEX
             return (OInterface)bformatter.Deserialize(stream);
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The module, then each output under the number FormPrint gives it in the relay, dimmer
+        /// or motor list.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            element.AddText(sNames.IntShort[mKind] + " " + key.ToString().PadLeft(2, '0') + " " + GetName(), 4, 1);
+            element.AddBlankLine(6);
+            int count = 8;
+            int first = mLatch * 8 + 1;
+            if (GetGroup() == 3)
+            {
+                first += 1000;
+            }
+            else if (GetGroup() == 4)
+            {
+                count = 4;
+                first = 2000 + mLatch * 4 + 1;
+            }
+            for (int j = 0; j < count; j++)
+                mOutputs[j].Print(element, tabel, first + j, Extended);
+            element.AddBlankLine();
+        }
     }
 
     [Serializable]
@@ -121,6 +144,26 @@ namespace ELTANEX
             return mOptie;
         }
 
-        public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
+        /// <summary>
+        /// One line. key is the number FormPrint gives the output: relays from 1, dimmers from
+        /// 1001, motors from 2001.
+        /// </summary>
+        public void Print(PrintElement element, Tables tabel, int key, bool Extended)
+        {
+            ShortNames sNames = new ShortNames();
+            int fnc = 1;
+            int ld = key;
+            if (key > 2000)
+            {
+                fnc = 103;
+                ld = key - 2000;
+            }
+            else if (key > 1000)
+            {
+                fnc = 2;
+                ld = key - 1000;
+            }
+            element.AddText(new string[] { sNames.FncShort[fnc], tabel.MakeString(fnc, ld) }, new int[] { 10, 80 }, 3);
+        }
     }
 }
