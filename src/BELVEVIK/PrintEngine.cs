@@ -56,7 +56,7 @@ namespace Belvevik
         /// null text (a short name or resource text that is missing) stays null, which DrawString
         /// prints as nothing.
         /// </summary>
-        public string ReplaceTokens(string text)
+        public virtual string ReplaceTokens(string text)
         {
             return text?.Replace("[PAGE]", mPage.ToString()).Replace("[DATE]", DateTime.Now.ToShortDateString());
         }
