@@ -49,7 +49,7 @@ namespace BELVEVIK.Tests
             }
         }
 
-        static FormMain Main(Tables tabel)
+        static FormMain MainWindow(Tables tabel)
         {
             // The engine reads only the project's tables and file name from the main window.
             FormMain main = (FormMain)FormatterServices.GetUninitializedObject(typeof(FormMain));
@@ -70,7 +70,7 @@ namespace BELVEVIK.Tests
                     tabel.rooms.Add(i, new Room("Room " + i));
                 tabel.rooms[i] = new Room(tabel.rooms[i].GetName(), 0, new int[] { i, 0, 0, 0, 0, 0 });
             }
-            RecordingEngine engine = new RecordingEngine(Main(tabel));
+            RecordingEngine engine = new RecordingEngine(MainWindow(tabel));
             for (int i = 1; i < tabel.rooms.Count; i++)
                 engine.AddPrintObject(tabel.rooms.Values[i], i, 101);
 
@@ -116,7 +116,7 @@ namespace BELVEVIK.Tests
             tabel.ointerfaces.Add(5, relays);
             tabel.ointerfaces.Add(6, dimmers);
             tabel.ointerfaces.Add(7, motors);
-            RecordingEngine engine = new RecordingEngine(Main(tabel));
+            RecordingEngine engine = new RecordingEngine(MainWindow(tabel));
             for (int i = 0; i < tabel.ointerfaces.Count; i++)
                 engine.AddPrintObject(tabel.ointerfaces.Values[i], tabel.ointerfaces.Keys[i], 207);
 
@@ -140,9 +140,9 @@ namespace BELVEVIK.Tests
             tabel.iinterfaces.Add(5, new IInterface("Door buttons", 2));
             tabel.messages.Add(0, new Message("Welcome", "", "", (int)Tables.LCDtp.TP_ON, 0));
             tabel.messages.Add(1, new Message("Good night", "", "", 3, 0));
-            RecordingEngine all = new RecordingEngine(Main(tabel));
+            RecordingEngine all = new RecordingEngine(MainWindow(tabel));
             all.AddPrintObject(tabel.messages[0], 0, 54);
-            RecordingEngine one = new RecordingEngine(Main(tabel));
+            RecordingEngine one = new RecordingEngine(MainWindow(tabel));
             one.AddPrintObject(tabel.messages[1], 1, 54);
 
             all.Preview();
