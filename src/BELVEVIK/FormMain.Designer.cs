@@ -440,6 +440,7 @@ namespace Belvevik
             // 
             this.GuiLicensestoolStripMenuItem.Name = "GuiLicensestoolStripMenuItem";
             resources.ApplyResources(this.GuiLicensestoolStripMenuItem, "GuiLicensestoolStripMenuItem");
+            this.GuiLicensestoolStripMenuItem.Click += new System.EventHandler(this.GuiLicensestoolStripMenuItem_Click);
             // 
             // createGUIFilesforActiveGUIToolStripMenuItem
             // 

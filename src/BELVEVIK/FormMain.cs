@@ -109,10 +109,9 @@ namespace Belvevik
                     {
 
                     }
-                    // This is the project file name with its last four characters removed, so
-                    // "Home.abc" gives "Home", and pictures are read from "Home.data\GUI_<gui
-                    // index>\". A name shorter than four characters makes Substring throw.
-                    string HG = mFilename.Substring(0, mFilename.Length - 4);
+                    // This is the project file name without ".welsarex", so pictures are read
+                    // from "Home.data\GUI_<gui index>\", where SaveWELSAREX writes them.
+                    string HG = mFilename.Replace(".welsarex", "");
                     using (MemoryStream stream = new MemoryStream())
                     {
                         using (XmlTextWriter writer = new XmlTextWriter(stream, null))
