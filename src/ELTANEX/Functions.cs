@@ -232,6 +232,11 @@ namespace ELTANEX
             mFncs[index] = fncSet;
         }
 
+        public int GetLogic(int index)
+        {
+            return mLogic[index];
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 
@@ -259,6 +264,21 @@ namespace ELTANEX
         public int GetTp()
         {
             return mFnc;
+        }
+
+        public string GetDatum()
+        {
+            return mDatum;
+        }
+
+        public string GetTijd()
+        {
+            return mTijd;
+        }
+
+        public int GetPri()
+        {
+            return mPri;
         }
 
         public void SetTp(int tp)
@@ -292,6 +312,11 @@ namespace ELTANEX
         public FncSet GetOutp()
         {
             return mOutp;
+        }
+
+        public int GetOpt()
+        {
+            return mOpt;
         }
 
         public void SetChk(FncSet fncSet)
