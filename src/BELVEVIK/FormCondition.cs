@@ -42,7 +42,7 @@ namespace Belvevik
             for (int i = 0; i < 6; i++)
             {
                 mSelectors[i].setParentFnc(60);
-                mSelectors[i].setParentIndex(i);
+                mSelectors[i].setParentIndex(key);
                 mSelectors[i].setFormList(list);
                 mSelectors[i].setTables(FrmMain.tabel);
                 mSelectors[i].setFncSet(condition.GetOutput(i));

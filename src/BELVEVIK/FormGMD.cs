@@ -45,7 +45,7 @@ namespace Belvevik
             for (int i = 0; i < 5; i++)
             {
                 mSelectors[i].setParentFnc(10);
-                mSelectors[i].setParentIndex(i);
+                mSelectors[i].setParentIndex(key);
                 mSelectors[i].setFormList(list);
                 mSelectors[i].setTables(FrmMain.tabel);
                 mSelectors[i].setFncSet(mMood.GetExtFncs(i));

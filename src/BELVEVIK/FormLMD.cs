@@ -46,7 +46,7 @@ namespace Belvevik
             for (int i = 0; i < 10; i++)
             {
                 mSelectors[i].setParentFnc(timed ? 9 : 8);
-                mSelectors[i].setParentIndex(i);
+                mSelectors[i].setParentIndex(key);
                 mSelectors[i].setFormList(list);
                 mSelectors[i].setTables(FrmMain.tabel);
                 mSelectors[i].setFncSet(mood.GetOutput(i));

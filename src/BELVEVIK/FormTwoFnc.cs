@@ -94,7 +94,7 @@ namespace Belvevik
                     continue;
                 labels[i].Text = Rsm.GetString(parts[i]);
                 selectors[i].setParentFnc(mFnc);
-                selectors[i].setParentIndex(i);
+                selectors[i].setParentIndex(mKey);
                 selectors[i].setFormList(list);
                 selectors[i].setTables(FrmMain.tabel);
                 selectors[i].setFncSet(sets[i]);
