@@ -100,7 +100,6 @@ namespace Belvevik
             this.dtgLevels.MultiSelect = false;
             this.dtgLevels.ReadOnly = true;
             this.dtgLevels.RowHeadersVisible = false;
-            this.dtgLevels.RowTemplate.Height = 16;
             this.dtgLevels.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgLevels.SelectionChanged += new System.EventHandler(this.dtgLevels_SelectionChanged);
             // 

@@ -129,6 +129,8 @@ namespace Belvevik
             FrmMain.Saved = false;
             if (mList != null)
                 mList.FillDataGrid(mKey);
+            else if (FrmMain.HList)
+                FrmMain.FillHList();
             Close();
         }
     }
