@@ -341,11 +341,13 @@ namespace Belvevik
             // 
             this.newCardToolStripMenuItem.Name = "newCardToolStripMenuItem";
             resources.ApplyResources(this.newCardToolStripMenuItem, "newCardToolStripMenuItem");
+            this.newCardToolStripMenuItem.Click += new System.EventHandler(this.tsbNewCard_Click);
             // 
             // deleteCardToolStripMenuItem
             // 
             this.deleteCardToolStripMenuItem.Name = "deleteCardToolStripMenuItem";
             resources.ApplyResources(this.deleteCardToolStripMenuItem, "deleteCardToolStripMenuItem");
+            this.deleteCardToolStripMenuItem.Click += new System.EventHandler(this.tsbDeleteCard_Click);
             // 
             // editGuiToolStripMenuItem1
             // 
@@ -431,6 +433,7 @@ namespace Belvevik
             // 
             this.importCardsToolStripMenuItem.Name = "importCardsToolStripMenuItem";
             resources.ApplyResources(this.importCardsToolStripMenuItem, "importCardsToolStripMenuItem");
+            this.importCardsToolStripMenuItem.Click += new System.EventHandler(this.importCardsToolStripMenuItem_Click);
             // 
             // GuiLicensestoolStripMenuItem
             // 
@@ -639,11 +642,13 @@ namespace Belvevik
             // 
             this.tsbNewCard.Name = "tsbNewCard";
             resources.ApplyResources(this.tsbNewCard, "tsbNewCard");
+            this.tsbNewCard.Click += new System.EventHandler(this.tsbNewCard_Click);
             // 
             // tsbDeleteCard
             // 
             this.tsbDeleteCard.Name = "tsbDeleteCard";
             resources.ApplyResources(this.tsbDeleteCard, "tsbDeleteCard");
+            this.tsbDeleteCard.Click += new System.EventHandler(this.tsbDeleteCard_Click);
             // 
             // tstGuisoft
             // 
@@ -847,6 +852,7 @@ namespace Belvevik
             this.cmbReaders.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.cmbReaders, "cmbReaders");
             this.cmbReaders.Name = "cmbReaders";
+            this.cmbReaders.SelectedIndexChanged += new System.EventHandler(this.cmbReaders_SelectedIndexChanged);
             // 
             // lsvCards
             // 
@@ -861,6 +867,7 @@ namespace Belvevik
             this.lsvCards.MultiSelect = false;
             this.lsvCards.Name = "lsvCards";
             this.lsvCards.View = System.Windows.Forms.View.Details;
+            this.lsvCards.SelectedIndexChanged += new System.EventHandler(this.lsvCards_SelectedIndexChanged);
             // 
             // chdCardNr
             // 
@@ -879,6 +886,7 @@ namespace Belvevik
             // 
             resources.ApplyResources(this.txbCardNr, "txbCardNr");
             this.txbCardNr.Name = "txbCardNr";
+            this.txbCardNr.TextChanged += new System.EventHandler(this.txbCardNr_TextChanged);
             // 
             // lblCardName
             // 
@@ -889,11 +897,13 @@ namespace Belvevik
             // 
             resources.ApplyResources(this.txbCardName, "txbCardName");
             this.txbCardName.Name = "txbCardName";
+            this.txbCardName.TextChanged += new System.EventHandler(this.txbCardName_TextChanged);
             // 
             // fncSelector1
             // 
             resources.ApplyResources(this.fncSelector1, "fncSelector1");
             this.fncSelector1.Name = "fncSelector1";
+            this.fncSelector1.Changed += new ELTANEX.FncSelectorHandler(this.fncSelector1_Changed);
             // 
             // spcGuisoft
             // 
