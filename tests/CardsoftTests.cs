@@ -32,6 +32,7 @@ namespace BELVEVIK.Tests
             form.TDSSystem = TelBase.MICROS;
             form.tabel.iinterfaces.Add(10, new IInterface("Front door", 25));
             form.tabel.iinterfaces.Add(11, new IInterface("Garage", 35));
+            form.Show();
             Call(form, "tsbCardsoft_Click", form, EventArgs.Empty);
             return form;
         }
@@ -74,6 +75,7 @@ namespace BELVEVIK.Tests
             {
                 form.mFilename = file;
                 Call(form, "OpenFile", file);
+                form.Show();
                 Call(form, "tsbCardsoft_Click", form, EventArgs.Empty);
                 Assert.Equal("Front door", Field<ComboBox>(form, "cmbReaders").Text);
                 ListViewItem item = Assert.Single(Field<ListView>(form, "lsvCards").Items.Cast<ListViewItem>());
