@@ -75,6 +75,7 @@ namespace Belvevik
             {
                 txbCardNr.Text = "";
                 txbCardName.Text = "";
+                fncSelector1.setFncSet(new FncSet());
                 fncSelector1.Enabled = false;
                 return;
             }
