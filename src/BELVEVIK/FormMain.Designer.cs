@@ -318,16 +318,19 @@ namespace Belvevik
             // 
             this.newClockToolStripMenuItem.Name = "newClockToolStripMenuItem";
             resources.ApplyResources(this.newClockToolStripMenuItem, "newClockToolStripMenuItem");
+            this.newClockToolStripMenuItem.Click += new System.EventHandler(this.tsbNewClock_Click);
             // 
             // editClockToolStripMenuItem
             // 
             this.editClockToolStripMenuItem.Name = "editClockToolStripMenuItem";
             resources.ApplyResources(this.editClockToolStripMenuItem, "editClockToolStripMenuItem");
+            this.editClockToolStripMenuItem.Click += new System.EventHandler(this.tsbEditClock_Click);
             // 
             // deleteClockToolStripMenuItem
             // 
             this.deleteClockToolStripMenuItem.Name = "deleteClockToolStripMenuItem";
             resources.ApplyResources(this.deleteClockToolStripMenuItem, "deleteClockToolStripMenuItem");
+            this.deleteClockToolStripMenuItem.Click += new System.EventHandler(this.tsbDeleteClock_Click);
             // 
             // editCardsToolStripMenuItem
             // 
@@ -341,11 +344,13 @@ namespace Belvevik
             // 
             this.newCardToolStripMenuItem.Name = "newCardToolStripMenuItem";
             resources.ApplyResources(this.newCardToolStripMenuItem, "newCardToolStripMenuItem");
+            this.newCardToolStripMenuItem.Click += new System.EventHandler(this.tsbNewCard_Click);
             // 
             // deleteCardToolStripMenuItem
             // 
             this.deleteCardToolStripMenuItem.Name = "deleteCardToolStripMenuItem";
             resources.ApplyResources(this.deleteCardToolStripMenuItem, "deleteCardToolStripMenuItem");
+            this.deleteCardToolStripMenuItem.Click += new System.EventHandler(this.tsbDeleteCard_Click);
             // 
             // editGuiToolStripMenuItem1
             // 
@@ -426,11 +431,13 @@ namespace Belvevik
             // 
             this.importClocksToolStripMenuItem.Name = "importClocksToolStripMenuItem";
             resources.ApplyResources(this.importClocksToolStripMenuItem, "importClocksToolStripMenuItem");
+            this.importClocksToolStripMenuItem.Click += new System.EventHandler(this.importClocksToolStripMenuItem_Click);
             // 
             // importCardsToolStripMenuItem
             // 
             this.importCardsToolStripMenuItem.Name = "importCardsToolStripMenuItem";
             resources.ApplyResources(this.importCardsToolStripMenuItem, "importCardsToolStripMenuItem");
+            this.importCardsToolStripMenuItem.Click += new System.EventHandler(this.importCardsToolStripMenuItem_Click);
             // 
             // GuiLicensestoolStripMenuItem
             // 
@@ -615,16 +622,19 @@ namespace Belvevik
             // 
             this.tsbNewClock.Name = "tsbNewClock";
             resources.ApplyResources(this.tsbNewClock, "tsbNewClock");
+            this.tsbNewClock.Click += new System.EventHandler(this.tsbNewClock_Click);
             // 
             // tsbEditClock
             // 
             this.tsbEditClock.Name = "tsbEditClock";
             resources.ApplyResources(this.tsbEditClock, "tsbEditClock");
+            this.tsbEditClock.Click += new System.EventHandler(this.tsbEditClock_Click);
             // 
             // tsbDeleteClock
             // 
             this.tsbDeleteClock.Name = "tsbDeleteClock";
             resources.ApplyResources(this.tsbDeleteClock, "tsbDeleteClock");
+            this.tsbDeleteClock.Click += new System.EventHandler(this.tsbDeleteClock_Click);
             // 
             // tstCardSoft
             // 
@@ -639,11 +649,13 @@ namespace Belvevik
             // 
             this.tsbNewCard.Name = "tsbNewCard";
             resources.ApplyResources(this.tsbNewCard, "tsbNewCard");
+            this.tsbNewCard.Click += new System.EventHandler(this.tsbNewCard_Click);
             // 
             // tsbDeleteCard
             // 
             this.tsbDeleteCard.Name = "tsbDeleteCard";
             resources.ApplyResources(this.tsbDeleteCard, "tsbDeleteCard");
+            this.tsbDeleteCard.Click += new System.EventHandler(this.tsbDeleteCard_Click);
             // 
             // tstGuisoft
             // 
@@ -783,23 +795,28 @@ namespace Belvevik
             // 
             this.trvClocks.Dock = System.Windows.Forms.DockStyle.Fill;
             this.trvClocks.Name = "trvClocks";
+            this.trvClocks.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.trvClocks_AfterSelect);
+            this.trvClocks.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.trvClocks_NodeMouseDoubleClick);
             // 
             // btnPrevWeek
             // 
             resources.ApplyResources(this.btnPrevWeek, "btnPrevWeek");
             this.btnPrevWeek.Name = "btnPrevWeek";
             this.btnPrevWeek.UseVisualStyleBackColor = true;
+            this.btnPrevWeek.Click += new System.EventHandler(this.btnPrevWeek_Click);
             // 
             // dateTimePicker1
             // 
             resources.ApplyResources(this.dateTimePicker1, "dateTimePicker1");
             this.dateTimePicker1.Name = "dateTimePicker1";
+            this.dateTimePicker1.ValueChanged += new System.EventHandler(this.dateTimePicker1_ValueChanged);
             // 
             // btnNextWeek
             // 
             resources.ApplyResources(this.btnNextWeek, "btnNextWeek");
             this.btnNextWeek.Name = "btnNextWeek";
             this.btnNextWeek.UseVisualStyleBackColor = true;
+            this.btnNextWeek.Click += new System.EventHandler(this.btnNextWeek_Click);
             // 
             // tlpWeek
             // 
@@ -847,6 +864,7 @@ namespace Belvevik
             this.cmbReaders.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.cmbReaders, "cmbReaders");
             this.cmbReaders.Name = "cmbReaders";
+            this.cmbReaders.SelectedIndexChanged += new System.EventHandler(this.cmbReaders_SelectedIndexChanged);
             // 
             // lsvCards
             // 
@@ -861,6 +879,7 @@ namespace Belvevik
             this.lsvCards.MultiSelect = false;
             this.lsvCards.Name = "lsvCards";
             this.lsvCards.View = System.Windows.Forms.View.Details;
+            this.lsvCards.SelectedIndexChanged += new System.EventHandler(this.lsvCards_SelectedIndexChanged);
             // 
             // chdCardNr
             // 
@@ -879,6 +898,7 @@ namespace Belvevik
             // 
             resources.ApplyResources(this.txbCardNr, "txbCardNr");
             this.txbCardNr.Name = "txbCardNr";
+            this.txbCardNr.TextChanged += new System.EventHandler(this.txbCardNr_TextChanged);
             // 
             // lblCardName
             // 
@@ -889,11 +909,13 @@ namespace Belvevik
             // 
             resources.ApplyResources(this.txbCardName, "txbCardName");
             this.txbCardName.Name = "txbCardName";
+            this.txbCardName.TextChanged += new System.EventHandler(this.txbCardName_TextChanged);
             // 
             // fncSelector1
             // 
             resources.ApplyResources(this.fncSelector1, "fncSelector1");
             this.fncSelector1.Name = "fncSelector1";
+            this.fncSelector1.Changed += new ELTANEX.FncSelectorHandler(this.fncSelector1_Changed);
             // 
             // spcGuisoft
             // 
