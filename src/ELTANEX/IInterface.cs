@@ -161,5 +161,10 @@ namespace ELTANEX
         {
             return mComment;
         }
+
+        public void SetComment(string comment)
+        {
+            mComment = comment;
+        }
     }
 }

@@ -121,6 +121,11 @@ namespace ELTANEX
             return mOptie;
         }
 
+        public int GetRelType()
+        {
+            return mRelType;
+        }
+
         public void Print(PrintElement element, Tables tabel, int key, bool Extended) { throw new NotImplementedException(); }
     }
 }
