@@ -995,6 +995,10 @@ namespace Belvevik {
 
         // on_dtgList_SelectionChanged
         private void dtgList_SelectionChanged( object sender, System.EventArgs e ) {
+            // Mono adds a row to the grid before it sets the row's values, and selects it in
+            // between. Such a row is passed over; selecting a filled row runs this again.
+            if ( dtgList.SelectedRows.Count > 0 && dtgList.SelectedRows[0].Cells["name"].Value == null )
+                return;
             // mFnc and mLd are a snapshot for the worker thread started below. mFnc = -1 tells
             // UpdateTestOnline that no row is selected. mLd keeps its old value in that case.
             mFnc = ( (CmbObject)m_cmbList.SelectedItem ).GetIndex();
@@ -2034,6 +2038,9 @@ namespace Belvevik {
 
         #region combobox dudLevel
         private void FilldudLevel() {
+            // Mono keeps the selected index through Clear and moves it up with every Add, past
+            // the new items; with no selection left the SelectedIndex below holds.
+            m_dudLevel.SelectedIndex = -1;
             m_dudLevel.Items.Clear();
             int i;
             switch ( ( (CmbObject)m_cmbList.SelectedItem ).GetIndex() ) {
