@@ -230,7 +230,7 @@ namespace Belvevik {
             this.dtgList.Name = "dtgList";
             this.dtgList.ReadOnly = true;
             this.dtgList.RowHeadersVisible = false;
-            this.dtgList.RowTemplate.Height = 16;
+            this.dtgList.RowTemplate.Height = 20;
             this.dtgList.RowTemplate.ReadOnly = true;
             this.dtgList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler( this.dtgList_CellDoubleClick );
