@@ -1853,6 +1853,10 @@ namespace Belvevik {
             // Called from the worker thread and from the port's Report event. The work is posted
             // to the UI thread with the same arguments and finishes there.
             if ( this.InvokeRequired ) {
+                // Under Mono a worker thread still running when the list is closed gets here
+                // too, and there is no window left to post to.
+                if ( !IsHandleCreated )
+                    return;
                 UpdateTOHandler updtHnd = new UpdateTOHandler( SetTestOnlineOptions );
                 this.BeginInvoke( updtHnd, new object[] { visible, fnc, key } );
                 return;
