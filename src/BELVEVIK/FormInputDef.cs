@@ -53,7 +53,7 @@ namespace Belvevik
 			FrmList = list;
 			tabel = main.tabel;
 			mKey = key;
-			Rsm = new ResourceManager("BELVEVIK.NET.Resources.InputDefForm", typeof(FormMain).Assembly);
+			Rsm = Resources.InputDefForm.ResourceManager;
 			Text = Rsm.GetString("Interface");
 			lblName.Text = Rsm.GetString("Name");
 			lblKind.Text = Rsm.GetString("Kind");

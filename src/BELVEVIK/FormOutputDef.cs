@@ -38,7 +38,7 @@ namespace Belvevik
 			FrmList = p;
 			tabel = p.FrmMain.tabel;
 			mKey = key;
-			Rsm = new ResourceManager("BELVEVIK.NET.Resources.OutputDefForm", typeof(FormMain).Assembly);
+			Rsm = Resources.OutputDefForm.ResourceManager;
 			lblName.Text = Rsm.GetString("Name");
 			lblKind.Text = Rsm.GetString("Kind");
 			lblAddress.Text = Rsm.GetString("Address");
