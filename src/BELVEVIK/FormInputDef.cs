@@ -238,6 +238,8 @@ namespace Belvevik
 			FrmMain.Saved = false;
 			if (FrmList != null)
 				FrmList.FillDataGrid(adr);
+			else if (FrmMain.HList)
+				FrmMain.FillHList();
 		}
 	}
 }
