@@ -59,7 +59,7 @@ namespace Belvevik
 			this.txbName.Location = new System.Drawing.Point(96, 12);
 			this.txbName.MaxLength = 50;
 			this.txbName.Name = "txbName";
-			this.txbName.Size = new System.Drawing.Size(332, 20);
+			this.txbName.Size = new System.Drawing.Size(448, 20);
 			this.txbName.TabIndex = 1;
 			// 
 			// lblKind
@@ -81,14 +81,14 @@ namespace Belvevik
 			// lblAddress
 			// 
 			this.lblAddress.AutoSize = true;
-			this.lblAddress.Location = new System.Drawing.Point(232, 41);
+			this.lblAddress.Location = new System.Drawing.Point(348, 41);
 			this.lblAddress.Name = "lblAddress";
 			this.lblAddress.TabIndex = 4;
 			// 
 			// cmbAddress
 			// 
 			this.cmbAddress.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbAddress.Location = new System.Drawing.Point(328, 38);
+			this.cmbAddress.Location = new System.Drawing.Point(444, 38);
 			this.cmbAddress.Name = "cmbAddress";
 			this.cmbAddress.Size = new System.Drawing.Size(100, 21);
 			this.cmbAddress.TabIndex = 5;
@@ -97,7 +97,7 @@ namespace Belvevik
 			// 
 			this.lstButtons.Location = new System.Drawing.Point(12, 70);
 			this.lstButtons.Name = "lstButtons";
-			this.lstButtons.Size = new System.Drawing.Size(100, 212);
+			this.lstButtons.Size = new System.Drawing.Size(100, 316);
 			this.lstButtons.TabIndex = 6;
 			this.lstButtons.SelectedIndexChanged += new System.EventHandler(this.lstButtons_SelectedIndexChanged);
 			// 
@@ -113,7 +113,7 @@ namespace Belvevik
 			this.txbComment.Location = new System.Drawing.Point(212, 70);
 			this.txbComment.MaxLength = 50;
 			this.txbComment.Name = "txbComment";
-			this.txbComment.Size = new System.Drawing.Size(216, 20);
+			this.txbComment.Size = new System.Drawing.Size(332, 20);
 			this.txbComment.TabIndex = 8;
 			// 
 			// lblZone
@@ -128,7 +128,7 @@ namespace Belvevik
 			this.cmbZone.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmbZone.Location = new System.Drawing.Point(212, 96);
 			this.cmbZone.Name = "cmbZone";
-			this.cmbZone.Size = new System.Drawing.Size(216, 21);
+			this.cmbZone.Size = new System.Drawing.Size(332, 21);
 			this.cmbZone.TabIndex = 10;
 			this.cmbZone.SelectedIndexChanged += new System.EventHandler(this.cmbZone_SelectedIndexChanged);
 			// 
@@ -143,27 +143,27 @@ namespace Belvevik
 			// 
 			this.fncShort.Location = new System.Drawing.Point(124, 142);
 			this.fncShort.Name = "fncShort";
-			this.fncShort.Size = new System.Drawing.Size(304, 60);
+			this.fncShort.Size = new System.Drawing.Size(420, 108);
 			this.fncShort.TabIndex = 12;
 			// 
 			// lblLong
 			// 
 			this.lblLong.AutoSize = true;
-			this.lblLong.Location = new System.Drawing.Point(124, 208);
+			this.lblLong.Location = new System.Drawing.Point(124, 257);
 			this.lblLong.Name = "lblLong";
 			this.lblLong.TabIndex = 13;
 			// 
 			// fncLong
 			// 
-			this.fncLong.Location = new System.Drawing.Point(124, 225);
+			this.fncLong.Location = new System.Drawing.Point(124, 274);
 			this.fncLong.Name = "fncLong";
-			this.fncLong.Size = new System.Drawing.Size(304, 60);
+			this.fncLong.Size = new System.Drawing.Size(420, 108);
 			this.fncLong.TabIndex = 14;
 			// 
 			// btnOK
 			// 
 			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.btnOK.Location = new System.Drawing.Point(272, 296);
+			this.btnOK.Location = new System.Drawing.Point(388, 394);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 23);
 			this.btnOK.TabIndex = 15;
@@ -172,7 +172,7 @@ namespace Belvevik
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(353, 296);
+			this.btnCancel.Location = new System.Drawing.Point(469, 394);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.TabIndex = 16;
@@ -182,7 +182,7 @@ namespace Belvevik
 			this.AcceptButton = this.btnOK;
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(440, 331);
+			this.ClientSize = new System.Drawing.Size(556, 429);
 			this.Controls.Add(this.lblName);
 			this.Controls.Add(this.txbName);
 			this.Controls.Add(this.lblKind);
