@@ -82,14 +82,14 @@ namespace Belvevik
 					&& kind != 1 && (kind < 17 || kind > 21) && !IsPair(kind - 1))
 					cmbKind.Items.Add(new CmbObject(kind, main.GlbVar.IntShort[kind]));
 			}
+			FormOutputDef.SelectIndex(cmbKind, mIInt.getKind());
 			if (key != -1)
 			{
 				cmbAddress.Items.Add(new CmbObject(key, key.ToString()));
+				cmbAddress.SelectedIndex = 0;
 				cmbKind.Enabled = false;
 				cmbAddress.Enabled = false;
 			}
-			FormOutputDef.SelectIndex(cmbKind, mIInt.getKind());
-			FormOutputDef.SelectIndex(cmbAddress, key);
 
 			for (int j = 0; j < 8; j++)
 			{
