@@ -144,6 +144,11 @@ namespace ELTANEX
             return mOptie;
         }
 
+        public int GetRelType()
+        {
+            return mRelType;
+        }
+
         /// <summary>
         /// One line. key is the number FormPrint gives the output: relays from 1, dimmers from
         /// 1001, motors from 2001.
