@@ -38,6 +38,7 @@ namespace Belvevik
             this.Name = "FormDrag";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.TopMost = true;
             this.ResumeLayout(false);
 
         }

@@ -28,6 +28,7 @@ namespace Belvevik
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode();
             System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode();
@@ -68,6 +69,8 @@ namespace Belvevik
             this.deleteGuiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newPageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deletePageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pageImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pageColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.transmitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.transmitToMicrosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -143,8 +146,14 @@ namespace Belvevik
             this.btnLeft = new System.Windows.Forms.Button();
             this.btnRight = new System.Windows.Forms.Button();
             this.lsvGuiIcons = new System.Windows.Forms.ListView();
+            this.lblGuiIcons = new System.Windows.Forms.Label();
             this.spcGUITabs = new System.Windows.Forms.SplitContainer();
+            this.lblPageName = new System.Windows.Forms.Label();
+            this.txtPageName = new System.Windows.Forms.TextBox();
             this.picPage = new System.Windows.Forms.PictureBox();
+            this.cmsGuiItem = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.propertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteItemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DlgSave = new System.Windows.Forms.SaveFileDialog();
             this.DlgOpen = new System.Windows.Forms.OpenFileDialog();
             this.menuStrip1.SuspendLayout();
@@ -356,7 +365,9 @@ namespace Belvevik
             this.newGuiToolStripMenuItem,
             this.deleteGuiToolStripMenuItem,
             this.newPageToolStripMenuItem,
-            this.deletePageToolStripMenuItem});
+            this.deletePageToolStripMenuItem,
+            this.pageImageToolStripMenuItem,
+            this.pageColourToolStripMenuItem});
             this.editGuiToolStripMenuItem1.Name = "editGuiToolStripMenuItem1";
             resources.ApplyResources(this.editGuiToolStripMenuItem1, "editGuiToolStripMenuItem1");
             // 
@@ -364,21 +375,37 @@ namespace Belvevik
             // 
             this.newGuiToolStripMenuItem.Name = "newGuiToolStripMenuItem";
             resources.ApplyResources(this.newGuiToolStripMenuItem, "newGuiToolStripMenuItem");
+            this.newGuiToolStripMenuItem.Click += new System.EventHandler(this.NewGuitoolStripButton_Click);
             // 
             // deleteGuiToolStripMenuItem
             // 
             this.deleteGuiToolStripMenuItem.Name = "deleteGuiToolStripMenuItem";
             resources.ApplyResources(this.deleteGuiToolStripMenuItem, "deleteGuiToolStripMenuItem");
+            this.deleteGuiToolStripMenuItem.Click += new System.EventHandler(this.tsbDeleteGui_Click);
             // 
             // newPageToolStripMenuItem
             // 
             this.newPageToolStripMenuItem.Name = "newPageToolStripMenuItem";
             resources.ApplyResources(this.newPageToolStripMenuItem, "newPageToolStripMenuItem");
+            this.newPageToolStripMenuItem.Click += new System.EventHandler(this.tsbNewPage_Click);
             // 
             // deletePageToolStripMenuItem
             // 
             this.deletePageToolStripMenuItem.Name = "deletePageToolStripMenuItem";
             resources.ApplyResources(this.deletePageToolStripMenuItem, "deletePageToolStripMenuItem");
+            this.deletePageToolStripMenuItem.Click += new System.EventHandler(this.tsbDeletePage_Click);
+            // 
+            // pageImageToolStripMenuItem
+            // 
+            this.pageImageToolStripMenuItem.Name = "pageImageToolStripMenuItem";
+            resources.ApplyResources(this.pageImageToolStripMenuItem, "pageImageToolStripMenuItem");
+            this.pageImageToolStripMenuItem.Click += new System.EventHandler(this.pageImageToolStripMenuItem_Click);
+            // 
+            // pageColourToolStripMenuItem
+            // 
+            this.pageColourToolStripMenuItem.Name = "pageColourToolStripMenuItem";
+            resources.ApplyResources(this.pageColourToolStripMenuItem, "pageColourToolStripMenuItem");
+            this.pageColourToolStripMenuItem.Click += new System.EventHandler(this.pageColourToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
@@ -675,12 +702,14 @@ namespace Belvevik
             // 
             this.tsbDeleteGui.Name = "tsbDeleteGui";
             resources.ApplyResources(this.tsbDeleteGui, "tsbDeleteGui");
+            this.tsbDeleteGui.Click += new System.EventHandler(this.tsbDeleteGui_Click);
             // 
             // ListGuitoolStripComboBox
             // 
             this.ListGuitoolStripComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ListGuitoolStripComboBox.Name = "ListGuitoolStripComboBox";
             resources.ApplyResources(this.ListGuitoolStripComboBox, "ListGuitoolStripComboBox");
+            this.ListGuitoolStripComboBox.SelectedIndexChanged += new System.EventHandler(this.ListGuitoolStripComboBox_SelectedIndexChanged);
             // 
             // toolStripSeparator9
             // 
@@ -690,11 +719,13 @@ namespace Belvevik
             // 
             this.tsbNewPage.Name = "tsbNewPage";
             resources.ApplyResources(this.tsbNewPage, "tsbNewPage");
+            this.tsbNewPage.Click += new System.EventHandler(this.tsbNewPage_Click);
             // 
             // tsbDeletePage
             // 
             this.tsbDeletePage.Name = "tsbDeletePage";
             resources.ApplyResources(this.tsbDeletePage, "tsbDeletePage");
+            this.tsbDeletePage.Click += new System.EventHandler(this.tsbDeletePage_Click);
             // 
             // statusStrip1
             // 
@@ -920,6 +951,7 @@ namespace Belvevik
             this.spcGuisoft.Panel1.Controls.Add(this.btnLeft);
             this.spcGuisoft.Panel1.Controls.Add(this.btnRight);
             this.spcGuisoft.Panel1.Controls.Add(this.lsvGuiIcons);
+            this.spcGuisoft.Panel1.Controls.Add(this.lblGuiIcons);
             // 
             // spcGuisoft.Panel2
             // 
@@ -949,6 +981,14 @@ namespace Belvevik
             resources.ApplyResources(this.lsvGuiIcons, "lsvGuiIcons");
             this.lsvGuiIcons.MultiSelect = false;
             this.lsvGuiIcons.Name = "lsvGuiIcons";
+            this.lsvGuiIcons.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lsvGuiIcons_MouseDown);
+            this.lsvGuiIcons.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lsvGuiIcons_MouseMove);
+            this.lsvGuiIcons.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lsvGuiIcons_MouseUp);
+            // 
+            // lblGuiIcons
+            // 
+            resources.ApplyResources(this.lblGuiIcons, "lblGuiIcons");
+            this.lblGuiIcons.Name = "lblGuiIcons";
             // 
             // spcGUITabs
             // 
@@ -957,17 +997,52 @@ namespace Belvevik
             this.spcGUITabs.Name = "spcGUITabs";
             this.spcGUITabs.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
+            // spcGUITabs.Panel1
+            // 
+            this.spcGUITabs.Panel1.Controls.Add(this.lblPageName);
+            this.spcGUITabs.Panel1.Controls.Add(this.txtPageName);
+            // 
             // spcGUITabs.Panel2
             // 
             this.spcGUITabs.Panel2.AutoScroll = true;
             this.spcGUITabs.Panel2.Controls.Add(this.picPage);
             this.spcGUITabs.SplitterDistance = 30;
             // 
+            // lblPageName
+            // 
+            resources.ApplyResources(this.lblPageName, "lblPageName");
+            this.lblPageName.Name = "lblPageName";
+            // 
+            // txtPageName
+            // 
+            resources.ApplyResources(this.txtPageName, "txtPageName");
+            this.txtPageName.Name = "txtPageName";
+            this.txtPageName.TextChanged += new System.EventHandler(this.txtPageName_TextChanged);
+            // 
             // picPage
             // 
             resources.ApplyResources(this.picPage, "picPage");
             this.picPage.Name = "picPage";
             this.picPage.TabStop = false;
+            // 
+            // cmsGuiItem
+            // 
+            this.cmsGuiItem.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.propertiesToolStripMenuItem,
+            this.deleteItemToolStripMenuItem});
+            this.cmsGuiItem.Name = "cmsGuiItem";
+            // 
+            // propertiesToolStripMenuItem
+            // 
+            this.propertiesToolStripMenuItem.Name = "propertiesToolStripMenuItem";
+            resources.ApplyResources(this.propertiesToolStripMenuItem, "propertiesToolStripMenuItem");
+            this.propertiesToolStripMenuItem.Click += new System.EventHandler(this.propertiesToolStripMenuItem_Click);
+            // 
+            // deleteItemToolStripMenuItem
+            // 
+            this.deleteItemToolStripMenuItem.Name = "deleteItemToolStripMenuItem";
+            resources.ApplyResources(this.deleteItemToolStripMenuItem, "deleteItemToolStripMenuItem");
+            this.deleteItemToolStripMenuItem.Click += new System.EventHandler(this.deleteItemToolStripMenuItem_Click);
             // 
             // FormMain
             // 
@@ -1057,6 +1132,8 @@ namespace Belvevik
         private System.Windows.Forms.ToolStripMenuItem deleteGuiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem newPageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deletePageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pageImageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pageColourToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem transmitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem transmitToMicrosToolStripMenuItem;
@@ -1132,7 +1209,13 @@ namespace Belvevik
         private System.Windows.Forms.Button btnRight;
         private System.Windows.Forms.ListView lsvGuiIcons;
         private System.Windows.Forms.SplitContainer spcGUITabs;
+        private System.Windows.Forms.Label lblPageName;
+        private System.Windows.Forms.TextBox txtPageName;
         private System.Windows.Forms.PictureBox picPage;
+        private System.Windows.Forms.Label lblGuiIcons;
+        private System.Windows.Forms.ContextMenuStrip cmsGuiItem;
+        private System.Windows.Forms.ToolStripMenuItem propertiesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteItemToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog DlgSave;
         private System.Windows.Forms.OpenFileDialog DlgOpen;
     }
