@@ -16,6 +16,7 @@ namespace Belvevik
         private int mIconCategory = (int)GuiIcons.ALL;
         private GuiIcon mDragIcon;
         private Point mMoveStart;
+        private GuiItem mSelectedItem;
 
         private GuiTable SelectedGui
         {
@@ -105,11 +106,11 @@ namespace Belvevik
                 mPageButtons[i].BackColor = i == mSelectedPage ? Color.White : SystemColors.Control;
             picPage.Visible = SelectedPage != null;
             txtPageName.Enabled = SelectedPage != null;
+            txtPageName.Text = SelectedPage == null ? "" : SelectedPage.mName;
             if (SelectedPage == null)
                 return;
             picPage.BackColor = SelectedPage.mBackColor;
             picPage.Image = SelectedPage.GetImage();
-            txtPageName.Text = SelectedPage.mName;
             foreach (GuiItem item in SelectedPage.items)
                 ShowItem(item);
         }
@@ -122,11 +123,8 @@ namespace Belvevik
             item.MouseMove -= new MouseEventHandler(GuiItem_MouseMove);
             item.MouseMove += new MouseEventHandler(GuiItem_MouseMove);
             picPage.Controls.Add(item);
-            if (item.mLabel != null)
-            {
-                item.mLabel.AutoSize = true;
-                picPage.Controls.Add(item.mLabel);
-            }
+            item.mLabel.AutoSize = true;
+            picPage.Controls.Add(item.mLabel);
         }
 
         /// <summary>
@@ -227,9 +225,9 @@ namespace Belvevik
 
         private void pageColourToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ColorDialog dlgColour = new ColorDialog();
             if (SelectedPage == null)
                 return;
+            ColorDialog dlgColour = new ColorDialog();
             dlgColour.Color = SelectedPage.mBackColor;
             if (dlgColour.ShowDialog() != DialogResult.OK)
                 return;
@@ -306,8 +304,12 @@ namespace Belvevik
             mDragIcon = null;
         }
 
+        /// <summary>
+        /// The item pressed, with either button, is the one the item menu works on.
+        /// </summary>
         private void GuiItem_MouseDown(object sender, MouseEventArgs e)
         {
+            mSelectedItem = (GuiItem)sender;
             mMoveStart = e.Location;
         }
 
@@ -327,18 +329,16 @@ namespace Belvevik
 
         private void propertiesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            GuiItem item = (GuiItem)cmsGuiItem.SourceControl;
-            FormGuiItem frmGuiItem = new FormGuiItem(item, SelectedGui, this);
+            FormGuiItem frmGuiItem = new FormGuiItem(mSelectedItem, SelectedGui, this);
             if (frmGuiItem.ShowDialog() == DialogResult.OK)
-                PlaceLabel(item);
+                PlaceLabel(mSelectedItem);
         }
 
         private void deleteItemToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            GuiItem item = (GuiItem)cmsGuiItem.SourceControl;
-            SelectedPage.items.Remove(item);
-            picPage.Controls.Remove(item);
-            picPage.Controls.Remove(item.mLabel);
+            SelectedPage.items.Remove(mSelectedItem);
+            picPage.Controls.Remove(mSelectedItem);
+            picPage.Controls.Remove(mSelectedItem.mLabel);
             Saved = false;
         }
     }
