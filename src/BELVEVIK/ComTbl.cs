@@ -1,5 +1,8 @@
 using System;
+
 namespace Belvevik
 {
-    public class ComTbl { public ComTbl() { throw new NotImplementedException(); } }
+	public class ComTbl
+	{
+	}
 }
