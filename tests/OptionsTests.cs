@@ -72,7 +72,7 @@ namespace BELVEVIK.Tests
                 if (existed)
                     saved.WriteRegistry();
                 else
-                    Registry.LocalMachine.DeleteSubKeyTree(@"Software\CYLADEX\BELVEVIK");
+                    Registry.LocalMachine.DeleteSubKeyTree(@"Software\CYLADEX\BELVEVIK", false);
             }
         }
 
