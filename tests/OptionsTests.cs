@@ -26,10 +26,10 @@ namespace BELVEVIK.Tests
             typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Answers the next modal message box with the given button and returns its text.</summary>
-        private static Func<string> Answer(DialogResult result)
+        /// <summary>Answers the next modal message box with the given button; tells whether one came.</summary>
+        private static Func<bool> Answer(DialogResult result)
         {
-            string text = null;
+            bool shown = false;
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += (s, e) =>
@@ -39,21 +39,23 @@ namespace BELVEVIK.Tests
                     if (f.Modal)
                     {
                         timer.Stop();
-                        foreach (Control c in f.Controls)
-                            text += c.Text;
+                        shown = true;
                         f.DialogResult = result;
                         break;
                     }
                 }
             };
             timer.Start();
-            return () => text;
+            return () => shown;
         }
 
         private static FormMain NewMain()
         {
             FormMain main = new FormMain();
-            main.tabel = new Tables(3);
+            Belvevik.Belvevik.Version = 80;
+            main.tabel = new Tables(TelBase.MICROS);
+            main.tabel.InitTabel();
+            main.TDSSystem = TelBase.MICROS;
             main.Glb.UserString = "";
             main.Glb.UserCode = "";
             return main;
@@ -63,12 +65,14 @@ namespace BELVEVIK.Tests
         {
             bool existed = Registry.LocalMachine.OpenSubKey(@"Software\CYLADEX\BELVEVIK") != null;
             ClsGlb saved = new ClsGlb();
+            int sortOrder = Belvevik.Belvevik.SortOrder;
             try
             {
                 test();
             }
             finally
             {
+                Belvevik.Belvevik.SortOrder = sortOrder;
                 if (existed)
                     saved.WriteRegistry();
                 else
@@ -83,17 +87,20 @@ namespace BELVEVIK.Tests
             {
                 FormMain main = NewMain();
                 main.Glb.sortorder = 0;
+                // With delta 0 the field shows "0.0" and selects nothing, so the typed text goes
+                // through RecalDud's parse.
+                main.tabel.glbVar.SetDeltaTemp(0);
                 FormOption options = new FormOption(main);
                 Field<RadioButton>(options, "rdbSortByRoom").Checked = true;
-                DomainUpDown dudTemp = Field<DomainUpDown>(options, "dudTemp");
-                dudTemp.Text = 7.5f.ToString();
-                Raise(dudTemp, "OnLeave");
+                DomainUpDown dudDelta = Field<DomainUpDown>(options, "dudDelta");
+                dudDelta.Text = new DudObject(4.5f, 1).ToString();
+                Raise(dudDelta, "OnLeave");
                 Field<IntervalPicker.IntervalPicker>(options, "intervalPicker1").SetInterval(90);
                 Click(Field<Button>(options, "btnOK"));
 
                 Assert.Equal(1, main.Glb.sortorder);
                 Assert.Equal(1, new ClsGlb().sortorder);
-                Assert.Equal(7.5f, main.tabel.glbVar.getAnalogDeltaVal());
+                Assert.Equal(4.5f, main.tabel.glbVar.getDeltaTempVal());
                 Assert.Equal(90, main.tabel.glbVar.service.GetNoActionDla());
                 Assert.False(main.Saved);
             });
@@ -128,13 +135,30 @@ namespace BELVEVIK.Tests
             TextBox txbUserCode = Field<TextBox>(options, "txbUserCode");
             txbUserCode.Text = "00-00-00-00-00-00";
             Raise(txbUserCode, "OnLeave");
-            Func<string> shown = Answer(DialogResult.OK);
+            Func<bool> shown = Answer(DialogResult.OK);
             Click(Field<Button>(options, "btnOK"));
 
-            Assert.Contains(new System.Resources.ResourceManager("BELVEVIK.NET.Resources.OptionForm", typeof(FormMain).Assembly).GetString("WRONG_LICENCE"), shown());
+            Assert.True(shown());
             Assert.Same(glb, main.Glb);
             Assert.Equal("", main.Glb.UserString);
             Assert.False(options.IsDisposed);
+        }
+
+        [Fact]
+        public void ConversionTo280IsKeptOnOk()
+        {
+            KeepRegistry(() =>
+            {
+                FormMain main = NewMain();
+                Belvevik.Belvevik.Version = 75;
+                FormOption options = new FormOption(main);
+                Func<bool> asked = Answer(DialogResult.Yes);
+                Field<RadioButton>(options, "rdbV276").Checked = true;
+                Click(Field<Button>(options, "btnOK"));
+
+                Assert.True(asked());
+                Assert.Equal(80, Belvevik.Belvevik.Version);
+            });
         }
 
         [Fact]

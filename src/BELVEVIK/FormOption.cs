@@ -582,9 +582,9 @@ namespace Belvevik
 
 			for (int i = 0; i <ports.Length; i++)
 			{
-				// The port number is taken from the fourth character of the name, so "COM3" gives
-				// 3.
-				cmbCom.Items.Add(new CmbObject(Convert.ToInt32( ports[i].Substring(3,1)), ports[i]));
+				// The port number is taken from the last character of the name, so "COM3" gives 3
+				// (and "/dev/ttyS0", as Mono names the ports, gives 0).
+				cmbCom.Items.Add(new CmbObject(Convert.ToInt32( ports[i].Substring(ports[i].Length - 1)), ports[i]));
 			}
 			bool index = false;
 			for (int i = 0; i < cmbCom.Items.Count; i++)
@@ -841,6 +841,7 @@ namespace Belvevik
 			// the data as changed.
 			clsGlb.WriteRegistry();
 			Belvevik.SortOrder = clsGlb.sortorder;
+			Belvevik.Version = Version;
 			FrmMain.Glb = clsGlb;
 			// The interval picker has no change handler, so its value is taken only here.
 			glbVar.service.SetNoActionDla(intervalPicker1.GetInterval());

@@ -47,7 +47,6 @@ namespace IntervalPicker
             this.nudHours.Name = "nudHours";
             this.nudHours.Size = new System.Drawing.Size(45, 20);
             this.nudHours.TabIndex = 0;
-            this.nudHours.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblHours
             // 
@@ -69,7 +68,6 @@ namespace IntervalPicker
             this.nudMinutes.Name = "nudMinutes";
             this.nudMinutes.Size = new System.Drawing.Size(45, 20);
             this.nudMinutes.TabIndex = 2;
-            this.nudMinutes.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblMinutes
             // 
