@@ -847,14 +847,14 @@ namespace Belvevik
 			glbVar.service.SetNoActionDla(intervalPicker1.GetInterval());
 			FrmMain.tabel.glbVar = glbVar;
 			FrmMain.Saved = false;
-			Dispose();
 			Close();
+			Dispose();
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
-			Dispose();
 			Close();
+			Dispose();
 		}
 
 		private void txbName1_Leave(object sender, System.EventArgs e)
