@@ -85,63 +85,69 @@ namespace BELVEVIK.Tests
         {
             KeepRegistry(() =>
             {
-                FormMain main = NewMain();
-                main.Glb.sortorder = 0;
-                // With delta 0 the field shows "0.0" and selects nothing, so the typed text goes
-                // through RecalDud's parse.
-                main.tabel.glbVar.SetDeltaTemp(0);
-                FormOption options = new FormOption(main);
-                Field<RadioButton>(options, "rdbSortByRoom").Checked = true;
-                DomainUpDown dudDelta = Field<DomainUpDown>(options, "dudDelta");
-                dudDelta.Text = new DudObject(4.5f, 1).ToString();
-                Raise(dudDelta, "OnLeave");
-                Field<IntervalPicker.IntervalPicker>(options, "intervalPicker1").SetInterval(90);
-                Click(Field<Button>(options, "btnOK"));
+                using (FormMain main = NewMain())
+                {
+                    main.Glb.sortorder = 0;
+                    // With delta 0 the field shows "0.0" and selects nothing, so the typed
+                    // text goes through RecalDud's parse.
+                    main.tabel.glbVar.SetDeltaTemp(0);
+                    FormOption options = new FormOption(main);
+                    Field<RadioButton>(options, "rdbSortByRoom").Checked = true;
+                    DomainUpDown dudDelta = Field<DomainUpDown>(options, "dudDelta");
+                    dudDelta.Text = new DudObject(4.5f, 1).ToString();
+                    Raise(dudDelta, "OnLeave");
+                    Field<IntervalPicker.IntervalPicker>(options, "intervalPicker1").SetInterval(90);
+                    Click(Field<Button>(options, "btnOK"));
 
-                Assert.Equal(1, main.Glb.sortorder);
-                Assert.Equal(1, new ClsGlb().sortorder);
-                Assert.Equal(4.5f, main.tabel.glbVar.getDeltaTempVal());
-                Assert.Equal(90, main.tabel.glbVar.service.GetNoActionDla());
-                Assert.False(main.Saved);
+                    Assert.Equal(1, main.Glb.sortorder);
+                    Assert.Equal(1, new ClsGlb().sortorder);
+                    Assert.Equal(4.5f, main.tabel.glbVar.getDeltaTempVal());
+                    Assert.Equal(90, main.tabel.glbVar.service.GetNoActionDla());
+                    Assert.False(main.Saved);
+                }
             });
         }
 
         [Fact]
         public void CancelDropsTheChanges()
         {
-            FormMain main = NewMain();
-            ClsGlb glb = main.Glb;
-            GlbVar glbVar = main.tabel.glbVar;
-            FormOption options = new FormOption(main);
-            TextBox txbName0 = Field<TextBox>(options, "txbName0");
-            txbName0.Text = "Someone else";
-            Raise(txbName0, "OnLeave");
-            Click(Field<Button>(options, "btnCancel"));
+            using (FormMain main = NewMain())
+            {
+                ClsGlb glb = main.Glb;
+                GlbVar glbVar = main.tabel.glbVar;
+                FormOption options = new FormOption(main);
+                TextBox txbName0 = Field<TextBox>(options, "txbName0");
+                txbName0.Text = "Someone else";
+                Raise(txbName0, "OnLeave");
+                Click(Field<Button>(options, "btnCancel"));
 
-            Assert.Same(glb, main.Glb);
-            Assert.Same(glbVar, main.tabel.glbVar);
-            Assert.True(main.Saved);
+                Assert.Same(glb, main.Glb);
+                Assert.Same(glbVar, main.tabel.glbVar);
+                Assert.True(main.Saved);
+            }
         }
 
         [Fact]
         public void LicenceStringWithWrongUserCodeIsRefused()
         {
-            FormMain main = NewMain();
-            ClsGlb glb = main.Glb;
-            FormOption options = new FormOption(main);
-            TextBox txbString = Field<TextBox>(options, "txbString");
-            txbString.Text = "ACH";
-            Raise(txbString, "OnLeave");
-            TextBox txbUserCode = Field<TextBox>(options, "txbUserCode");
-            txbUserCode.Text = "00-00-00-00-00-00";
-            Raise(txbUserCode, "OnLeave");
-            Func<bool> shown = Answer(DialogResult.OK);
-            Click(Field<Button>(options, "btnOK"));
+            using (FormMain main = NewMain())
+            {
+                ClsGlb glb = main.Glb;
+                FormOption options = new FormOption(main);
+                TextBox txbString = Field<TextBox>(options, "txbString");
+                txbString.Text = "ACH";
+                Raise(txbString, "OnLeave");
+                TextBox txbUserCode = Field<TextBox>(options, "txbUserCode");
+                txbUserCode.Text = "00-00-00-00-00-00";
+                Raise(txbUserCode, "OnLeave");
+                Func<bool> shown = Answer(DialogResult.OK);
+                Click(Field<Button>(options, "btnOK"));
 
-            Assert.True(shown());
-            Assert.Same(glb, main.Glb);
-            Assert.Equal("", main.Glb.UserString);
-            Assert.False(options.IsDisposed);
+                Assert.True(shown());
+                Assert.Same(glb, main.Glb);
+                Assert.Equal("", main.Glb.UserString);
+                Assert.False(options.IsDisposed);
+            }
         }
 
         [Fact]
@@ -149,34 +155,38 @@ namespace BELVEVIK.Tests
         {
             KeepRegistry(() =>
             {
-                FormMain main = NewMain();
-                Belvevik.Belvevik.Version = 75;
-                FormOption options = new FormOption(main);
-                Func<bool> asked = Answer(DialogResult.Yes);
-                Field<RadioButton>(options, "rdbV276").Checked = true;
-                Click(Field<Button>(options, "btnOK"));
+                using (FormMain main = NewMain())
+                {
+                    Belvevik.Belvevik.Version = 75;
+                    FormOption options = new FormOption(main);
+                    Func<bool> asked = Answer(DialogResult.Yes);
+                    Field<RadioButton>(options, "rdbV276").Checked = true;
+                    Click(Field<Button>(options, "btnOK"));
 
-                Assert.True(asked());
-                Assert.Equal(80, Belvevik.Belvevik.Version);
+                    Assert.True(asked());
+                    Assert.Equal(80, Belvevik.Belvevik.Version);
+                }
             });
         }
 
         [Fact]
         public void TvDialogStoresChangedNamesAndFrequencies()
         {
-            FormMain main = NewMain();
-            FormTV tv = new FormTV(new FormOption(main));
-            DataGridView dgvTV = Field<DataGridView>(tv, "dgvTV");
-            dgvTV.Rows[2].Cells[1].Value = "Kitchen";
-            dgvTV.Rows[2].Cells[2].Value = 471;
-            DataGridView dgvCamera = Field<DataGridView>(tv, "dgvCamera");
-            dgvCamera.Rows[0].Cells[3].Value = "12";
-            Click(Field<Button>(tv, "btnOK"));
+            using (FormMain main = NewMain())
+            {
+                FormTV tv = new FormTV(new FormOption(main));
+                DataGridView dgvTV = Field<DataGridView>(tv, "dgvTV");
+                dgvTV.Rows[2].Cells[1].Value = "Kitchen";
+                dgvTV.Rows[2].Cells[2].Value = 471;
+                DataGridView dgvCamera = Field<DataGridView>(tv, "dgvCamera");
+                dgvCamera.Rows[0].Cells[3].Value = "12";
+                Click(Field<Button>(tv, "btnOK"));
 
-            Assert.Equal("Kitchen", main.tabel.tvs.GetName(2));
-            Assert.Equal(471, main.tabel.tvs.frequentie[2]);
-            Assert.Equal("12", main.tabel.cameras.dtmfdoor[0]);
-            Assert.False(main.Saved);
+                Assert.Equal("Kitchen", main.tabel.tvs.GetName(2));
+                Assert.Equal(471, main.tabel.tvs.frequentie[2]);
+                Assert.Equal("12", main.tabel.cameras.dtmfdoor[0]);
+                Assert.False(main.Saved);
+            }
         }
 
         [Fact]
