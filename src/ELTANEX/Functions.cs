@@ -306,6 +306,11 @@ namespace ELTANEX
             mFncs[index] = fncSet;
         }
 
+        public int GetLogic(int index)
+        {
+            return mLogic[index];
+        }
+
         /// <summary>
         /// Only the parts that hold a function are printed.
         /// </summary>
@@ -352,6 +357,21 @@ namespace ELTANEX
         public int GetTp()
         {
             return mFnc;
+        }
+
+        public string GetDatum()
+        {
+            return mDatum;
+        }
+
+        public string GetTijd()
+        {
+            return mTijd;
+        }
+
+        public int GetPri()
+        {
+            return mPri;
         }
 
         public void SetTp(int tp)
@@ -401,6 +421,11 @@ namespace ELTANEX
         public FncSet GetOutp()
         {
             return mOutp;
+        }
+
+        public int GetOpt()
+        {
+            return mOpt;
         }
 
         public void SetChk(FncSet fncSet)
