@@ -218,15 +218,19 @@ namespace Cyladex
             RxByte = 0;
             if (Srv.OpenPort())
             {
-                if (ByteRecBuff.Count > 0)
+                // The socket's thread adds to the queue while this takes from it.
+                lock (ByteRecBuff)
                 {
-                    RxByte = ByteRecBuff[0];
-                    ByteRecBuff.RemoveAt(0);
-                    // Returns the queue length before removal, counting the returned byte. It
-                    // returns 0 when nothing is queued.
-                    return ByteRecBuff.Count + 1;
+                    if (ByteRecBuff.Count > 0)
+                    {
+                        RxByte = ByteRecBuff[0];
+                        ByteRecBuff.RemoveAt(0);
+                        // Returns the queue length before removal, counting the returned byte. It
+                        // returns 0 when nothing is queued.
+                        return ByteRecBuff.Count + 1;
+                    }
+                    else return 0;
                 }
-                else return 0;
             }
             else { throw (new System.ApplicationException("Comm Port Not Open")); }
 
@@ -234,7 +238,7 @@ namespace Cyladex
 
         public void ClearBuffer()
         {
-            ByteRecBuff.Clear();
+            lock (ByteRecBuff) ByteRecBuff.Clear();
         }
 
         /// <summary>
@@ -431,7 +435,7 @@ namespace Cyladex
                 byte temp = Srv.ByteReceived();
                 // All bytes waiting in the receive buffer are drained on each event.
                 if (TDSLib) CharRcv(temp);
-                else ByteRecBuff.Add(temp);
+                else lock (ByteRecBuff) ByteRecBuff.Add(temp);
             }
         }
 
