@@ -1847,8 +1847,10 @@ namespace Belvevik {
         
         private void SetTestOnlineOptions( bool visible, int fnc, int key ) {
             // Called from the worker thread and from the port's Report event. The work is posted
-            // to the UI thread with the same arguments and finishes there.
-            if ( this.InvokeRequired ) {
+            // to the UI thread with the same arguments and finishes there. Before the form has a
+            // window (the constructor starts the first worker) it runs here, as on .NET; Mono's
+            // BeginInvoke would throw on that thread and end the program.
+            if ( this.InvokeRequired && this.IsHandleCreated ) {
                 UpdateTOHandler updtHnd = new UpdateTOHandler( SetTestOnlineOptions );
                 this.BeginInvoke( updtHnd, new object[] { visible, fnc, key } );
                 return;
@@ -1952,7 +1954,7 @@ namespace Belvevik {
         }
 
         private void UpdateGUI( int fnc, int ld, int lvl ) {
-            if ( this.InvokeRequired ) {
+            if ( this.InvokeRequired && this.IsHandleCreated ) {
                 ReportEventHandler dlgt = new ReportEventHandler( UpdateGUI );
                 this.BeginInvoke( dlgt, new object[] { fnc, ld, lvl } );
                 return;
