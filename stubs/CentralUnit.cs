@@ -188,16 +188,16 @@ namespace Stubs
                     }
                     Send(s, new byte[] { 18, p[1], p[2] }, spoil);
                     break;
-                case 20: // the stored image's length
+                case 19: // the stored image's length
                     byte[] image = Image;
-                    Send(s, new byte[] { 20, (byte)(image.Length >> 24), (byte)(image.Length >> 16), (byte)(image.Length >> 8), (byte)image.Length }, false);
+                    Send(s, new byte[] { 19, (byte)(image.Length >> 24), (byte)(image.Length >> 16), (byte)(image.Length >> 8), (byte)image.Length }, false);
                     break;
-                case 21: // block of the stored image: number
+                case 20: // block of the stored image: number
                     image = Image;
                     int start = ((p[1] << 8) | p[2]) * BLOCKSIZE;
                     int count = Math.Max(0, Math.Min(BLOCKSIZE, image.Length - start));
                     byte[] a = new byte[3 + count];
-                    a[0] = 21;
+                    a[0] = 20;
                     a[1] = p[1];
                     a[2] = p[2];
                     Array.Copy(image, start, a, 3, count);

@@ -20,11 +20,11 @@ namespace Belvevik
     ///   18, block (2), data      block number n holds bytes n * 128 onwards, 128 or the rest:
     ///                            answer 18, block (2); the unit stores the image after its last
     ///                            block
-    ///   20                       asks the stored image's length: answer 20, length (4)
-    ///   21, block (2)            asks block n of the stored image: answer 21, block (2), data
+    ///   19                       asks the stored image's length: answer 19, length (4)
+    ///   20, block (2)            asks block n of the stored image: answer 20, block (2), data
     /// The image is the project body as the project file holds it: the tables, serialized. A
     /// request without a valid answer within a second (wrong checksum, command, block or length,
-    /// or 21 for a frame the unit found bad) is repeated, three times in all.
+    /// or the single byte 21 for a frame the unit found bad) is repeated, three times in all.
     /// </summary>
     public partial class FrmCom : Form
     {
@@ -37,8 +37,8 @@ namespace Belvevik
         private const byte CMD_VERSION = 16;
         private const byte CMD_START = 17;
         private const byte CMD_BLOCK = 18;
-        private const byte CMD_LENGTH = 20;
-        private const byte CMD_GETBLOCK = 21;
+        private const byte CMD_LENGTH = 19;
+        private const byte CMD_GETBLOCK = 20;
         private const int BLOCKSIZE = 128;
         private const int TRIES = 3;
         private const int TIMEOUT = 1000; // ms
