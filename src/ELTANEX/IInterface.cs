@@ -195,5 +195,10 @@ namespace ELTANEX
         {
             return mComment;
         }
+
+        public void SetComment(string comment)
+        {
+            mComment = comment;
+        }
     }
 }
