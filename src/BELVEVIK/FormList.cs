@@ -1961,6 +1961,11 @@ namespace Belvevik {
 
         private void UpdateGUI( int fnc, int ld, int lvl ) {
             if ( this.InvokeRequired ) {
+                // As in SetTestOnlineOptions: a report that comes before the list has its window
+                // or after it closed has nowhere to go (Mono's BeginInvoke would throw on the
+                // port's thread, which then stops receiving).
+                if ( !IsHandleCreated )
+                    return;
                 ReportEventHandler dlgt = new ReportEventHandler( UpdateGUI );
                 this.BeginInvoke( dlgt, new object[] { fnc, ld, lvl } );
                 return;
