@@ -58,9 +58,10 @@ namespace BELVEVIK.Tests
             return seen;
         }
 
-        // A saved MICROS project in folder with one GUI "Hall", whose export folder is folder/Export:
-        // its first page has a picture, a lamp item switching relay 11 and a goto to the second page.
-        // The lamp comes from a CYLADEX library of icons, as the icon browser lists them.
+        // A saved MICROS project in folder with one GUI "Hall", chosen in the GUI list, whose export
+        // folder is folder/Export: its first page has a picture, a lamp item switching relay 11 and a
+        // goto to the second page, each with its text label as the module places them. The lamp
+        // comes from a CYLADEX library of icons, as the icon browser lists them.
         private static FormMain SavedProjectWithGui(string folder)
         {
             FormMain form = new FormMain();
@@ -90,10 +91,12 @@ namespace BELVEVIK.Tests
             item.mFncSet = new FncSet(1, 11);
             item.Left = 40;
             item.Top = 60;
+            item.mLabel = new Label();
             GuiItem gotoItem = new GuiItem(lamp, lamp.mIcon);
             gotoItem.SetFnc(1002);
             gotoItem.mPageTarget = first;
             gotoItem.Left = 200;
+            gotoItem.mLabel = new Label();
             ground.items.Add(item);
             ground.items.Add(gotoItem);
             gui.pages.Add(ground);
