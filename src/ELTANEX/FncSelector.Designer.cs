@@ -49,6 +49,7 @@ namespace ELTANEX
             // 
             // lblFnc
             // 
+            this.lblFnc.AutoSize = true;
             this.lblFnc.Location = new System.Drawing.Point(0, 6);
             this.lblFnc.Name = "lblFnc";
             this.lblFnc.Size = new System.Drawing.Size(64, 13);
@@ -67,6 +68,7 @@ namespace ELTANEX
             // 
             // lblLd
             // 
+            this.lblLd.AutoSize = true;
             this.lblLd.Location = new System.Drawing.Point(0, 33);
             this.lblLd.Name = "lblLd";
             this.lblLd.Size = new System.Drawing.Size(64, 13);
@@ -103,6 +105,7 @@ namespace ELTANEX
             // 
             // lblLvl
             // 
+            this.lblLvl.AutoSize = true;
             this.lblLvl.Location = new System.Drawing.Point(0, 60);
             this.lblLvl.Name = "lblLvl";
             this.lblLvl.Size = new System.Drawing.Size(64, 13);
@@ -121,6 +124,7 @@ namespace ELTANEX
             // 
             // lblDla
             // 
+            this.lblDla.AutoSize = true;
             this.lblDla.Location = new System.Drawing.Point(170, 60);
             this.lblDla.Name = "lblDla";
             this.lblDla.Size = new System.Drawing.Size(64, 13);
@@ -142,6 +146,7 @@ namespace ELTANEX
             // 
             // lblFadeIn
             // 
+            this.lblFadeIn.AutoSize = true;
             this.lblFadeIn.Location = new System.Drawing.Point(0, 87);
             this.lblFadeIn.Name = "lblFadeIn";
             this.lblFadeIn.Size = new System.Drawing.Size(64, 13);
@@ -163,6 +168,7 @@ namespace ELTANEX
             // 
             // lblFadeOut
             // 
+            this.lblFadeOut.AutoSize = true;
             this.lblFadeOut.Location = new System.Drawing.Point(170, 87);
             this.lblFadeOut.Name = "lblFadeOut";
             this.lblFadeOut.Size = new System.Drawing.Size(64, 13);
@@ -184,7 +190,6 @@ namespace ELTANEX
             // 
             // FncSelector
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.nudFadeOut);
             this.Controls.Add(this.lblFadeOut);
