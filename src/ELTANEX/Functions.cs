@@ -55,21 +55,6 @@ namespace ELTANEX
             return mConFalse;
         }
 
-        public void SetCondition(FncSet fncSet)
-        {
-            mCondition = fncSet;
-        }
-
-        public void SetConTrue(FncSet fncSet)
-        {
-            mConTrue = fncSet;
-        }
-
-        public void SetConFalse(FncSet fncSet)
-        {
-            mConFalse = fncSet;
-        }
-
         /// <summary>
         /// The condition, then the function for true and the one for false, each as level, short
         /// name, name and delay.
@@ -113,16 +98,6 @@ namespace ELTANEX
             return mDirection;
         }
 
-        public void SetPower(FncSet fncSet)
-        {
-            mPower = fncSet;
-        }
-
-        public void SetDirection(FncSet fncSet)
-        {
-            mDirection = fncSet;
-        }
-
         /// <summary>
         /// The power line, then the direction line.
         /// </summary>
@@ -162,11 +137,6 @@ namespace ELTANEX
         public FncSet GetOutput(int index)
         {
             return mOutputs[index];
-        }
-
-        public void SetOutput(int index, FncSet fncSet)
-        {
-            mOutputs[index] = fncSet;
         }
 
         public bool GetToggle()
@@ -301,11 +271,6 @@ namespace ELTANEX
             return mFncs[index];
         }
 
-        public void SetOutput(int index, FncSet fncSet)
-        {
-            mFncs[index] = fncSet;
-        }
-
         public int GetLogic(int index)
         {
             return mLogic[index];
@@ -426,16 +391,6 @@ namespace ELTANEX
         public int GetOpt()
         {
             return mOpt;
-        }
-
-        public void SetChk(FncSet fncSet)
-        {
-            mChk = fncSet;
-        }
-
-        public void SetOutp(FncSet fncSet)
-        {
-            mOutp = fncSet;
         }
 
         /// <summary>
