@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using Belvevik;
 
 namespace ELTANEX
@@ -93,11 +91,7 @@ namespace ELTANEX
         /// </summary>
         public IInterface Clone()
         {
-            BinaryFormatter bformatter = new BinaryFormatter();
-            MemoryStream stream = new MemoryStream();
-            bformatter.Serialize(stream, this);
-            stream.Position = 0;
-            return (IInterface)bformatter.Deserialize(stream);
+            return (IInterface)((ICloneable)this).Clone();
         }
 
         /// <summary>

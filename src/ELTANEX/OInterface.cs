@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using Belvevik;
 
 namespace ELTANEX
@@ -86,11 +84,7 @@ namespace ELTANEX
         /// </summary>
         public OInterface Clone()
         {
-            BinaryFormatter bformatter = new BinaryFormatter();
-            MemoryStream stream = new MemoryStream();
-            bformatter.Serialize(stream, this);
-            stream.Position = 0;
-            return (OInterface)bformatter.Deserialize(stream);
+            return (OInterface)((ICloneable)this).Clone();
         }
 
         /// <summary>
