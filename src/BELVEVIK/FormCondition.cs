@@ -32,8 +32,7 @@ namespace Belvevik
             }
             else
             {
-                // The selectors work on a copy, so Cancel leaves the table as it was.
-                condition = (Condition)((ICloneable)FrmMain.tabel.conditions[key]).Clone();
+                condition = FrmMain.tabel.conditions[key];
             }
             mKey = key;
             Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString("IDS_Cond") + " " + key.ToString().PadLeft(2, '0');

@@ -34,8 +34,7 @@ namespace Belvevik
             }
             else
             {
-                // The selectors work on a copy, so Cancel leaves the table as it was.
-                mood = (LocalMood)((ICloneable)moods[key]).Clone();
+                mood = moods[key];
             }
             mKey = key;
             Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString(timed ? "IDS_TLM" : "IDS_LMD") + " " + key.ToString().PadLeft(2, '0');

@@ -29,36 +29,35 @@ namespace Belvevik
                 key = FormLMD.NextKey(tabel, fnc);
             mKey = key;
             Text = new ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString(tabel.getFncType(fnc)) + " " + key.ToString().PadLeft(2, '0');
-            // An existing function is edited as a copy, so Cancel leaves the table as it was.
             switch (fnc)
             {
                 case 3:
-                    ProcesFnc proces = tabel.procesfncs.ContainsKey(key) ? (ProcesFnc)((ICloneable)tabel.procesfncs[key]).Clone() : new ProcesFnc("", new FncSet(), new FncSet(), 0);
+                    ProcesFnc proces = tabel.procesfncs.ContainsKey(key) ? tabel.procesfncs[key] : new ProcesFnc("", new FncSet(), new FncSet(), 0);
                     ShowParts(proces, "CHECK", proces.GetChk(), "OUTPUT", proces.GetOutp(), null, null);
                     nudOption.Value = proces.GetOpt();
                     break;
                 case 4:
-                    IfElseFnc ifElse = tabel.ifelsefncs.ContainsKey(key) ? (IfElseFnc)((ICloneable)tabel.ifelsefncs[key]).Clone() : new IfElseFnc("", new FncSet(), new FncSet(), new FncSet());
+                    IfElseFnc ifElse = tabel.ifelsefncs.ContainsKey(key) ? tabel.ifelsefncs[key] : new IfElseFnc("", new FncSet(), new FncSet(), new FncSet());
                     ShowParts(ifElse, "CONDITION", ifElse.GetCondition(), "TRUE", ifElse.GetConTrue(), "FALSE", ifElse.GetConFalse());
                     break;
                 case 5:
                 case 12:
-                    TimedFnc timed = tabel.timedfncs.ContainsKey(key) ? tabel.timedfncs[key].Clone() : new TimedFnc("");
+                    TimedFnc timed = tabel.timedfncs.ContainsKey(key) ? tabel.timedfncs[key] : new TimedFnc("");
                     ShowParts(timed, "OUTPUT", timed.GetOutput(), null, null, null, null);
                     break;
                 case 6:
-                    MotorFnc motor = tabel.motorfncs.ContainsKey(key) ? (MotorFnc)((ICloneable)tabel.motorfncs[key]).Clone() : new MotorFnc(new FncSet(), new FncSet(), "");
+                    MotorFnc motor = tabel.motorfncs.ContainsKey(key) ? tabel.motorfncs[key] : new MotorFnc(new FncSet(), new FncSet(), "");
                     ShowParts(motor, "POWER", motor.GetPower(), "DIRECTION", motor.GetDirection(), null, null);
                     break;
                 case 7:
-                    FanFnc fan = tabel.fanfncs.ContainsKey(key) ? tabel.fanfncs[key].Clone() : new FanFnc("");
+                    FanFnc fan = tabel.fanfncs.ContainsKey(key) ? tabel.fanfncs[key] : new FanFnc("");
                     ShowParts(fan, "LIGHT", fan.GetOutpLight(), "FAN", fan.GetOutpFan(), null, null);
                     cmbSetting.Items.Add(Rsm.GetString("FAN_SETTING_1"));
                     cmbSetting.Items.Add(Rsm.GetString("FAN_SETTING_2"));
                     cmbSetting.SelectedIndex = fan.GetSetting() == 0 ? 0 : 1;
                     break;
                 case 11:
-                    TransFnc trans = tabel.transfncs.ContainsKey(key) ? tabel.transfncs[key].Clone() : new TransFnc("");
+                    TransFnc trans = tabel.transfncs.ContainsKey(key) ? tabel.transfncs[key] : new TransFnc("");
                     ShowParts(trans, "OUTPUT", trans.GetOutput(), null, null, null, null);
                     break;
             }
