@@ -35,7 +35,7 @@ namespace Belvevik
                 condition = FrmMain.tabel.conditions[key];
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString("IDS_Cond") + " " + key.ToString().PadLeft(2, '0');
+            Text = FrmMain.tabel.RmPSTxt.GetString("IDS_Cond") + " " + key.ToString().PadLeft(2, '0');
             txbName.Text = condition.GetName();
             FormList list = new FormList(FrmMain, 0);
             for (int i = 0; i < 6; i++)

@@ -28,7 +28,7 @@ namespace Belvevik
                 mFlag = (Flag)((ICloneable)tabel.flags[key]).Clone();
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString("IDS_Flag") + " " + key.ToString().PadLeft(2, '0');
+            Text = tabel.RmPSTxt.GetString("IDS_Flag") + " " + key.ToString().PadLeft(2, '0');
             txbName.Text = mFlag.GetName();
             FormLMD.FillRoomsAndIcons(tabel, cmbRoom, cmbIcon, mFlag.GetRoom(), mFlag.GetIcon());
             bool servus = tabel.ServusOn();

@@ -32,7 +32,7 @@ namespace Belvevik
                 mMood = FrmMain.tabel.generalmoods[key].Clone();
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString("IDS_GMD") + " " + key.ToString().PadLeft(2, '0');
+            Text = FrmMain.tabel.RmPSTxt.GetString("IDS_GMD") + " " + key.ToString().PadLeft(2, '0');
             txbName.Text = mMood.GetName();
             FormLMD.FillRoomsAndIcons(FrmMain.tabel, cmbRoom, cmbIcon, mMood.GetRoom(), mMood.GetIcon());
             // Relay loads run from 1 to 240 and dimmer loads from 1 to 120; only those the

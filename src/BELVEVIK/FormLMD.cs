@@ -37,7 +37,7 @@ namespace Belvevik
                 mood = moods[key];
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString(timed ? "IDS_TLM" : "IDS_LMD") + " " + key.ToString().PadLeft(2, '0');
+            Text = FrmMain.tabel.RmPSTxt.GetString(timed ? "IDS_TLM" : "IDS_LMD") + " " + key.ToString().PadLeft(2, '0');
             txbName.Text = mood.GetName();
             FillRoomsAndIcons(FrmMain.tabel, cmbRoom, cmbIcon, mood.GetRoom(), mood.GetIcon());
             chbToggle.Checked = mood.GetToggle();
@@ -66,7 +66,7 @@ namespace Belvevik
         {
             int key = tabel.GetNextFunctionAdress(fnc);
             if (key == -1)
-                throw new Exception(new System.Resources.ResourceManager("BELVEVIK.NET.Resources.ListForm", typeof(FormMain).Assembly).GetString("msbText3"));
+                throw new Exception(tabel.Rsm.GetString("msbText3"));
             return key;
         }
 

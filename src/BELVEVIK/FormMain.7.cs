@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Resources;
 using System.Windows.Forms;
 using ELTANEX;
 
@@ -10,9 +9,6 @@ namespace Belvevik
     // Timesoft module of FormMain (clocks)
     public partial class FormMain
     {
-        // The list window's texts for a full table and a deletion.
-        private ResourceManager RsmList = new ResourceManager("BELVEVIK.NET.Resources.ListForm", typeof(FormMain).Assembly);
-
         /// <summary>
         /// Draws the whole row: the clock's text and then the function it switches. A multiple
         /// clock, which runs more than once a day, is drawn in blue.
@@ -206,7 +202,7 @@ namespace Belvevik
         {
             if (tabel.GetNextFunctionAdress(69) == -1)
             {
-                MessageBox.Show(RsmList.GetString("msbText3"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(tabel.Rsm.GetString("msbText3"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             FormClock frmClock = new FormClock(-1, 0, this);
@@ -225,7 +221,7 @@ namespace Belvevik
         {
             if (mSelectedClock == -1)
                 return;
-            if (MessageBox.Show(RsmList.GetString("DELETE") + " " + MakeNodeText(tabel.clocks[mSelectedClock]) + "?", "CYLADEX " + RsmPro.GetString("Domotic_System"),
+            if (MessageBox.Show(tabel.Rsm.GetString("DELETE") + " " + MakeNodeText(tabel.clocks[mSelectedClock]) + "?", "CYLADEX " + RsmPro.GetString("Domotic_System"),
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.OK)
             {
                 tabel.clocks.Remove(mSelectedClock);
@@ -255,7 +251,7 @@ namespace Belvevik
                 int key = tabel.GetNextFunctionAdress(69);
                 if (key == -1)
                 {
-                    MessageBox.Show(RsmList.GetString("msbText3"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(tabel.Rsm.GetString("msbText3"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     break;
                 }
                 tabel.clocks.Add(key, clock);

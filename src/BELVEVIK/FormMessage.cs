@@ -32,7 +32,7 @@ namespace Belvevik
                 message = tabel.messages[key];
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString("IDS_TpDisp") + " " + key.ToString().PadLeft(2, '0');
+            Text = tabel.RmPSTxt.GetString("IDS_TpDisp") + " " + key.ToString().PadLeft(2, '0');
             lblMessage.Text = MessageForm.MESSAGE;
             lblLine1.Text = MessageForm.Line1;
             lblLine2.Text = MessageForm.Line2;

@@ -28,7 +28,7 @@ namespace Belvevik
             if (key == -1)
                 key = FormLMD.NextKey(tabel, fnc);
             mKey = key;
-            Text = new ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString(tabel.getFncType(fnc)) + " " + key.ToString().PadLeft(2, '0');
+            Text = tabel.RmPSTxt.GetString(tabel.getFncType(fnc)) + " " + key.ToString().PadLeft(2, '0');
             switch (fnc)
             {
                 case 3:
