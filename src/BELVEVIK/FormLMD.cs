@@ -72,7 +72,7 @@ namespace Belvevik
 
         /// <summary>
         /// Fills the room and icon choices of a function and selects the given ones. The function
-        /// dialogs with a room and an icon share it.
+        /// dialogs with a room and an icon share it, and the output dialog for its outputs.
         /// </summary>
         internal static void FillRoomsAndIcons(Tables tabel, ComboBox cmbRoom, ComboBox cmbIcon, int room, int icon)
         {

@@ -107,14 +107,7 @@ namespace Belvevik
 					cmbLatch.Items.Add(new CmbObject(latch, mShort + " " + (latch * mCount + 1) + "-" + (latch * mCount + mCount)));
 			}
 			SelectIndex(cmbLatch, oint.GetLatch());
-			for (int i = 0; i < tabel.rooms.Count; i++)
-			{
-				cmbRoom.Items.Add(new CmbObject(tabel.rooms.Keys[i], tabel.GetRoomName(tabel.rooms.Keys[i])));
-			}
-			for (int icon = 0; icon <= 8; icon++)
-			{
-				cmbIcon.Items.Add(new CmbObject(icon, tabel.GetIconName(icon)));
-			}
+			FormLMD.FillRoomsAndIcons(tabel, cmbRoom, cmbIcon, 0, 0);
 			SetActiveButton(0);
 		}
 
