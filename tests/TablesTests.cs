@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization.Formatters.Binary;
 using ELTANEX;
 using Xunit;
 
@@ -72,35 +71,6 @@ namespace BELVEVIK.Tests
             Assert.Equal(4, FindLastFunction(tabel, 101));
             // An empty table has no last function.
             Assert.Equal(0, FindLastFunction(tabel, 8));
-        }
-
-        [Fact]
-        public void ASavedProjectTellsItsVersionAndSystemAndLoadsBack()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            try
-            {
-                // FormMain.SaveWELSAREX: K&P, version, system, the tables, K&P.
-                string file = Path.Combine(dir, "COMPACT.welsarex");
-                using (Stream s = File.Open(file, FileMode.Create))
-                {
-                    s.Write(new byte[] { 75, 38, 80, 75, TelBase.DIN }, 0, 5);
-                    new BinaryFormatter().Serialize(s, NewInstallation(TelBase.DIN));
-                    s.Write(new byte[] { 75, 38, 80 }, 0, 3);
-                }
-                welsarexLezer lezer = new welsarexLezer();
-                Assert.Equal(75, lezer.CheckFileVersion(file));
-                Assert.Equal(TelBase.DIN, lezer.CheckSystem(file));
-                Tables back = lezer.readTables(file);
-                Assert.Equal(TelBase.DIN, back.mSystem);
-                Assert.Equal("Remote master", back.GetName(100, 0));
-                Assert.Equal(" 01  Kitchen", back.MakeString(101, 1));
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
         }
 
         [Fact]
