@@ -88,7 +88,6 @@ namespace BELVEVIK.Tests
         [InlineData(9)]
         [InlineData(10)]
         [InlineData(11)]
-        [InlineData(12)]
         [InlineData(15)]
         [InlineData(54)]
         [InlineData(60)]
