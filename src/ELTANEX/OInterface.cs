@@ -46,23 +46,18 @@ namespace ELTANEX
         }
 
         /// <summary>
-        /// 2 relays, 3 dimmers, 4 motors (GROUPS.OUT_RELAYS/OUT_DIMMERS/OUT_MOTORS), from the kind's
-        /// short name in ShortNames.IntShort: MOB and MDC are motor modules; DIM, DTR, DOB, TLD and
-        /// SSD dimmers; the others (SOU, RNO, RCO, SSR, ROB) relays. The fixed MICROS outputs
-        /// 101-103 become relay kind 111 when FormOption leaves the MICROS.
+        /// 2 relays, 3 dimmers, 4 motors (GROUPS.OUT_RELAYS/OUT_DIMMERS/OUT_MOTORS), from the list
+        /// group Belvevik.GetListGroup gives the kind: motor (12) and dimmer (13) modules, every
+        /// other kind relays. The fixed MICROS outputs 101-103 become relay kind 111 when
+        /// FormOption leaves the MICROS.
         /// </summary>
         public int GetGroup()
         {
-            switch (mKind)
+            switch (Belvevik.Belvevik.GetListGroup(mKind))
             {
-                case 201:
-                case 202:
+                case 12:
                     return 4;
-                case 114:
-                case 131:
-                case 140:
-                case 250:
-                case 251:
+                case 13:
                     return 3;
                 default:
                     return 2;
