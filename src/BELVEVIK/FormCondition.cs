@@ -65,11 +65,7 @@ namespace Belvevik
                 logic[i] = mLogic[i].SelectedIndex;
             }
             FrmMain.tabel.conditions[mKey] = new Condition(txbName.Text, fncs, logic);
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            FormLMD.ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }

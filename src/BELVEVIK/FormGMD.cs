@@ -114,11 +114,7 @@ namespace Belvevik
             for (int i = 0; i < 5; i++)
                 mMood.SetExtFncs(i, mSelectors[i].GetFncSet());
             FrmMain.tabel.generalmoods[mKey] = mMood;
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            FormLMD.ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }

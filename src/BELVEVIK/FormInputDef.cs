@@ -235,11 +235,7 @@ namespace Belvevik
 				if (IsPair(kind))
 					tabel.iinterfaces.Add(adr + 1, new IInterface(txbName.Text, kind + 1));
 			}
-			FrmMain.Saved = false;
-			if (FrmList != null)
-				FrmList.FillDataGrid(adr);
-			else if (FrmMain.HList)
-				FrmMain.FillHList();
+			FormLMD.ShowStored(FrmMain, FrmList, adr);
 		}
 	}
 }

@@ -88,6 +88,20 @@ namespace Belvevik
             cmbIcon.SelectedIndex = icon;
         }
 
+        /// <summary>
+        /// After OK: the project is changed, and the list the dialog came from, or else the
+        /// hierarchic list when it is shown, shows the stored object. The dialogs that store an
+        /// object share it.
+        /// </summary>
+        internal static void ShowStored(FormMain main, FormList list, int key)
+        {
+            main.Saved = false;
+            if (list != null)
+                list.FillDataGrid(key);
+            else if (main.HList)
+                main.FillHList();
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             FncSet[] outputs = new FncSet[10];
@@ -98,11 +112,7 @@ namespace Belvevik
                 FrmMain.tabel.timedlmoods[mKey] = mood;
             else
                 FrmMain.tabel.localmoods[mKey] = mood;
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }

@@ -70,11 +70,7 @@ namespace Belvevik
             if (cmbTp.SelectedItem != null)
                 mTp = ((CmbObject)cmbTp.SelectedItem).GetIndex();
             FrmMain.tabel.messages[mKey] = new ELTANEX.Message(txbMessage.Text, txbLine1.Text, txbLine2.Text, mTp, (chbAlarm.Checked ? 128 : 0) + (int)nudBeeps.Value);
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            FormLMD.ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }

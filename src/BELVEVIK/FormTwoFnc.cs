@@ -125,11 +125,7 @@ namespace Belvevik
                     tabel.transfncs[mKey] = new TransFnc(txbName.Text, fncSelector1.GetFncSet());
                     break;
             }
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            FormLMD.ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }
