@@ -32,11 +32,10 @@ namespace Belvevik
             }
             else
             {
-                // The selectors work on a copy, so Cancel leaves the table as it was.
-                condition = (Condition)((ICloneable)FrmMain.tabel.conditions[key]).Clone();
+                condition = FrmMain.tabel.conditions[key];
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString("IDS_Cond") + " " + key.ToString().PadLeft(2, '0');
+            Text = FrmMain.tabel.RmPSTxt.GetString("IDS_Cond") + " " + key.ToString().PadLeft(2, '0');
             txbName.Text = condition.GetName();
             FormList list = new FormList(FrmMain, 0);
             for (int i = 0; i < 6; i++)
@@ -66,11 +65,7 @@ namespace Belvevik
                 logic[i] = mLogic[i].SelectedIndex;
             }
             FrmMain.tabel.conditions[mKey] = new Condition(txbName.Text, fncs, logic);
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            FormLMD.ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }

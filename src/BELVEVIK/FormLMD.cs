@@ -34,11 +34,10 @@ namespace Belvevik
             }
             else
             {
-                // The selectors work on a copy, so Cancel leaves the table as it was.
-                mood = (LocalMood)((ICloneable)moods[key]).Clone();
+                mood = moods[key];
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString(timed ? "IDS_TLM" : "IDS_LMD") + " " + key.ToString().PadLeft(2, '0');
+            Text = FrmMain.tabel.RmPSTxt.GetString(timed ? "IDS_TLM" : "IDS_LMD") + " " + key.ToString().PadLeft(2, '0');
             txbName.Text = mood.GetName();
             FillRoomsAndIcons(FrmMain.tabel, cmbRoom, cmbIcon, mood.GetRoom(), mood.GetIcon());
             chbToggle.Checked = mood.GetToggle();
@@ -67,13 +66,13 @@ namespace Belvevik
         {
             int key = tabel.GetNextFunctionAdress(fnc);
             if (key == -1)
-                throw new Exception(new System.Resources.ResourceManager("BELVEVIK.NET.Resources.ListForm", typeof(FormMain).Assembly).GetString("msbText3"));
+                throw new Exception(tabel.Rsm.GetString("msbText3"));
             return key;
         }
 
         /// <summary>
         /// Fills the room and icon choices of a function and selects the given ones. The function
-        /// dialogs with a room and an icon share it.
+        /// dialogs with a room and an icon share it, and the output dialog for its outputs.
         /// </summary>
         internal static void FillRoomsAndIcons(Tables tabel, ComboBox cmbRoom, ComboBox cmbIcon, int room, int icon)
         {
@@ -89,6 +88,20 @@ namespace Belvevik
             cmbIcon.SelectedIndex = icon;
         }
 
+        /// <summary>
+        /// After OK: the project is changed, and the list the dialog came from, or else the
+        /// hierarchic list when it is shown, shows the stored object. The dialogs that store an
+        /// object share it.
+        /// </summary>
+        internal static void ShowStored(FormMain main, FormList list, int key)
+        {
+            main.Saved = false;
+            if (list != null)
+                list.FillDataGrid(key);
+            else if (main.HList)
+                main.FillHList();
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             FncSet[] outputs = new FncSet[10];
@@ -99,11 +112,7 @@ namespace Belvevik
                 FrmMain.tabel.timedlmoods[mKey] = mood;
             else
                 FrmMain.tabel.localmoods[mKey] = mood;
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }

@@ -32,7 +32,7 @@ namespace Belvevik
                 message = tabel.messages[key];
             }
             mKey = key;
-            Text = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(FormMain).Assembly).GetString("IDS_TpDisp") + " " + key.ToString().PadLeft(2, '0');
+            Text = tabel.RmPSTxt.GetString("IDS_TpDisp") + " " + key.ToString().PadLeft(2, '0');
             lblMessage.Text = MessageForm.MESSAGE;
             lblLine1.Text = MessageForm.Line1;
             lblLine2.Text = MessageForm.Line2;
@@ -70,11 +70,7 @@ namespace Belvevik
             if (cmbTp.SelectedItem != null)
                 mTp = ((CmbObject)cmbTp.SelectedItem).GetIndex();
             FrmMain.tabel.messages[mKey] = new ELTANEX.Message(txbMessage.Text, txbLine1.Text, txbLine2.Text, mTp, (chbAlarm.Checked ? 128 : 0) + (int)nudBeeps.Value);
-            FrmMain.Saved = false;
-            if (mList != null)
-                mList.FillDataGrid(mKey);
-            else if (FrmMain.HList)
-                FrmMain.FillHList();
+            FormLMD.ShowStored(FrmMain, mList, mKey);
             Close();
         }
     }

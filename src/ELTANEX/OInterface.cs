@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using Belvevik;
 
 namespace ELTANEX
@@ -48,23 +45,18 @@ namespace ELTANEX
         }
 
         /// <summary>
-        /// 2 relays, 3 dimmers, 4 motors (GROUPS.OUT_RELAYS/OUT_DIMMERS/OUT_MOTORS), from the kind's
-        /// short name in ShortNames.IntShort: MOB and MDC are motor modules; DIM, DTR, DOB, TLD and
-        /// SSD dimmers; the others (SOU, RNO, RCO, SSR, ROB) relays. The fixed MICROS outputs
-        /// 101-103 become relay kind 111 when FormOption leaves the MICROS.
+        /// 2 relays, 3 dimmers, 4 motors (GROUPS.OUT_RELAYS/OUT_DIMMERS/OUT_MOTORS), from the list
+        /// group Belvevik.GetListGroup gives the kind: motor (12) and dimmer (13) modules, every
+        /// other kind relays. The fixed MICROS outputs 101-103 become relay kind 111 when
+        /// FormOption leaves the MICROS.
         /// </summary>
         public int GetGroup()
         {
-            switch (mKind)
+            switch (Belvevik.Belvevik.GetListGroup(mKind))
             {
-                case 201:
-                case 202:
+                case 12:
                     return 4;
-                case 114:
-                case 131:
-                case 140:
-                case 250:
-                case 251:
+                case 13:
                     return 3;
                 default:
                     return 2;
@@ -86,11 +78,7 @@ namespace ELTANEX
         /// </summary>
         public OInterface Clone()
         {
-            BinaryFormatter bformatter = new BinaryFormatter();
-            MemoryStream stream = new MemoryStream();
-            bformatter.Serialize(stream, this);
-            stream.Position = 0;
-            return (OInterface)bformatter.Deserialize(stream);
+            return (OInterface)((ICloneable)this).Clone();
         }
 
         /// <summary>
