@@ -985,6 +985,7 @@ namespace Belvevik {
             }
             FilldudLevel();
             FillDataGrid();
+            dtgList_SelectionChanged( dtgList, EventArgs.Empty );
         }
 
         // on_dtgList_CellDoubleClick
@@ -996,7 +997,7 @@ namespace Belvevik {
         // on_dtgList_SelectionChanged
         private void dtgList_SelectionChanged( object sender, System.EventArgs e ) {
             // Mono adds a row to the grid before it sets the row's values, and selects it in
-            // between. Such a row is passed over; selecting a filled row runs this again.
+            // between. Such a row is passed over; a new sub-list runs this again once it is filled.
             if ( dtgList.SelectedRows.Count > 0 && dtgList.SelectedRows[0].Cells["name"].Value == null )
                 return;
             // mFnc and mLd are a snapshot for the worker thread started below. mFnc = -1 tells
@@ -1637,7 +1638,7 @@ namespace Belvevik {
             for ( int i = 0; i < dtgList.Rows.Count; i++ ) {
                 dtgList.Rows[i].Selected = false;
                 if ( i == n ) {
-                    dtgList.Rows[i].Cells[0].Selected = true;
+                    dtgList.Rows[i].Selected = true;
                     if ( i > 10 ) {
                         dtgList.FirstDisplayedScrollingRowIndex = i - 5;
                         break;
