@@ -526,23 +526,31 @@ namespace ELTANEX
         {
             int fnc = mFncSet.GetFnc();
             Form frm;
-            switch (fnc)
+            // A new object with no free number left throws its message, shown as FormList shows it.
+            try
             {
-                case 8:
-                case 9:
-                    frm = new FormLMD(key, mFormList, fnc == 9);
-                    break;
-                case 10:
-                    frm = new FormGMD(key, mFormList);
-                    break;
-                case 15:
-                    frm = new FormFlag(key, mFormList);
-                    break;
-                default:
-                    frm = new FormTwoFnc(key, mFormList, fnc);
-                    break;
+                switch (fnc)
+                {
+                    case 8:
+                    case 9:
+                        frm = new FormLMD(key, mFormList, fnc == 9);
+                        break;
+                    case 10:
+                        frm = new FormGMD(key, mFormList);
+                        break;
+                    case 15:
+                        frm = new FormFlag(key, mFormList);
+                        break;
+                    default:
+                        frm = new FormTwoFnc(key, mFormList, fnc);
+                        break;
+                }
+                frm.ShowDialog();
             }
-            frm.ShowDialog();
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "CYLADEX " + mTables.RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         #endregion
