@@ -134,5 +134,20 @@ namespace BELVEVIK.Tests
                 Assert.Equal(new[] { 5, 1 }, (int[])function.Tag);
             }
         }
+
+        [Fact]
+        public void TheCardModuleIsOfferedOnlyWhileTheProjectHasACardReader()
+        {
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                ToolStripButton cards = Field<ToolStripButton>(form, "tsbCardsoft");
+                Call(form, "SetTimeSoftOptions");
+                Assert.False(cards.Available);
+
+                form.tabel.iinterfaces.Add(10, new IInterface("Front door", 25));
+                Call(form, "SetTimeSoftOptions");
+                Assert.True(cards.Available);
+            }
+        }
     }
 }

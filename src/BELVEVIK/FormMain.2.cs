@@ -147,6 +147,7 @@ namespace Belvevik {
             else {
                 mFilename = args[0];
                 OpenFile(mFilename);
+                SetTimeSoftOptions();
                 this.Show();
             }
             Application.Run(this);

@@ -50,6 +50,8 @@ namespace Belvevik
             FormList lf = new FormList(this, 203);
             lf.ShowDialog();
             lf.Dispose();
+            // A card reader may have come or gone.
+            SetTimeSoftOptions();
         }
 
         private void roomsToolStripMenuItem_Click(object sender, EventArgs e)

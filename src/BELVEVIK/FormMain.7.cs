@@ -39,9 +39,11 @@ namespace Belvevik
             return GlbVar.FncShort[clock.mOutput.GetFnc()] + " " + tabel.MakeString(clock.mOutput.GetFnc(), clock.mOutput.GetLd());
         }
 
-        // The options set the workdays, which decide the days of the clocks.
+        // The options set the workdays, which decide the days of the clocks. The card module is
+        // offered while the project has a card reader.
         private void SetTimeSoftOptions()
         {
+            tsbCardsoft.Visible = tabel.HasCardReader();
             if (tsbTimesoft.Checked)
                 UpdateAll();
         }
