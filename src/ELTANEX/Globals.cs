@@ -133,7 +133,8 @@ namespace ELTANEX
             element.AddBlankLine(6);
             // Float and int ToString use the current culture, so the report's decimal separator
             // follows the machine settings.
-            element.AddData(rm.GetString("RelDelay"),outpWait.ToString()+" mSec",3,10);
+            // outpWait counts 2 ms steps, as the options show it.
+            element.AddData(rm.GetString("RelDelay"),(outpWait * 2).ToString()+" mSec",3,10);
             float dlaXln,dlaLon;
             if (Extended)
             {
