@@ -6,30 +6,17 @@ using System.Windows.Forms;
 using Belvevik;
 using ELTANEX;
 using Xunit;
+using static BELVEVIK.Tests.Reach;
 
 namespace BELVEVIK.Tests
 {
     public class CardsoftTests
     {
-        private static object Call(FormMain form, string method, params object[] args)
-        {
-            return typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
-
-        private static T Field<T>(FormMain form, string field)
-        {
-            return (T)typeof(FormMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         // A new MICROS installation of version 2.80 with the card readers "Front door" (kind 25,
         // address 10) and "Garage" (kind 35, address 11), shown in the card module.
         private static FormMain CardModuleWithReaders()
         {
-            FormMain form = new FormMain();
-            Belvevik.Belvevik.Version = 80;
-            form.tabel = new Tables(TelBase.MICROS);
-            form.tabel.InitTabel();
-            form.TDSSystem = TelBase.MICROS;
+            FormMain form = NewMicros();
             form.tabel.iinterfaces.Add(10, new IInterface("Front door", 25));
             form.tabel.iinterfaces.Add(11, new IInterface("Garage", 35));
             form.Show();

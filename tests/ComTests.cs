@@ -9,6 +9,7 @@ using Belvevik;
 using ELTANEX;
 using Stubs;
 using Xunit;
+using static BELVEVIK.Tests.Reach;
 
 namespace BELVEVIK.Tests
 {
@@ -20,11 +21,7 @@ namespace BELVEVIK.Tests
         // whose project points at the stand-in.
         private static FormMain MainWindowFor(CentralUnit unit)
         {
-            FormMain form = new FormMain();
-            Belvevik.Belvevik.Version = 80;
-            form.tabel = new Tables(TelBase.MICROS);
-            form.tabel.InitTabel();
-            form.TDSSystem = TelBase.MICROS;
+            FormMain form = NewMicros();
             form.tabel.ointerfaces[1].GetOutput(2).SetName("Hall lamp");
             form.Glb.mComPort = false;
             form.tabel.mIPaddress = "127.0.0.1";

@@ -10,26 +10,12 @@ using System.Xml;
 using Belvevik;
 using ELTANEX;
 using Xunit;
+using static BELVEVIK.Tests.Reach;
 
 namespace BELVEVIK.Tests
 {
     public class GuiExportTests
     {
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Call(object form, string name, params object[] args)
-        {
-            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
-
-        private static void Click(Button button)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
         // Answers the modal windows in the order they open and returns their kinds. FormTestLic is
         // answered through its button, so its own click sets mOk; the others are closed with the
         // answer, the folder browser keeping the folder the export preset.
@@ -64,11 +50,7 @@ namespace BELVEVIK.Tests
         // comes from a CYLADEX library of icons, as the icon browser lists them.
         private static FormMain SavedProjectWithGui(string folder)
         {
-            FormMain form = new FormMain();
-            Belvevik.Belvevik.Version = 80;
-            form.tabel = new Tables(TelBase.MICROS);
-            form.tabel.InitTabel();
-            form.TDSSystem = TelBase.MICROS;
+            FormMain form = NewMicros();
 
             string lights = Directory.CreateDirectory(Path.Combine(folder, "GUI Icons", "CYLADEX", "Lights")).FullName;
             using (Bitmap bmp = new Bitmap(24, 24))

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Belvevik;
 using ELTANEX;
 using Xunit;
+using static BELVEVIK.Tests.Reach;
 
 namespace BELVEVIK.Tests
 {
@@ -17,11 +18,6 @@ namespace BELVEVIK.Tests
     // are shown.
     public class GuisoftTests
     {
-        private static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         private static void Run(object form, string handler, params object[] args)
         {
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args.Length == 0 ? new object[] { form, EventArgs.Empty } : args);
@@ -65,14 +61,14 @@ namespace BELVEVIK.Tests
             main.tabel = new Tables(TelBase.MICROS);
             main.tabel.InitTabel();
             main.tabel.ointerfaces[1].GetOutput(2).SetName("Hall lamp");
-            Get<Thread>(main, "GuiThread").Join();
+            Field<Thread>(main, "GuiThread").Join();
             main.mGuiIcons["CYLADEX\\Lights\\lamp"] = Lamp(folder);
             main.Show();
             Answer(() => Run(main, "tsbGuisoft_Click"), dialog =>
             {
                 if (dialog is FormNewGui)
                 {
-                    Get<TextBox>(dialog, "txtName").Text = "Living room";
+                    Field<TextBox>(dialog, "txtName").Text = "Living room";
                     Run(dialog, "btnOK_Click");
                 }
                 else
@@ -84,8 +80,8 @@ namespace BELVEVIK.Tests
         // Drags the library's lamp from lsvGuiIcons and lets it go over picPage at place.
         private static GuiItem DropLamp(FormMain main, Point place)
         {
-            ListView icons = Get<ListView>(main, "lsvGuiIcons");
-            PictureBox page = Get<PictureBox>(main, "picPage");
+            ListView icons = Field<ListView>(main, "lsvGuiIcons");
+            PictureBox page = Field<PictureBox>(main, "picPage");
             Rectangle lamp = icons.Items["CYLADEX\\Lights\\lamp"].Bounds;
             Point down = new Point(lamp.X + lamp.Width / 2, lamp.Y + lamp.Height / 2);
             Point up = icons.PointToClient(page.PointToScreen(place));
@@ -107,8 +103,8 @@ namespace BELVEVIK.Tests
                 Run(main, "GuiItem_MouseDown", item, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
                 Answer(() => Run(main, "propertiesToolStripMenuItem_Click"), dialog =>
                 {
-                    Get<FncSelector>(dialog, "fncSelector1").setFncSet(new FncSet(1, 11, 0, 255f));
-                    Get<TextBox>(dialog, "txtText").Text = "Hall";
+                    Field<FncSelector>(dialog, "fncSelector1").setFncSet(new FncSet(1, 11, 0, 255f));
+                    Field<TextBox>(dialog, "txtText").Text = "Hall";
                     Run(dialog, "btnOK_Click");
                 });
                 Answer(() => Run(main, "SaveWELSAREX", file), dialog => dialog.DialogResult = DialogResult.OK);
@@ -148,8 +144,8 @@ namespace BELVEVIK.Tests
 
                 Assert.Equal(new[] { first }, gui.pages);
                 Assert.DoesNotContain(item, gui.pages.SelectMany(p => p.items));
-                Assert.DoesNotContain(item, Get<PictureBox>(main, "picPage").Controls.Cast<Control>());
-                Assert.Single(Get<List<Button>>(main, "mPageButtons"));
+                Assert.DoesNotContain(item, Field<PictureBox>(main, "picPage").Controls.Cast<Control>());
+                Assert.Single(Field<List<Button>>(main, "mPageButtons"));
                 Assert.False(main.Saved);
             }
             Directory.Delete(folder, true);

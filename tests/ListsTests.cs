@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Belvevik;
 using ELTANEX;
 using Xunit;
+using static BELVEVIK.Tests.Reach;
 
 namespace BELVEVIK.Tests
 {
@@ -28,11 +29,6 @@ namespace BELVEVIK.Tests
             return main;
         }
 
-        private static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         private static void Run(object form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
@@ -40,13 +36,13 @@ namespace BELVEVIK.Tests
 
         private static void Choose(object form, string combo, string text)
         {
-            ComboBox cmb = Get<ComboBox>(form, combo);
+            ComboBox cmb = Field<ComboBox>(form, combo);
             cmb.SelectedIndex = cmb.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(text);
         }
 
         private static string[] ListNames(FormList list)
         {
-            return Get<DataGridView>(list, "dtgList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value.ToString()).ToArray();
+            return Field<DataGridView>(list, "dtgList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value.ToString()).ToArray();
         }
 
         [Fact]
@@ -55,13 +51,13 @@ namespace BELVEVIK.Tests
             FormMain main = NewMain();
             FormList list = new FormList(main, LIST_OUTPUT);
             FormOutputDef dlg = new FormOutputDef(OZONE_RELAY, -1, list);
-            Get<TextBox>(dlg, "txbName").Text = "Hall relays";
-            Get<TextBox>(dlg, "txbOutName").Text = "Hall lamp";
+            Field<TextBox>(dlg, "txbName").Text = "Hall relays";
+            Field<TextBox>(dlg, "txbOutName").Text = "Hall lamp";
             Choose(dlg, "cmbRoom", "Kitchen");
             Choose(dlg, "cmbIcon", "Light");
             dlg.SetActiveButton(1);
-            Get<TextBox>(dlg, "txbOutName").Text = "Porch";
-            Get<NumericUpDown>(dlg, "nudPulse").Value = 500;
+            Field<TextBox>(dlg, "txbOutName").Text = "Porch";
+            Field<NumericUpDown>(dlg, "nudPulse").Value = 500;
             Run(dlg, "btnOK_Click");
 
             // The first free address and the first block above the MICROS's own outputs.
@@ -81,7 +77,7 @@ namespace BELVEVIK.Tests
             FormMain main = NewMain();
             FormList list = new FormList(main, LIST_OUTPUT);
             FormOutputDef relays = new FormOutputDef(OZONE_RELAY, -1, list);
-            Get<TextBox>(relays, "txbOutName").Text = "Hall lamp";
+            Field<TextBox>(relays, "txbOutName").Text = "Hall lamp";
             Run(relays, "btnOK_Click");
             Run(new FormOutputDef(OZONE_DIMMER, -1, list), "btnOK_Click");
             typeof(FormList).GetMethod("FillDataGrid", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int) }, null).Invoke(list, new object[] { 3 });
@@ -99,10 +95,10 @@ namespace BELVEVIK.Tests
             FormMain main = NewMain();
             FormList list = new FormList(main, LIST_INTERFACE);
             FormInputDef dlg = new FormInputDef(ZONE_GENERAL, -1, list);
-            Get<TextBox>(dlg, "txbName").Text = "Keypad";
+            Field<TextBox>(dlg, "txbName").Text = "Keypad";
             dlg.SetActiveButton(2);
-            Get<TextBox>(dlg, "txbComment").Text = "Hall";
-            Get<FncSelector>(dlg, "fncShort").setFncSet(new FncSet(1, 25, 0, 255));
+            Field<TextBox>(dlg, "txbComment").Text = "Hall";
+            Field<FncSelector>(dlg, "fncShort").setFncSet(new FncSet(1, 25, 0, 255));
             dlg.SetActiveButton(0);
             Run(dlg, "btnOK_Click");
 
@@ -117,7 +113,7 @@ namespace BELVEVIK.Tests
         {
             FormMain main = NewMain();
             FormInputDef dlg = new FormInputDef(Belvevik.Belvevik.GetListGroup(17), 1, new FormList(main, LIST_INTERFACE));
-            Get<TextBox>(dlg, "txbComment").Text = "Changed";
+            Field<TextBox>(dlg, "txbComment").Text = "Changed";
             dlg.SetActiveButton(1);
             dlg.Dispose();
 
@@ -132,9 +128,9 @@ namespace BELVEVIK.Tests
             main.tabel.iinterfaces.Add(7, new IInterface("Taken", 2));
             FormInputDef dlg = new FormInputDef(ZONE_GENERAL, -1, new FormList(main, LIST_INTERFACE));
             Choose(dlg, "cmbKind", "D16");
-            Get<TextBox>(dlg, "txbName").Text = "Dimmer keys";
+            Field<TextBox>(dlg, "txbName").Text = "Dimmer keys";
             // Address 6 is free but 7 is not.
-            Assert.Equal("8", Get<ComboBox>(dlg, "cmbAddress").Text);
+            Assert.Equal("8", Field<ComboBox>(dlg, "cmbAddress").Text);
             Run(dlg, "btnOK_Click");
 
             Assert.Equal(new[] { 30, 31 }, new[] { main.tabel.iinterfaces[8].getKind(), main.tabel.iinterfaces[9].getKind() });
@@ -147,7 +143,7 @@ namespace BELVEVIK.Tests
             FormMain main = NewMain();
             FormList list = new FormList(main, LIST_INTERFACE);
             FormInputDef dlg = new FormInputDef(ZONE_ANALOG, -1, list);
-            Get<TextBox>(dlg, "txbName").Text = "Temperatures";
+            Field<TextBox>(dlg, "txbName").Text = "Temperatures";
             Run(dlg, "btnOK_Click");
             Assert.Equal("Temperatures", main.tabel.sensors[1].GetName());
             Assert.Equal(new[] { 20, 1 }, new[] { main.tabel.iinterfaces[6].getSw(0).getSFnc(), main.tabel.iinterfaces[6].getSw(0).getSFncSet().GetLd() });
@@ -166,7 +162,7 @@ namespace BELVEVIK.Tests
             FormMain main = NewMain();
             FormInputDef dlg = new FormInputDef(2, main);
             dlg.SetActiveButton(4);
-            Get<TextBox>(dlg, "txbComment").Text = "Garage";
+            Field<TextBox>(dlg, "txbComment").Text = "Garage";
             Run(dlg, "btnOK_Click");
 
             Assert.Equal("Garage", main.tabel.iinterfaces[2].getSw(4).GetComment());
@@ -179,13 +175,13 @@ namespace BELVEVIK.Tests
             FormMain main = NewMain();
             FormList list = new FormList(main, LIST_ROOM);
             FormRoom dlg = new FormRoom(list, -1);
-            Get<TextBox>(dlg, "txbName").Text = "Office";
+            Field<TextBox>(dlg, "txbName").Text = "Office";
             Run(dlg, "btnOK_Click");
             Assert.Equal("Office", main.tabel.rooms[5].GetName());
 
             dlg = new FormRoom(list, 5);
-            Assert.Equal("Office", Get<TextBox>(dlg, "txbName").Text);
-            Get<TextBox>(dlg, "txbName").Text = "Study";
+            Assert.Equal("Office", Field<TextBox>(dlg, "txbName").Text);
+            Field<TextBox>(dlg, "txbName").Text = "Study";
             Choose(dlg, "cmbIcon", "Light");
             Run(dlg, "btnOK_Click");
 

@@ -6,30 +6,17 @@ using System.Windows.Forms;
 using Belvevik;
 using ELTANEX;
 using Xunit;
+using static BELVEVIK.Tests.Reach;
 
 namespace BELVEVIK.Tests
 {
     public class MainWindowTests
     {
-        private static object Call(FormMain form, string method, params object[] args)
-        {
-            return typeof(FormMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
-
-        private static T Field<T>(FormMain form, string field)
-        {
-            return (T)typeof(FormMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         // A main window holding a new MICROS installation of version 2.80, as NewWELSAREX leaves it,
         // with relay 11 named.
         private static FormMain MainWindowWithInstallation()
         {
-            FormMain form = new FormMain();
-            Belvevik.Belvevik.Version = 80;
-            form.tabel = new Tables(TelBase.MICROS);
-            form.tabel.InitTabel();
-            form.TDSSystem = TelBase.MICROS;
+            FormMain form = NewMicros();
             form.tabel.ointerfaces[1].GetOutput(2).SetName("Hall lamp");
             return form;
         }

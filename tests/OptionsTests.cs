@@ -5,25 +5,16 @@ using Belvevik;
 using ELTANEX;
 using Microsoft.Win32;
 using Xunit;
+using static BELVEVIK.Tests.Reach;
 
 namespace BELVEVIK.Tests
 {
     public class OptionsTests
     {
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>Raises a control's event the way the user's action does.</summary>
         private static void Raise(Control control, string onEvent)
         {
             typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        private static void Click(Button button)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
         }
 
         /// <summary>Answers the next modal message box with the given button; tells whether one came.</summary>
