@@ -72,7 +72,7 @@ namespace BELVEVIK.Tests
         }
 
         [Fact]
-        public void CopyingAnOutputModulePutsTheCopyOnTheNextFreeAddress()
+        public void CopyingAnOutputModulePutsTheCopyOnTheNextFreeAddressAndBlock()
         {
             FormMain main = NewMain();
             FormList list = new FormList(main, LIST_OUTPUT);
@@ -87,6 +87,10 @@ namespace BELVEVIK.Tests
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, main.tabel.ointerfaces.Keys);
             Assert.Equal("Hall lamp", main.tabel.ointerfaces[5].GetOutput(0).GetName());
             Assert.NotSame(main.tabel.ointerfaces[3].GetOutput(0), main.tabel.ointerfaces[5].GetOutput(0));
+            // Blocks 0-3 hold the MICROS's outputs and the module copied.
+            Assert.Equal(4, main.tabel.ointerfaces[5].GetLatch());
+            Field<ComboBox>(list, "m_cmbList").SelectedIndex = 1;
+            Assert.Equal(2, ListNames(list).Count(n => n == "Hall lamp"));
         }
 
         [Fact]

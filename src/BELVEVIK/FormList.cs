@@ -425,7 +425,9 @@ namespace Belvevik {
                 mPort = new Tds_Port( FrmMain.Glb.IpAddress.ToString(), FrmMain.Glb.IpPortNr, true );
             }
             // Reports may come from the port's own thread. UpdateGUI moves them onto the UI
-            // thread.
+            // thread, which needs the window: it is made here, before FillList selects the first
+            // row and starts its test, so that no report comes before it.
+            CreateHandle();
             mPort.Report += new ReportEventHandler( mPort_Report );
             FillList();
         }
@@ -1357,10 +1359,13 @@ namespace Belvevik {
                     }
                 case LIST_OUTPUT: {
                         // Outputs are copied one interface at a time, to the next free output
-                        // address.
-                        if ( FrmMain.tabel.OInterfaceFree() ) {
+                        // address and the first free block of its group.
+                        ELTANEX.OInterface copy = FrmMain.tabel.ointerfaces[index].Clone();
+                        int latch = FrmMain.tabel.GetFreeLatch( copy.GetGroup() );
+                        if ( FrmMain.tabel.OInterfaceFree() && latch != -1 ) {
                             int adr = FrmMain.tabel.GetNextOutputAdress();
-                            FrmMain.tabel.ointerfaces.Add( adr, FrmMain.tabel.ointerfaces[index].Clone() );
+                            copy.SetLatch( latch );
+                            FrmMain.tabel.ointerfaces.Add( adr, copy );
                             FillDataGrid( adr );
                         }
                         else {
@@ -1634,18 +1639,22 @@ namespace Belvevik {
                         break;
                     }
             }                
-            // highlight the row that was edited
+            // highlight the row that was edited, and only that row. Where the rows carry the keys
+            // the dialogs store, the dialog's FillDataGrid has selected it, also when it moved; the
+            // rows of an interface's inputs, zones and outputs keep their place.
+            int kind = ( (CmbObject)m_cmbList.SelectedItem ).GetIndex();
+            if ( dtgList.SelectedRows.Count > 0 && ( mIndex == LIST_FUNCTION || mIndex == LIST_ROOM || kind == OBJ_IINTERFACE || kind == OBJ_OINTERFACE ) ) {
+                n = dtgList.SelectedRows[0].Index;
+            }
             for ( int i = 0; i < dtgList.Rows.Count; i++ ) {
                 dtgList.Rows[i].Selected = false;
                 if ( i == n ) {
                     dtgList.Rows[i].Selected = true;
                     if ( i > 10 ) {
                         dtgList.FirstDisplayedScrollingRowIndex = i - 5;
-                        break;
                     }
                     else {
                         dtgList.FirstDisplayedScrollingRowIndex = 0;
-                        break;
                     }
                 }
             }

@@ -7,7 +7,7 @@ namespace Belvevik
 {
 	/// <summary>
 	/// Edits a room: its name, icon, five sensor zones and audio zone. Key -1 makes a new room on
-	/// the number RoomFree gives. Only OK writes the room into the table.
+	/// the number RoomFree gives, and is refused when there is none. Only OK writes the room into the table.
 	/// </summary>
 	public partial class FormRoom : Form
 	{
@@ -22,6 +22,9 @@ namespace Belvevik
 			FrmList = p;
 			tabel = p.FrmMain.tabel;
 			mKey = key;
+			// A new room with no free number left cannot open: FormList shows the message.
+			if (key == -1 && tabel.RoomFree() == -1)
+				throw new Exception(tabel.Rsm.GetString("msbText3"));
 			mSensors = new ComboBox[] { cmbSensor0, cmbSensor1, cmbSensor2, cmbSensor3, cmbSensor4 };
 			string none = new ComponentResourceManager(typeof(FormRoom)).GetString("None");
 			Room room = key == -1 ? new Room("") : tabel.rooms[key];

@@ -70,7 +70,8 @@ namespace Belvevik
 		}
 
 		/// <summary>
-		/// An emptied frequency cell stores 0, which marks the slot as unused.
+		/// An emptied frequency cell stores 0, which marks the slot as unused. Each row goes to the
+		/// slot of its number, also after the grid was sorted.
 		/// </summary>
 		private void StoreGrid(DataGridView dgv, Tuner tuner)
 		{
@@ -78,12 +79,13 @@ namespace Belvevik
 			for (int i = 0; i < dgv.Rows.Count; i++)
 			{
 				DataGridViewCellCollection cells = dgv.Rows[i].Cells;
-				tuner.SetName(i, Convert.ToString(cells[1].Value));
-				tuner.frequentie[i] = (cells[2].Value as int?) ?? 0;
+				int slot = (int)cells[0].Value - 1;
+				tuner.SetName(slot, Convert.ToString(cells[1].Value));
+				tuner.frequentie[slot] = (cells[2].Value as int?) ?? 0;
 				if (camera != null)
 				{
-					camera.dtmfdoor[i] = Convert.ToString(cells[3].Value);
-					camera.dtmftalk[i] = Convert.ToString(cells[4].Value);
+					camera.dtmfdoor[slot] = Convert.ToString(cells[3].Value);
+					camera.dtmftalk[slot] = Convert.ToString(cells[4].Value);
 				}
 			}
 		}

@@ -444,6 +444,8 @@ namespace ELTANEX
                     mFncSet.SetDla(dla);
                     mUpdating = true;
                     FillLoads();
+                    nudFadeIn.Value = mFncSet.GetOpt() & 15;
+                    nudFadeOut.Value = (mFncSet.GetOpt() >> 4) & 15;
                     if (cmbLd.Items.Count > 0)
                     {
                         cmbLd.SelectedIndex = 0;

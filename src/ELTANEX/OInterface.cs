@@ -68,6 +68,11 @@ namespace ELTANEX
             return mLatch;
         }
 
+        public void SetLatch(int latch)
+        {
+            mLatch = latch;
+        }
+
         public Output GetOutput(int index)
         {
             return mOutputs[index];

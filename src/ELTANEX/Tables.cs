@@ -1002,6 +1002,20 @@ namespace ELTANEX
             return -1;//niet gevonden
         }
 
+        //Returns the first block of this group (OInterface.GetGroup) that no output interface holds, or -1
+        public int GetFreeLatch(int group)
+        {
+            int blocks = group == 4 ? GetMaxMotorMod() : group == 3 ? GetMaxDimmerMod() : GetMaxRelaisMod();
+            for (int latch = 0; latch < blocks; latch++)
+            {
+                if ((group == 4 ? BusMotor(latch * 4 + 1) : group == 3 ? BusDimmer(latch * 8 + 1) : BusRelais(latch * 8 + 1)) == -1)
+                {
+                    return latch;
+                }
+            }
+            return -1;
+        }
+
         //Returns name of iconname belonging to a specified function and load(function is only for new modules, not used at this time)
         //when using JP editor, program looks for iconNr in device, not in modul, so use either one here (or the GetIconNr i need it for)
         public string GetIconName(int Fnc, int Ld, bool option)
