@@ -40,10 +40,12 @@ namespace Belvevik
         }
 
         // The options set the workdays, which decide the days of the clocks. The card module is
-        // offered while the project has a card reader.
+        // offered while the project has a card reader; its button widens or narrows tstGeneral, so
+        // the module strips move beside it again.
         private void SetTimeSoftOptions()
         {
             tsbCardsoft.Visible = tabel.HasCardReader();
+            tstBelvevik.Left = tstTimesoft.Left = tstCardSoft.Left = tstGuisoft.Left = tstGeneral.Right + 3;
             if (tsbTimesoft.Checked)
                 UpdateAll();
         }
