@@ -143,7 +143,9 @@ namespace Belvevik
         }
 
         /// <summary>
-        /// Adds the cards of another project file to this project's, each with its own reader.
+        /// Adds the cards of another project file to this project's, each with its own reader. Only
+        /// the cards of this project's readers (kinds 25 and 35, as FillCmbReaders) come in; others
+        /// could not be listed.
         /// </summary>
         private void importCardsToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -153,7 +155,8 @@ namespace Belvevik
                 Tables imported = new welsarexLezer().readTables(DlgOpen.FileName);
                 if (imported != null)
                 {
-                    tabel.cards.AddRange(imported.cards);
+                    tabel.cards.AddRange(imported.cards.FindAll(card => tabel.iinterfaces.ContainsKey(card.mReader)
+                        && (tabel.iinterfaces[card.mReader].getKind() == 25 || tabel.iinterfaces[card.mReader].getKind() == 35)));
                     Saved = false;
                     FillCards();
                 }
