@@ -288,10 +288,11 @@ namespace Belvevik
 			Cursor.Current = Cursors.WaitCursor;
 			tsbBelvevik_Click(this, new EventArgs());
 			Application.DoEvents();
+			int version = Belvevik.Version;
             Belvevik.Version = 75;
 			FormSelectVersion sel = new FormSelectVersion();
 			// With no tabel at all, a new installation is built even if the dialog is cancelled,
-			// so tabel is never left null.
+			// so tabel is never left null. Otherwise Cancel leaves the open project's version.
 			if (sel.ShowDialog() == DialogResult.OK || tabel == null)
 			{
 				UpdateTSLVersion();
@@ -300,7 +301,10 @@ namespace Belvevik
 				mNew = true;
 			}
 			else
+			{
+				Belvevik.Version = version;
 				return;
+			}
 			// System 0 or 1 without its UserString flag falls back to system 3, as does any other
 			// value.
 			bool b = false;
