@@ -73,14 +73,15 @@ namespace BELVEVIK.Tests
             File.Delete(file);
         }
 
-        [Fact]
-        public void TheWebServerFileListsRoomsOutputsAndSensorsUnderTheirHeaders()
+        // The lines of the web server file the installation gets, with the sensor "Hall sensor"
+        // in the given zone.
+        private static string[] WebServerFile(int sensorZone)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MainWindowTests")).FullName;
             string current = Environment.CurrentDirectory;
             using (FormMain form = MainWindowWithInstallation())
             {
-                form.tabel.sensors.Add(1, new Sensor(2, 0, 5, 9, 0, new int[2], new int[2], new int[2], new int[2], "Hall sensor"));
+                form.tabel.sensors.Add(sensorZone, new Sensor(2, 0, 5, 9, 0, new int[2], new int[2], new int[2], new int[2], "Hall sensor"));
                 Environment.CurrentDirectory = folder;
                 try
                 {
@@ -91,7 +92,13 @@ namespace BELVEVIK.Tests
                     Environment.CurrentDirectory = current;
                 }
             }
-            string[] lines = File.ReadAllLines(Path.Combine(folder, "WebSrv1.txt"));
+            return File.ReadAllLines(Path.Combine(folder, "WebSrv1.txt"));
+        }
+
+        [Fact]
+        public void TheWebServerFileListsRoomsOutputsAndSensorsUnderTheirHeaders()
+        {
+            string[] lines = WebServerFile(1);
             Assert.Equal("CYLADEX WEBSRV V100", lines[0]);
             int rooms = Array.IndexOf(lines, ">>>101:5");
             Assert.Equal(new[] { "None", "Kitchen", "Living room", "Bedroom", "Garden" }, lines.Skip(rooms + 1).Take(5));
@@ -100,6 +107,15 @@ namespace BELVEVIK.Tests
             Assert.Equal("Hall lamp", lines[relays + 12]);
             int sensors = Array.IndexOf(lines, ">>>20:1");
             Assert.Equal("2,0,5,9,Hall sensor", lines[sensors + 1]);
+        }
+
+        [Fact]
+        public void TheWebServerFileHasASensorRecordForEachZoneItsHeaderCounts()
+        {
+            string[] lines = WebServerFile(2);
+            int sensors = Array.IndexOf(lines, ">>>20:2");
+            Assert.Equal(new[] { "0,0,0,0,", "2,0,5,9,Hall sensor" }, lines.Skip(sensors + 1).Take(2));
+            Assert.StartsWith(">>>31:", lines[sensors + 3]);
         }
 
         [Fact]

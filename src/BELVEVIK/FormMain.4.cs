@@ -268,15 +268,19 @@ namespace Belvevik
 
             fnc = 20;
             last = WriteWebSrvHeader(fnc, sw);
-            for (int sensor = 0; sensor <= last && sensor < tabel.sensors.Count; sensor++)
+            // One record for each zone the header counts, from zone 1; a zone without a sensor
+            // gives noughts and an empty name.
+            for (int sensor = 0; sensor <= last; sensor++)
             {
-                sw.Write(tabel.sensors.Values[sensor].GetSensType() + ",");
-                if (tabel.sensors.Values[sensor].GetFnc(0) == 0)
+                Sensor zone = tabel.sensors.ContainsKey(sensor + 1) ? tabel.sensors[sensor + 1]
+                    : new Sensor(0, 0, 0, 0, 0, new int[2], new int[2], new int[2], new int[2], "");
+                sw.Write(zone.GetSensType() + ",");
+                if (zone.GetFnc(0) == 0)
                     sw.Write("0,");
                 else
                     sw.Write("1,");
-                sw.Write(tabel.sensors.Values[sensor].GetDayByte() + ",");
-                sw.Write(tabel.sensors.Values[sensor].GetNightByte() + ",");
+                sw.Write(zone.GetDayByte() + ",");
+                sw.Write(zone.GetNightByte() + ",");
                 WriteWebSrvName(fnc, sensor + 1, sw);
             }
 
