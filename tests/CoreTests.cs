@@ -21,7 +21,7 @@ namespace BELVEVIK.Tests
                 ClsGlb glb = saved.Clone();
                 glb.UserName = "Test user";
                 glb.UserAddr2 = "Second line";
-                glb.UserString = "ACH";
+                glb.UserString = "";
                 glb.SerialNr = "S-1";
                 glb.UserCode = "not a code";
                 glb.Language = "English";
@@ -35,7 +35,7 @@ namespace BELVEVIK.Tests
                 glb.WriteRegistry();
 
                 ClsGlb back = new ClsGlb();
-                Assert.Equal(new object[] { "Test user", "Second line", "ACH", "S-1", "not a code", "English", (byte)1, (byte)4, 9600, 2, !saved.mComPort, "127.0.0.2", 4661 },
+                Assert.Equal(new object[] { "Test user", "Second line", "", "S-1", "not a code", "English", (byte)1, (byte)4, 9600, 2, !saved.mComPort, "127.0.0.2", 4661 },
                     new object[] { back.UserName, back.UserAddr2, back.UserString, back.SerialNr, back.UserCode, back.Language, back.System, back.ComPort, back.Baudrate, back.sortorder, back.mComPort, back.IpAddress.ToString(), back.IpPortNr });
             }
             finally
@@ -69,6 +69,35 @@ namespace BELVEVIK.Tests
             glb.UserString = "";
             glb.UserCode = "";
             Assert.True(glb.Check());
+        }
+
+        [Fact]
+        public void AStoredLicenceStringWithAWrongCodeIsDroppedWhenTheSettingsAreRead()
+        {
+            bool existed = Registry.LocalMachine.OpenSubKey(@"Software\CYLADEX\BELVEVIK") != null;
+            RegistryKey reg = Registry.LocalMachine.CreateSubKey(@"Software\CYLADEX\BELVEVIK");
+            string[] names = { "UserString", "UserCode" };
+            object[] stored = { reg.GetValue(names[0]), reg.GetValue(names[1]) };
+            try
+            {
+                reg.SetValue("UserString", "ACH");
+                reg.SetValue("UserCode", "00-00-00-00-00-00");
+                Assert.Equal("", new ClsGlb().UserString);
+            }
+            finally
+            {
+                // Puts back the two values as they were, or no key when there was none.
+                for (int i = 0; i < names.Length; i++)
+                {
+                    if (stored[i] == null)
+                        reg.DeleteValue(names[i], false);
+                    else
+                        reg.SetValue(names[i], stored[i]);
+                }
+                reg.Close();
+                if (!existed)
+                    Registry.LocalMachine.DeleteSubKeyTree(@"Software\CYLADEX\BELVEVIK");
+            }
         }
 
         [Fact]

@@ -8,8 +8,8 @@ namespace Belvevik
 {
     /// <summary>
     /// The user's settings, kept in the registry beside the GUISOFT licence (FormMain.cs). The
-    /// constructor reads them, with defaults for values not written yet; WriteRegistry stores
-    /// them.
+    /// constructor reads them, with defaults for values not written yet, and drops a licence
+    /// string whose user code does not check; WriteRegistry stores them.
     /// </summary>
     public class ClsGlb
     {
@@ -44,6 +44,8 @@ namespace Belvevik
             IpPortNr = int.Parse(Read(reg, "IpPortNr", "4660"));
             if (reg != null)
                 reg.Close();
+            if (!Check())
+                UserString = "";
         }
 
         private static string Read(RegistryKey reg, string name, string def)
