@@ -52,17 +52,10 @@ namespace BELVEVIK.Tests
         {
             FormMain form = NewMicros();
 
-            string lights = Directory.CreateDirectory(Path.Combine(folder, "GUI Icons", "CYLADEX", "Lights")).FullName;
-            using (Bitmap bmp = new Bitmap(24, 24))
-            {
-                bmp.Save(Path.Combine(lights, "lamp-on.gif"), ImageFormat.Gif);
-                bmp.Save(Path.Combine(lights, "lamp-off.gif"), ImageFormat.Gif);
-            }
             string picture = Path.Combine(folder, "hall.png");
             using (Bitmap bmp = new Bitmap(64, 48))
                 bmp.Save(picture, ImageFormat.Png);
-            GuiIcon lamp = new GuiIcon(lights + "\\lamp-on.gif", "lamp", null, (int)GuiIcons.LIGHT, true, false);
-            lamp.SetImage(lamp.mPath);
+            GuiIcon lamp = Lamp();
 
             GuiTable gui = new GuiTable();
             gui.mName = "Hall";
@@ -134,10 +127,10 @@ namespace BELVEVIK.Tests
             Assert.Equal(new[] { "Ground floor", "GUI Data/PAGE_0.png" }, Attributes(page, "naam", "src"));
             XmlNode item = Assert.Single(page.SelectNodes("ITEMS/ITEM").Cast<XmlNode>());
             // The icon was copied into the project's .data folder under its library's prefix.
-            Assert.Equal(new[] { "1", "11", "1", "GUI Data/TLlamp-on.gif", "40", "60" }, Attributes(item, "fnc", "ld", "icon", "pic", "xpos", "ypos"));
+            Assert.Equal(new[] { "1", "11", "1", "GUI Data/TLLamp-on.gif", "40", "60" }, Attributes(item, "fnc", "ld", "icon", "pic", "xpos", "ypos"));
             XmlNode gotoItem = Assert.Single(page.SelectNodes("GOTOS/GOTO").Cast<XmlNode>());
             Assert.Equal(new[] { "1", "200" }, Attributes(gotoItem, "target", "xpos"));
-            foreach (string image in new[] { "PAGE_0.png", "TLlamp-on.gif", "TLlamp-off.gif" })
+            foreach (string image in new[] { "PAGE_0.png", "TLLamp-on.gif", "TLLamp-off.gif" })
                 Assert.True(File.Exists(Path.Combine(data, image)), image);
         }
 

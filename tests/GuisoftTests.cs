@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -39,22 +38,9 @@ namespace BELVEVIK.Tests
             }
         }
 
-        // A lamp of the CYLADEX library as ReadGuiIcons reads it: "-on" and "-off" pictures in a
-        // Lights folder, its path written with backslashes.
-        private static GuiIcon Lamp(string folder)
-        {
-            Directory.CreateDirectory(Path.Combine(folder, "GUI Icons", "CYLADEX", "Lights"));
-            foreach (string state in new[] { "on", "off" })
-                using (Bitmap bmp = new Bitmap(40, 40))
-                    bmp.Save(Path.Combine(folder, "GUI Icons", "CYLADEX", "Lights", "lamp-" + state + ".gif"), ImageFormat.Gif);
-            GuiIcon icon = new GuiIcon(folder + "\\GUI Icons\\CYLADEX\\Lights\\lamp-on.gif", "lamp", null, (int)GuiIcons.LIGHT, true, false);
-            icon.SetImage(icon.mPath);
-            return icon;
-        }
-
         // A 2.80 MICROS project with relay 11 named and a lamp in the icon library, in the GUI
         // module, where the first GUI offered is made with the name "Living room".
-        private static FormMain GuiModule(string folder)
+        private static FormMain GuiModule()
         {
             FormMain main = new FormMain();
             Belvevik.Belvevik.Version = 80;
@@ -62,7 +48,7 @@ namespace BELVEVIK.Tests
             main.tabel.InitTabel();
             main.tabel.ointerfaces[1].GetOutput(2).SetName("Hall lamp");
             Field<Thread>(main, "GuiThread").Join();
-            main.mGuiIcons["CYLADEX\\Lights\\lamp"] = Lamp(folder);
+            main.mGuiIcons["CYLADEX\\Lights\\Lamp"] = Lamp();
             main.Show();
             Answer(() => Run(main, "tsbGuisoft_Click"), dialog =>
             {
@@ -82,7 +68,7 @@ namespace BELVEVIK.Tests
         {
             ListView icons = Field<ListView>(main, "lsvGuiIcons");
             PictureBox page = Field<PictureBox>(main, "picPage");
-            Rectangle lamp = icons.Items["CYLADEX\\Lights\\lamp"].Bounds;
+            Rectangle lamp = icons.Items["CYLADEX\\Lights\\Lamp"].Bounds;
             Point down = new Point(lamp.X + lamp.Width / 2, lamp.Y + lamp.Height / 2);
             Point up = icons.PointToClient(page.PointToScreen(place));
             Run(main, "lsvGuiIcons_MouseDown", icons, new MouseEventArgs(MouseButtons.Left, 1, down.X, down.Y, 0));
@@ -96,7 +82,7 @@ namespace BELVEVIK.Tests
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "GuisoftTests")).FullName;
             string file = Path.Combine(folder, "home.welsarex");
-            using (FormMain main = GuiModule(folder))
+            using (FormMain main = GuiModule())
             {
                 GuiItem item = DropLamp(main, new Point(200, 150));
                 Assert.False(main.Saved);
@@ -117,13 +103,13 @@ namespace BELVEVIK.Tests
                 GuiTable gui = main.tabel.guis.Single();
                 GuiItem item = gui.pages.Single().items.Single();
                 Assert.Equal("Living room", gui.mName);
-                Assert.Equal(new Point(180, 130), item.Location);
+                Assert.Equal(new Point(184, 134), item.Location);
                 Assert.Equal("Hall", item.Text);
                 Assert.Equal(new[] { 1001, 1, 11, (int)GuiIcons.LIGHT }, new[] { item.mFnc, item.mFncSet.GetFnc(), item.mFncSet.GetLd(), item.mIcon });
                 // The icon now lies in the project's .data folder, copied from the library.
-                Assert.Equal("TLlamp", item.GetGuiIcon().mName);
-                Assert.True(File.Exists(Path.Combine(folder, "home.data", "GUI_0", "TLlamp-off.gif")));
-                Assert.Equal(new Size(40, 40), item.GetGuiIcon().mImage.Size);
+                Assert.Equal("TLLamp", item.GetGuiIcon().mName);
+                Assert.True(File.Exists(Path.Combine(folder, "home.data", "GUI_0", "TLLamp-off.gif")));
+                Assert.Equal(new Size(32, 32), item.GetGuiIcon().mImage.Size);
             }
             Directory.Delete(folder, true);
         }
@@ -131,8 +117,7 @@ namespace BELVEVIK.Tests
         [Fact]
         public void DeletingAPageRemovesItAndItsItems()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "GuisoftTests2")).FullName;
-            using (FormMain main = GuiModule(folder))
+            using (FormMain main = GuiModule())
             {
                 Run(main, "tsbNewPage_Click");
                 GuiItem item = DropLamp(main, new Point(100, 100));
@@ -148,7 +133,6 @@ namespace BELVEVIK.Tests
                 Assert.Single(Field<List<Button>>(main, "mPageButtons"));
                 Assert.False(main.Saved);
             }
-            Directory.Delete(folder, true);
         }
     }
 }

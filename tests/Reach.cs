@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Belvevik;
@@ -25,6 +26,16 @@ namespace BELVEVIK.Tests
         internal static void Click(Button button)
         {
             typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        // The lamp of the CYLADEX icon library that the build puts beside the program, as
+        // ReadGuiIcons reads it: its "-on" picture, the path written with backslashes.
+        internal static GuiIcon Lamp()
+        {
+            string folder = Path.GetDirectoryName(typeof(FormMain).Assembly.Location);
+            GuiIcon icon = new GuiIcon(folder + "\\GUI Icons\\CYLADEX\\Lights\\Lamp-on.gif", "Lamp", null, (int)GuiIcons.LIGHT, true, false);
+            icon.SetImage(icon.mPath);
+            return icon;
         }
 
         // A main window holding a new MICROS installation of version 2.80, as NewWELSAREX leaves it.
