@@ -16,8 +16,7 @@ namespace Belvevik
             cmbReaders.Items.Clear();
             for (int i = 0; i < tabel.iinterfaces.Count; i++)
             {
-                int kind = tabel.iinterfaces.Values[i].getKind();
-                if (kind == 25 || kind == 35)
+                if (tabel.IsCardReader(tabel.iinterfaces.Keys[i]))
                 {
                     cmbReaders.Items.Add(new CmbObject(tabel.iinterfaces.Keys[i], tabel.iinterfaces.Values[i].GetName()));
                 }
@@ -144,7 +143,7 @@ namespace Belvevik
 
         /// <summary>
         /// Adds the cards of another project file to this project's, each with its own reader. Only
-        /// the cards of this project's readers (kinds 25 and 35, as FillCmbReaders) come in; others
+        /// the cards of this project's readers (Tables.IsCardReader, as FillCmbReaders) come in; others
         /// could not be listed.
         /// </summary>
         private void importCardsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -155,8 +154,7 @@ namespace Belvevik
                 Tables imported = new welsarexLezer().readTables(DlgOpen.FileName);
                 if (imported != null)
                 {
-                    tabel.cards.AddRange(imported.cards.FindAll(card => tabel.iinterfaces.ContainsKey(card.mReader)
-                        && (tabel.iinterfaces[card.mReader].getKind() == 25 || tabel.iinterfaces[card.mReader].getKind() == 35)));
+                    tabel.cards.AddRange(imported.cards.FindAll(card => tabel.IsCardReader(card.mReader)));
                     Saved = false;
                     FillCards();
                 }

@@ -1342,6 +1342,10 @@ namespace ELTANEX
             }
             return false;
         }
+        internal bool IsCardReader(int key)
+        {
+            return iinterfaces.ContainsKey(key) && (iinterfaces[key].getKind() == 25 || iinterfaces[key].getKind() == 35);
+        }
         //Recalculate clocks to past
         public void RecalculateClocks()
         {
