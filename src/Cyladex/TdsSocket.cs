@@ -44,7 +44,9 @@ namespace Cyladex
                     IpSocket = hostsocket;
                     mSrvName = SrvName;
                     mSrvPort = SrvPort;
-                    IpSocket.DontFragment = true;
+                    // DontFragment is an IPv4 option, which an IPv6 socket refuses.
+                    if (IpSocket.AddressFamily == AddressFamily.InterNetwork)
+                        IpSocket.DontFragment = true;
                     break;
                 }
             }
@@ -156,7 +158,8 @@ namespace Cyladex
                 IpSocket = new Socket(remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                 IpSocket.Connect(remoteEndPoint);
 
-                IpSocket.DontFragment = true;
+                if (IpSocket.AddressFamily == AddressFamily.InterNetwork)
+                    IpSocket.DontFragment = true;
                 WaitForData();
                 return (IpSocket.Connected);
             }
