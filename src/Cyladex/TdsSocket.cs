@@ -32,13 +32,24 @@ namespace Cyladex
             if (ip==null)
                 return;
             // Each resolved address is tried in turn and the first connected socket is kept. If
-            // none connects, IpSocket stays null and no receive is started.
+            // none connects, the last address's error is thrown, and with no address at all
+            // IpSocket stays null and no receive is started.
+            SocketException error = null;
             foreach (IPAddress IPadr in ip.AddressList)
             {
                 IPEndPoint remoteEndPoint;
                 remoteEndPoint = new IPEndPoint(IPadr, SrvPort);
                 Socket hostsocket = new Socket(remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-                hostsocket.Connect(remoteEndPoint);
+                try
+                {
+                    hostsocket.Connect(remoteEndPoint);
+                }
+                catch (SocketException e)
+                {
+                    hostsocket.Close();
+                    error = e;
+                    continue;
+                }
                 if (hostsocket.Connected)
                 {
                     IpSocket = hostsocket;
@@ -50,6 +61,8 @@ namespace Cyladex
                     break;
                 }
             }
+            if (IpSocket == null && error != null)
+                throw error;
             if (IpSocket == null)
                 return;
             WaitForData();
