@@ -2,10 +2,13 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Resources;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Belvevik;
+using Cyladex;
 using ELTANEX;
 using Stubs;
 using Xunit;
@@ -154,6 +157,29 @@ namespace BELVEVIK.Tests
             finally
             {
                 unit.Stop();
+            }
+        }
+
+        // Bytes that come before anyone handles them are kept, and so are the bytes after them.
+        [Fact]
+        public void TheTcpSocketKeepsReceivingAfterAByteThatCameBeforeItsHandler()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            object socket = Activator.CreateInstance(typeof(Tds_Port).Assembly.GetType("Cyladex.TdsSocket"), BindingFlags.Instance | BindingFlags.NonPublic,
+                null, new object[] { "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port }, null);
+            Socket unit = listener.AcceptSocket();
+            try
+            {
+                unit.Send(new byte[] { 1, 2 });
+                WaitFor(() => (int)Call(socket, "GetReceiveBufferLength") == 2);
+                Assert.Equal(2, (int)Call(socket, "GetReceiveBufferLength"));
+            }
+            finally
+            {
+                Call(socket, "CloseSocket");
+                unit.Close();
+                listener.Stop();
             }
         }
     }

@@ -148,7 +148,12 @@ namespace Cyladex
        
         private void OnEvent()
         {
-            received();
+            // Receiving starts in the constructor, so a byte may come before any handler is joined;
+            // it stays in RcvBuffer.
+            if (received != null)
+            {
+                received();
+            }
         }
 
         // ****************
