@@ -160,6 +160,29 @@ namespace BELVEVIK.Tests
             }
         }
 
+        // The TCP port reaches the central unit by an IPv6 address or by a host name, and a
+        // Connect after Close opens it again.
+        [Theory]
+        [InlineData("::1")]
+        [InlineData("localhost")]
+        public void TheTcpPortConnectsByAnIPv6AddressOrAHostNameAndAgainAfterClose(string name)
+        {
+            TcpListener listener = new TcpListener(name == "::1" ? IPAddress.IPv6Loopback : IPAddress.Loopback, 0);
+            listener.Start();
+            Tds_Port port = new Tds_Port(name, ((IPEndPoint)listener.LocalEndpoint).Port, false);
+            try
+            {
+                Assert.True(port.Connect());
+                port.Close();
+                Assert.True(port.Connect());
+            }
+            finally
+            {
+                port.Close();
+                listener.Stop();
+            }
+        }
+
         // Bytes that come before anyone handles them are kept, and so are the bytes after them.
         [Fact]
         public void TheTcpSocketKeepsReceivingAfterAByteThatCameBeforeItsHandler()

@@ -53,7 +53,7 @@ namespace Cyladex
                 if (hostsocket.Connected)
                 {
                     IpSocket = hostsocket;
-                    mSrvName = SrvName;
+                    mSrvName = IPadr.ToString();
                     mSrvPort = SrvPort;
                     // DontFragment is an IPv4 option, which an IPv6 socket refuses.
                     if (IpSocket.AddressFamily == AddressFamily.InterNetwork)
@@ -169,9 +169,8 @@ namespace Cyladex
             try
             {
                 IPEndPoint remoteEndPoint;
-                // OpenPort needs mSrvName to be a literal IP address. A host name makes Parse
-                // throw and the method return false, while the constructor resolves names through
-                // DNS.
+                // mSrvName holds the address the constructor connected to, written out, so a host
+                // name is not resolved again here.
                 remoteEndPoint = new IPEndPoint(IPAddress.Parse(mSrvName), mSrvPort);
                 IpSocket = new Socket(remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                 IpSocket.Connect(remoteEndPoint);
