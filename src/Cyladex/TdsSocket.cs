@@ -182,6 +182,9 @@ namespace Cyladex
             }
             catch (Exception)
             {
+                // The socket that did not connect is released; the next call makes a new one.
+                if (IpSocket != null)
+                    IpSocket.Close();
                 return false;
             }
         }
