@@ -32,22 +32,37 @@ namespace Cyladex
             if (ip==null)
                 return;
             // Each resolved address is tried in turn and the first connected socket is kept. If
-            // none connects, IpSocket stays null and no receive is started.
+            // none connects, the last address's error is thrown, and with no address at all
+            // IpSocket stays null and no receive is started.
+            SocketException error = null;
             foreach (IPAddress IPadr in ip.AddressList)
             {
                 IPEndPoint remoteEndPoint;
                 remoteEndPoint = new IPEndPoint(IPadr, SrvPort);
                 Socket hostsocket = new Socket(remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-                hostsocket.Connect(remoteEndPoint);
+                try
+                {
+                    hostsocket.Connect(remoteEndPoint);
+                }
+                catch (SocketException e)
+                {
+                    hostsocket.Close();
+                    error = e;
+                    continue;
+                }
                 if (hostsocket.Connected)
                 {
                     IpSocket = hostsocket;
-                    mSrvName = SrvName;
+                    mSrvName = IPadr.ToString();
                     mSrvPort = SrvPort;
-                    IpSocket.DontFragment = true;
+                    // DontFragment is an IPv4 option, which an IPv6 socket refuses.
+                    if (IpSocket.AddressFamily == AddressFamily.InterNetwork)
+                        IpSocket.DontFragment = true;
                     break;
                 }
             }
+            if (IpSocket == null && error != null)
+                throw error;
             if (IpSocket == null)
                 return;
             WaitForData();
@@ -133,7 +148,12 @@ namespace Cyladex
        
         private void OnEvent()
         {
-            received();
+            // Receiving starts in the constructor, so a byte may come before any handler is joined;
+            // it stays in RcvBuffer.
+            if (received != null)
+            {
+                received();
+            }
         }
 
         // ****************
@@ -149,19 +169,22 @@ namespace Cyladex
             try
             {
                 IPEndPoint remoteEndPoint;
-                // OpenPort needs mSrvName to be a literal IP address. A host name makes Parse
-                // throw and the method return false, while the constructor resolves names through
-                // DNS.
+                // mSrvName holds the address the constructor connected to, written out, so a host
+                // name is not resolved again here.
                 remoteEndPoint = new IPEndPoint(IPAddress.Parse(mSrvName), mSrvPort);
                 IpSocket = new Socket(remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                 IpSocket.Connect(remoteEndPoint);
 
-                IpSocket.DontFragment = true;
+                if (IpSocket.AddressFamily == AddressFamily.InterNetwork)
+                    IpSocket.DontFragment = true;
                 WaitForData();
                 return (IpSocket.Connected);
             }
             catch (Exception)
             {
+                // The socket that did not connect is released; the next call makes a new one.
+                if (IpSocket != null)
+                    IpSocket.Close();
                 return false;
             }
         }
