@@ -181,6 +181,40 @@ namespace BELVEVIK.Tests
         }
 
         [Fact]
+        public void TogglingAutoModeKeepsTheSensorLists()
+        {
+            using (FormMain main = NewMain())
+            {
+                main.tabel.glbVar.verwarming = 2;
+                FormOption options = new FormOption(main);
+                CheckBox chbAutoModus = Field<CheckBox>(options, "chbAutoModus");
+                ComboBox cmbHeating = Field<ComboBox>(options, "cmbHeating");
+                DomainUpDown dudDelta = Field<DomainUpDown>(options, "dudDelta");
+                chbAutoModus.Checked = !chbAutoModus.Checked;
+                chbAutoModus.Checked = !chbAutoModus.Checked;
+
+                Assert.Equal(new[] { 5, 2, 17 }, new[] { cmbHeating.Items.Count, cmbHeating.SelectedIndex, dudDelta.Items.Count });
+            }
+        }
+
+        [Fact]
+        public void GoingBackToMicrosKeepsMicrosInTheSettings()
+        {
+            KeepRegistry(() =>
+            {
+                using (FormMain main = NewMain())
+                {
+                    FormOption options = new FormOption(main);
+                    Field<RadioButton>(options, "rdbProject").Checked = true;
+                    Field<RadioButton>(options, "rdbMicros").Checked = true;
+                    Click(Field<Button>(options, "btnOK"));
+
+                    Assert.Equal(new[] { 3, 3, 3 }, new[] { main.TDSSystem, main.Glb.System, new ClsGlb().System });
+                }
+            });
+        }
+
+        [Fact]
         public void IntervalPickerKeepsMinutesAndWordsThem()
         {
             IntervalPicker.IntervalPicker picker = new IntervalPicker.IntervalPicker();

@@ -465,6 +465,16 @@ namespace Belvevik
 
 		private void SetTabSensor()
 		{
+			// chbAutoModus_CheckedChanged runs this again, so the lists are emptied before they
+			// are filled. Each DomainUpDown is unselected first, because Mono moves a selected
+			// index up with every item added after Clear.
+			cmbHeating.Items.Clear();
+			cmbCooling.Items.Clear();
+			foreach (DomainUpDown dud in new DomainUpDown[] { dudTemp, dudDelta, dudFrost, dudHysLight, dudHysHum })
+			{
+				dud.SelectedIndex = -1;
+				dud.Items.Clear();
+			}
 			cmbHeating.Items.Add(RsmOpt.GetString("HEAT_STANDARD"));
 			cmbHeating.Items.Add(RsmOpt.GetString("HEAT_AIR"));
 			cmbHeating.Items.Add(RsmOpt.GetString("HEAT_RADIATOR15"));
@@ -864,6 +874,9 @@ namespace Belvevik
 
 		private void txbAddress1_Leave(object sender, System.EventArgs e)
 		{
+			// A line that the text lacks is cleared.
+			glbVar.adres1Kl = "";
+			glbVar.adres2Kl = "";
 			try
 			{
 				glbVar.adres1Kl = txbAddress1.Lines[0];
@@ -881,6 +894,9 @@ namespace Belvevik
 
 		private void txbAddress2_Leave(object sender, System.EventArgs e)
 		{
+			// A line that the text lacks is cleared.
+			glbVar.adres1Ins = "";
+			glbVar.adres2Ins = "";
 			try
 			{
 				glbVar.adres1Ins = txbAddress2.Lines[0];
@@ -896,7 +912,8 @@ namespace Belvevik
 			if (rdbMicros.Checked)
 			{
 				// Switching to micros from system 0 or 1 is refused: the message is shown and the
-				// previous radio is checked again. Only otherwise does mSystem become 3.
+				// previous radio is checked again. Only otherwise do mSystem and the clone's System
+				// become 3.
 				if (oldSystem == 1 || oldSystem == 0)
 				{
 					MessageBox.Show(
@@ -916,6 +933,7 @@ namespace Belvevik
 				else
 				{
 					mSystem = 3;
+					clsGlb.System = (byte)mSystem;
 				}
 			}
 		}
@@ -933,8 +951,8 @@ namespace Belvevik
 		{
 			if (rdbCompact.Checked)
 			{
-				// Coming from system 0, compact is refused with a message and mSystem keeps its
-				// value.
+				// Coming from system 0, compact is refused with a message and the project radio is
+				// checked again, so mSystem keeps its value.
 				if (oldSystem == 0)
 				{
 					MessageBox.Show(
@@ -942,6 +960,7 @@ namespace Belvevik
 						"CYLADEX " + FrmMain.RsmPro.GetString("Domotic_System"),
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Error);
+					rdbProject.Checked = true;
 				}
 				else
 				{
@@ -958,6 +977,9 @@ namespace Belvevik
 
 		private void txbAddress0_Leave(object sender, System.EventArgs e)
 		{
+			// A line that the text lacks is cleared.
+			clsGlb.UserAddr1 = "";
+			clsGlb.UserAddr2 = "";
 			try
 			{
 				clsGlb.UserAddr1 = txbAddress0.Lines[0].Trim();
