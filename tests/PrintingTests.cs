@@ -104,6 +104,22 @@ namespace BELVEVIK.Tests
         }
 
         [Fact]
+        public void RoomsPrintUnderTheirOwnNumbers()
+        {
+            FormMain main = Reach.NewMicros();
+            main.tabel.rooms.Remove(2);
+            FormPrint print = new FormPrint(main);
+            System.Windows.Forms.CheckedListBox clbLists = Reach.Field<System.Windows.Forms.CheckedListBox>(print, "clbLists");
+            for (int i = 0; i < clbLists.Items.Count; i++)
+                clbLists.SetItemChecked(i, i == 0);
+            PrintEngine engine = (PrintEngine)Reach.Call(print, "PrepareEngine");
+
+            IEnumerable<string> titles = Reach.Field<List<PrintElement>>(engine, "mElements")
+                .Select(e => Reach.Field<string>(Reach.Field<List<IPrintPrimitive>>(e, "mPrimitives")[0], "Text"));
+            Assert.Equal(new[] { "RM  01  01  Kitchen", "RM  03  03  Bedroom", "RM  04  04  Garden" }, titles);
+        }
+
+        [Fact]
         public void OutputInterfacesPrintTheirOutputsAsRelaysDimmersOrMotors()
         {
             Tables tabel = new Tables(TelBase.MICROS);

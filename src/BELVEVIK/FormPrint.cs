@@ -321,10 +321,10 @@ namespace Belvevik
 			ELTANEX.Tables rom=FrmMain.tabel;
 			if (mLists) {
 				if (mPrint[101]) {
-					// Starts at position 1, so the first room in key order is left out; the
-					// position, not the key, is passed as the number.
+					// Starts at position 1, so room 0, the "none" room, is left out as in the
+					// room list; each room prints under its key.
 					for (int i=1;i<rom.rooms.Count;i++) {
-						printE.AddPrintObject(rom.rooms.Values[i],i,101);
+						printE.AddPrintObject(rom.rooms.Values[i],rom.rooms.Keys[i],101);
 					}
 				}
 				if (mPrint[31]) {
