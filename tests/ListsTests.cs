@@ -14,7 +14,7 @@ namespace BELVEVIK.Tests
     // user sets them, then its OK handler runs.
     public class ListsTests
     {
-        private const int LIST_ROOM = 101, LIST_INTERFACE = 203, LIST_OUTPUT = 204;
+        private const int LIST_ROOM = 101, LIST_INTERFACE = 203, LIST_OUTPUT = 204, LIST_FUNCTION = 206;
         private const int ZONE_GENERAL = 1, ZONE_ANALOG = 2, OZONE_RELAY = 11, OZONE_DIMMER = 13;
 
         // A new MICROS installation: inputs 0-5, outputs 0-2 with blocks 0-2, rooms 0-4.
@@ -171,6 +171,64 @@ namespace BELVEVIK.Tests
 
             Assert.Equal("Garage", main.tabel.iinterfaces[2].getSw(4).GetComment());
             Assert.False(main.Saved);
+        }
+
+        private static void FillDataGrid(FormList list, int key)
+        {
+            typeof(FormList).GetMethod("FillDataGrid", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int) }, null).Invoke(list, new object[] { key });
+        }
+
+        // Closes the next modal dialog and gives the text of its name box.
+        private static Func<string> CloseDialog()
+        {
+            string name = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal)
+                    {
+                        timer.Stop();
+                        name = Field<TextBox>(f, "txbName").Text;
+                        f.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            return () => name;
+        }
+
+        [Fact]
+        public void EnterOnTheLastRowEditsThatRow()
+        {
+            FormMain main = NewMain();
+            FormList list = new FormList(main, LIST_ROOM);
+            FillDataGrid(list, 4);
+            DataGridView dtgList = Field<DataGridView>(list, "dtgList");
+            dtgList.CurrentCell = dtgList.Rows[3].Cells[0];
+            Func<string> edited = CloseDialog();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dtgList, new object[] { new KeyEventArgs(Keys.Enter) });
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dtgList, new object[] { new KeyPressEventArgs('\r') });
+
+            Assert.Equal("Garden", edited());
+        }
+
+        [Fact]
+        public void ACopiedFunctionIsEditedApartAndListsShowTheirRoomsAfterFlags()
+        {
+            FormMain main = NewMain();
+            main.tabel.localmoods.Add(0, new LocalMood(new FncSet[10], 1, 0, 0, "Dinner"));
+            FormList list = new FormList(main, LIST_FUNCTION);
+            FillDataGrid(list, 0);
+            Run(list, "btnCopie_Click");
+            main.tabel.localmoods[1].SetName("Supper");
+            Assert.Equal("Dinner", main.tabel.localmoods[0].GetName());
+
+            // Without a Servus the flags have no room column; local moods have one again.
+            ComboBox m_cmbList = Field<ComboBox>(list, "m_cmbList");
+            m_cmbList.SelectedIndex = 11;
+            m_cmbList.SelectedIndex = 3;
+            Assert.True(Field<DataGridView>(list, "dtgList").Columns["room"].Visible);
         }
 
         [Fact]

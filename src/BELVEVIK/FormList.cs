@@ -125,6 +125,11 @@ namespace Belvevik {
         /// </summary>
         private int mFnc;
         private int mLd;
+        /// <summary>
+        /// The row Enter was pressed on, kept in dtgList_KeyDown before the grid moves the
+        /// selection.
+        /// </summary>
+        private int mEnterRow;
 
         protected override void Dispose( bool disposing ) {
             if( disposing && components != null ) {
@@ -236,6 +241,7 @@ namespace Belvevik {
             this.dtgList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler( this.dtgList_CellDoubleClick );
             this.dtgList.SelectionChanged += new System.EventHandler( this.dtgList_SelectionChanged );
             this.dtgList.KeyPress += new System.Windows.Forms.KeyPressEventHandler( this.dtgList_KeyPress );
+            this.dtgList.KeyDown += new System.Windows.Forms.KeyEventHandler( this.dtgList_KeyDown );
             // 
             // cmsNew
             // 
@@ -1120,16 +1126,21 @@ namespace Belvevik {
             }
         }
 
+        // on_dtgList_KeyDown
+        private void dtgList_KeyDown( object sender, System.Windows.Forms.KeyEventArgs e ) {
+            if ( e.KeyCode == Keys.Enter )
+                mEnterRow = dtgList.SelectedRows[0].Index;
+        }
+
         // on_dtgList_KeyPress
         private void dtgList_KeyPress( object sender, System.Windows.Forms.KeyPressEventArgs e ) {
             char NTInpChar = e.KeyChar;         
             if (NTInpChar == '\r')
             {
-                int n = dtgList.SelectedRows[0].Index;
-                // Enter is handled by the grid, which moves the selection one row down before
-                // KeyPress arrives. The row above the current selection is the one Enter was
-                // pressed on.
-                StartEdit(n - 1);
+                // Enter is handled by the grid, which moves the selection one row down, except
+                // from the last row, before KeyPress arrives. The row Enter was pressed on is the
+                // one dtgList_KeyDown kept.
+                StartEdit(mEnterRow);
             }
         }
 
@@ -1378,44 +1389,44 @@ namespace Belvevik {
                         int key = FrmMain.tabel.GetNextFunctionAdress( FncIndex );
                         // -1 means this function kind has no free number left.
                         if ( key != -1 ) {
-                            // add a copy
+                            // add a real copy, so that the copy and the original are edited apart
                             switch ( FncIndex ) {
                                 case FNC_LMD:
-                                    FrmMain.tabel.localmoods.Add( key, FrmMain.tabel.localmoods[index] );
+                                    FrmMain.tabel.localmoods.Add( key, (LocalMood)( (ICloneable)FrmMain.tabel.localmoods[index] ).Clone() );
                                     break;
                                 case FNC_TLM:
-                                    FrmMain.tabel.timedlmoods.Add( key, FrmMain.tabel.timedlmoods[index] );
+                                    FrmMain.tabel.timedlmoods.Add( key, (LocalMood)( (ICloneable)FrmMain.tabel.timedlmoods[index] ).Clone() );
                                     break;
                                 case FNC_FAN:
-                                    FrmMain.tabel.fanfncs.Add( key, FrmMain.tabel.fanfncs[index] );
+                                    FrmMain.tabel.fanfncs.Add( key, FrmMain.tabel.fanfncs[index].Clone() );
                                     break;
                                 case FNC_IFELSE:
-                                    FrmMain.tabel.ifelsefncs.Add( key, FrmMain.tabel.ifelsefncs[index] );
+                                    FrmMain.tabel.ifelsefncs.Add( key, (IfElseFnc)( (ICloneable)FrmMain.tabel.ifelsefncs[index] ).Clone() );
                                     break;
                                 case FNC_MOTOR:
-                                    FrmMain.tabel.motorfncs.Add( key, FrmMain.tabel.motorfncs[index] );
+                                    FrmMain.tabel.motorfncs.Add( key, (MotorFnc)( (ICloneable)FrmMain.tabel.motorfncs[index] ).Clone() );
                                     break;
                                 case FNC_TIMER:
                                 case FNC_TIMER2:
-                                    FrmMain.tabel.timedfncs.Add( key, FrmMain.tabel.timedfncs[index] );
+                                    FrmMain.tabel.timedfncs.Add( key, FrmMain.tabel.timedfncs[index].Clone() );
                                     break;
                                 case FNC_PROCES:
-                                    FrmMain.tabel.procesfncs.Add( key, FrmMain.tabel.procesfncs[index] );
+                                    FrmMain.tabel.procesfncs.Add( key, (ProcesFnc)( (ICloneable)FrmMain.tabel.procesfncs[index] ).Clone() );
                                     break;
                                 case FNC_TRANSFER:
-                                    FrmMain.tabel.transfncs.Add( key, FrmMain.tabel.transfncs[index] );
+                                    FrmMain.tabel.transfncs.Add( key, FrmMain.tabel.transfncs[index].Clone() );
                                     break;
                                 case FNC_FLAG:
-                                    FrmMain.tabel.flags.Add( key, FrmMain.tabel.flags[index] );
+                                    FrmMain.tabel.flags.Add( key, (Flag)( (ICloneable)FrmMain.tabel.flags[index] ).Clone() );
                                     break;
                                 case FNC_DISPLAY:
-                                    FrmMain.tabel.messages.Add( key, FrmMain.tabel.messages[index] );
+                                    FrmMain.tabel.messages.Add( key, (ELTANEX.Message)( (ICloneable)FrmMain.tabel.messages[index] ).Clone() );
                                     break;
                                 case FNC_GMD:
-                                    FrmMain.tabel.generalmoods.Add( key, FrmMain.tabel.generalmoods[index] );
+                                    FrmMain.tabel.generalmoods.Add( key, FrmMain.tabel.generalmoods[index].Clone() );
                                     break;
                                 case FNC_CONDITION:
-                                    FrmMain.tabel.conditions.Add( key, FrmMain.tabel.conditions[index] );
+                                    FrmMain.tabel.conditions.Add( key, (Condition)( (ICloneable)FrmMain.tabel.conditions[index] ).Clone() );
                                     break;
                             }
                             FillDataGrid( key );
@@ -1688,6 +1699,7 @@ namespace Belvevik {
         /// </summary>
         private void SetupDataGrid( int aantal ) {
             if ( aantal == 4 ) {
+                Column2.Visible = true;
                 Column3.Visible = true;
                 Column4.Visible = true;
                 Column2.Width = 75;
