@@ -75,6 +75,30 @@ namespace BELVEVIK.Tests
         }
 
         [Fact]
+        public void TablesNamingATypeOfAnotherAssemblyAreNotReceived()
+        {
+            string file = Path.GetTempFileName();
+            Tables foreign = new Tables(TelBase.MICROS);
+            foreign.servussen = new System.Collections.Generic.SortedList<int, Servus>(new ForeignComparer());
+            File.WriteAllBytes(file, Image(foreign));
+            CentralUnit unit = new CentralUnit(0, TelBase.MICROS, 80, file);
+            unit.Start();
+            try
+            {
+                using (FormMain form = MainWindowFor(unit))
+                {
+                    Assert.Equal(Texts.GetString("com_err_rcv"), Start(form, false).Last());
+                    Assert.IsNotType<ForeignComparer>(form.tabel.servussen.Comparer);
+                }
+            }
+            finally
+            {
+                unit.Stop();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ACentralUnitOfAnotherSystemIsRefused()
         {
             CentralUnit unit = new CentralUnit(0, TelBase.WXGA, 80, null);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -53,6 +54,25 @@ namespace BELVEVIK.Tests
                 Assert.Equal(TelBase.MICROS, form.TDSSystem);
                 Assert.Equal(80, Belvevik.Belvevik.Version);
                 Assert.True(form.Saved);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AProjectNamingATypeOfAnotherAssemblyIsRefused()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "MainWindowTests.welsarex");
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                form.tabel.servussen = new SortedList<int, Servus>(new ForeignComparer());
+                Call(form, "SaveWELSAREX", file);
+            }
+            using (FormMain form = new FormMain())
+            {
+                form.mFilename = file;
+                AnswerDialogs(() => Call(form, "OpenFile", file));
+                Assert.IsNotType<ForeignComparer>(form.tabel.servussen.Comparer);
+                Assert.NotEqual("Hall lamp", form.tabel.GetName(1, 11));
             }
             File.Delete(file);
         }

@@ -49,4 +49,14 @@ namespace BELVEVIK.Tests
             return form;
         }
     }
+
+    // A comparer of another assembly than the program's, for a sorted list of the tables.
+    [Serializable]
+    public class ForeignComparer : System.Collections.Generic.IComparer<int>
+    {
+        public int Compare(int x, int y)
+        {
+            return x.CompareTo(y);
+        }
+    }
 }

@@ -187,7 +187,7 @@ namespace Belvevik
             ELTANEX.Tables tabel;
             try
             {
-                tabel = (ELTANEX.Tables)new BinaryFormatter().Deserialize(new MemoryStream(mTable.Complete.ToArray()));
+                tabel = (ELTANEX.Tables)new BinaryFormatter { Binder = new ELTANEX.welsarexLezer.VersionBinder() }.Deserialize(new MemoryStream(mTable.Complete.ToArray()));
             }
             catch (Exception)
             {

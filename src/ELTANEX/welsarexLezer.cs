@@ -1357,8 +1357,19 @@ namespace ELTANEX
 			}
 		}
 
-        private sealed class VersionBinder : SerializationBinder 
+        // Binds the types of a saved project, also those saved under the program's earlier names,
+        // and admits only what a project holds: the program's own types, primitives, the framework
+        // types of its tables in mFramework (the .NET Framework writes an IPAddress with its
+        // AddressFamily), and arrays and generics of these. Any other type stops the load.
+        internal sealed class VersionBinder : SerializationBinder 
         {
+            private static readonly Type[] mFramework = { typeof(string), typeof(List<>), typeof(SortedList<,>),
+                typeof(SortedList<,>).GetNestedType("KeyList", System.Reflection.BindingFlags.NonPublic),
+                typeof(SortedList<,>).GetNestedType("ValueList", System.Reflection.BindingFlags.NonPublic),
+                typeof(Comparer<>).Assembly.GetType("System.Collections.Generic.GenericComparer`1"),
+                typeof(System.Drawing.Bitmap), typeof(System.Drawing.Color), typeof(System.Drawing.Point), typeof(System.Drawing.Rectangle),
+                typeof(System.Net.IPAddress), typeof(System.Net.Sockets.AddressFamily) };
+
             public override Type BindToType(string assemblyName, string typeName)
             {
                 Type typeToDeserialize = null;
@@ -1377,7 +1388,24 @@ namespace ELTANEX
                     typeToDeserializeName = String.Format("{0}, {1}", typeName, assemblyName);
                     typeToDeserialize = Type.GetType(typeToDeserializeName);
                 }
+                // Null is no refusal: BinaryFormatter would then look the name up itself.
+                if (typeToDeserialize == null || !Admitted(typeToDeserialize))
+                    throw new SerializationException("No WELSAREX type: " + typeName);
                 return typeToDeserialize;
+            }
+
+            private static bool Admitted(Type type)
+            {
+                if (type.IsArray)
+                    return Admitted(type.GetElementType());
+                if (type.IsGenericType)
+                {
+                    foreach (Type argument in type.GetGenericArguments())
+                        if (!Admitted(argument))
+                            return false;
+                    type = type.GetGenericTypeDefinition();
+                }
+                return type.IsPrimitive || type.Assembly == typeof(Tables).Assembly || Array.IndexOf(mFramework, type) >= 0;
             }
         }
 }
