@@ -73,6 +73,37 @@ namespace BELVEVIK.Tests
             Assert.Equal(0, FindLastFunction(tabel, 8));
         }
 
+        // Keys 10 to 15: a sensor module of kind 42 over 10 and 11 (its count on 10), an audio
+        // module of kind 22 on 12 with two children of the given kind on 13 and 14, and an
+        // interface of kind 24 on 15.
+        private static Tables WithModules(int child)
+        {
+            Tables tabel = NewInstallation(TelBase.WXGA);
+            tabel.iinterfaces.Add(10, new IInterface("Sensors", 42));
+            tabel.iinterfaces[10].setOptions(2);
+            tabel.iinterfaces.Add(11, new IInterface("Sensors", 42));
+            tabel.iinterfaces.Add(12, new IInterface("Audio", 22));
+            tabel.iinterfaces.Add(13, new IInterface("Audio 1", child));
+            tabel.iinterfaces.Add(14, new IInterface("Audio 2", child));
+            tabel.iinterfaces.Add(15, new IInterface("Hall", 24));
+            return tabel;
+        }
+
+        [Theory]
+        [InlineData(11, 23, new[] { 12, 13, 14, 15 }, "Audio 1")]
+        [InlineData(12, 23, new[] { 10, 11, 15 }, null)]
+        [InlineData(12, 28, new[] { 10, 11, 15 }, null)]
+        [InlineData(13, 23, new[] { 10, 11, 12, 13, 15 }, "Audio 2")]
+        [InlineData(13, 28, new[] { 10, 11, 12, 13, 15 }, "Audio 2")]
+        public void DeletingAnInterfaceRemovesItsModuleAndMovesUpTheLaterChildren(int key, int child, int[] left, string on13)
+        {
+            Tables tabel = WithModules(child);
+            Assert.True(System.Threading.Tasks.Task.Run(() => tabel.DeleteIInterface(key)).Wait(5000));
+            Assert.Equal(left, tabel.iinterfaces.Keys.Where(k => k >= 10));
+            if (on13 != null)
+                Assert.Equal(on13, tabel.iinterfaces[13].GetName());
+        }
+
         [Fact]
         public void AFileWithAWrongHeaderIsRefused()
         {

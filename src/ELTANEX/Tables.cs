@@ -1940,9 +1940,10 @@ namespace ELTANEX
                 case 42:
                 case 247:
                     // A sensor module covers i consecutive keys starting at key. Kinds 11, 12 and
-                    // 247 use one key; kind 42 takes the count from mOption. Each of the eight
-                    // switches that holds a sensor (function 20) frees that sensor zone and clears
-                    // references to it.
+                    // 247 use one key; kind 42 takes the count from the mOption of its first key,
+                    // the nearest one at or below key whose mOption is not 0, and key moves there,
+                    // so the whole module goes. Each of the eight switches that holds a sensor
+                    // (function 20) frees that sensor zone and clears references to it.
                     k = 0;
                     if (kind == 42)
                     {
@@ -1951,7 +1952,9 @@ namespace ELTANEX
                         while (i == 0)
                         {
                             i = iinterfaces[key - k].mOption;
+                            k++;
                         }
+                        key = key - k + 1;
                     }
                     else
                     {
@@ -2020,8 +2023,8 @@ namespace ELTANEX
                         {
                             if (iinterfaces[key + n].getKind() == 23 || iinterfaces[key + n].getKind() == 28)
                             {
-                                iinterfaces.Remove(key + n);
                                 DeleteReference(100, key + n);
+                                iinterfaces.Remove(key + n);
                             }
                             else
                             {
@@ -2044,8 +2047,8 @@ namespace ELTANEX
                             if (iinterfaces[key + m].getKind() == kind)//if kind is same as parent: remove child to prevent lone subchild
                             {
                                 iinterfaces[key + m - 1] = iinterfaces[key + m];//move outdateddata one level up
-                                iinterfaces.Remove(key + m);//remove childobject-number
                                 DeleteReference(100, key + m);
+                                iinterfaces.Remove(key + m);//remove childobject-number
                                 // After a shift, key holds the next child, so the shared tail must
                                 // not remove it. When no later child of the same kind exists,
                                 // delete stays true and key goes away as usual.
