@@ -113,8 +113,8 @@ namespace ELTANEX
         {
             for (int i = 0; i < Count; i++)
             {
-                info.AddValue("Key", Keys[i]);
-                info.AddValue("Value", Values[i]);
+                info.AddValue("Key" + i, Keys[i]);
+                info.AddValue("Value" + i, Values[i]);
             }
         }
     }
