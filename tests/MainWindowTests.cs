@@ -139,6 +139,19 @@ namespace BELVEVIK.Tests
         }
 
         [Fact]
+        public void TheIconLibraryIsSetUpWhileTheMainWindowIsMade()
+        {
+            using (FormMain form = new FormMain())
+            {
+                // As the window is made, before the icon thread has read the library.
+                Assert.Equal(View.Tile, Field<ListView>(form, "lsvGuiIcons").View);
+                Field<System.Threading.Thread>(form, "GuiThread").Join();
+                Click(Field<Button>(form, "btnRight"));
+                Assert.Equal(1, Field<int>(form, "mIconCategory"));
+            }
+        }
+
+        [Fact]
         public void TheCardModuleIsOfferedOnlyWhileTheProjectHasACardReader()
         {
             using (FormMain form = MainWindowWithInstallation())

@@ -94,7 +94,12 @@ namespace Belvevik {
             FrmDrag.Show();
             FrmDrag.Visible = false;
 
-            // Icon loading runs on its own thread, so the constructor does not wait for it.
+            // Icon loading runs on its own thread, so the constructor does not wait for it. The
+            // controls are set up here, on the UI thread; the image lists are given to
+            // lsvGuiIcons once the thread is joined, when the GUI module opens.
+            lsvGuiIcons.View = View.Tile;
+            btnLeft.Click += new EventHandler(btnLeft_Click);
+            btnRight.Click += new EventHandler(btnRight_Click);
             GuiThread = new Thread(GuiInit);
             GuiThread.Start();
 
@@ -102,14 +107,7 @@ namespace Belvevik {
 
         private void GuiInit() {
             ReadGuiIcons();
-            // The image lists are filled before they are given to lsvGuiIcons.
             fillGuiIconImageLists();
-
-            lsvGuiIcons.View = View.Tile;
-            lsvGuiIcons.LargeImageList = mImg32;
-            lsvGuiIcons.SmallImageList = mImg32;
-            btnLeft.Click += new EventHandler(btnLeft_Click);
-            btnRight.Click += new EventHandler(btnRight_Click);
         }
 
         /// <summary>

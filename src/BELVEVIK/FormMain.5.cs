@@ -626,13 +626,16 @@ namespace Belvevik
 				MessageBox.Show(RsmText.GetString("msbText18"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			// Waits for GuiThread before tabel.guis is read. GuiThread must have been started,
-			// because Join on an unstarted Thread throws.
+			// Waits for GuiThread before tabel.guis and the icon library are used. GuiThread must
+			// have been started, because Join on an unstarted Thread throws.
 			if (GuiThread.IsAlive)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 			}
 			GuiThread.Join();
+			// The image lists are filled before they are given to lsvGuiIcons.
+			lsvGuiIcons.LargeImageList = mImg32;
+			lsvGuiIcons.SmallImageList = mImg32;
 			Cursor.Current = Cursors.Default;
 			bool newGui = false;
 			if (tabel.guis == null)
