@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -21,20 +22,32 @@ namespace BELVEVIK.Tests
             return form;
         }
 
-        // Answers every modal window opened meanwhile (the version question, messages) with OK.
-        private static void AnswerDialogs(Action action)
+        // Answers the modal windows opened meanwhile (the version question, messages, file
+        // dialogs) in their order, with answers and then OK, and returns their kinds. A file
+        // dialog's OK is its accept button, which takes the file name it was given.
+        private static List<string> AnswerDialogs(Action action, params DialogResult[] answers)
         {
+            List<string> seen = new List<string>();
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
             using (Timer timer = new Timer())
             {
                 timer.Interval = 100;
                 timer.Tick += delegate
                 {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        dialog.DialogResult = DialogResult.OK;
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+                    if (dialog == null)
+                        return;
+                    DialogResult answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                    seen.Add(dialog.GetType().Name);
+                    if (answer == DialogResult.OK && dialog.GetType().Name == "DialogForm")
+                        dialog.AcceptButton.PerformClick();
+                    else
+                        dialog.DialogResult = answer;
                 };
                 timer.Start();
                 action();
             }
+            return seen;
         }
 
         [Fact]
@@ -135,6 +148,21 @@ namespace BELVEVIK.Tests
                 Assert.StartsWith("TMD ", function.Text);
                 Assert.Contains("Stairs", function.Text);
                 Assert.Equal(new[] { 5, 1 }, (int[])function.Tag);
+            }
+        }
+
+        [Fact]
+        public void EachSearchOfTheHierarchicListWarnsOnceOfItsLoops()
+        {
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                // Three if-else functions switch relay 11 and, when false, themselves.
+                for (int i = 1; i <= 3; i++)
+                    form.tabel.ifelsefncs.Add(i, new IfElseFnc("Loop " + i, new FncSet(0, 0), new FncSet(1, 11), new FncSet(4, i)));
+                // The relay's search, as the hierarchic list makes it, each time warns once.
+                TreeNode relay = new TreeNode("Relays").Nodes.Add("Hall lamp");
+                Assert.Single(AnswerDialogs(() => Call(form, "ZoekFunctie", 1, 11, 0, relay)));
+                Assert.Single(AnswerDialogs(() => Call(form, "ZoekFunctie", 1, 11, 0, relay)));
             }
         }
 

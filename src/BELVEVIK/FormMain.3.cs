@@ -10,11 +10,13 @@ namespace Belvevik
         private void ZoekFunctie( int fnc, int ld, int steps, TreeNode trnode )
         {
             // The top-level call passes steps 0 and a node that has a parent. That call clears the
-            // visited table and takes the parent and node text as the heading of any warning.
+            // visited table and the warning flag, and takes the parent and node text as the
+            // heading of its warning.
             if( steps == 0 )
             {
                 mZoekFuncties.Clear();
                 mMainNodeText = trnode.Parent.Text + ", " + trnode.Text;
+                mSearchError = false;
             }
             // The key packs the pair as fnc * 65535 + ld. For example, fnc 2 and ld 5 give 131075.
             // Pairs stay distinct only while ld is below 65535.
@@ -37,9 +39,9 @@ namespace Belvevik
                 mOverFlowError = true;
                 if( steps > 20 )
                 {
+                    // A search warns once, at its first branch past depth 20.
                     if( mSearchError )
                     {
-                        mSearchError = false;
                         return;                        
                     }
                     else
