@@ -71,6 +71,32 @@ namespace BELVEVIK.Tests
         }
 
         [Fact]
+        public void DecliningToRelinkTheIconsOfAProjectWithoutItsDataFolderKeepsTheOpenProject()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MainWindowTests")).FullName;
+            string panels = Path.Combine(folder, "Panels.welsarex"), home = Path.Combine(folder, "Home.welsarex");
+            using (FormMain form = NewMicros())
+            {
+                form.tabel.guis.Add(new GuiTable());
+                AnswerDialogs(() => Call(form, "SaveWELSAREX", panels));
+            }
+            Directory.Delete(Path.Combine(folder, "Panels.data"), true);
+
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                Belvevik.Belvevik.Version = 75;
+                form.mFilename = home;
+                Field<OpenFileDialog>(form, "DlgOpen").FileName = panels;
+                // The file dialog, then No to relinking the icons.
+                Assert.Equal(2, AnswerDialogs(() => form.OpenWELSAREX(), DialogResult.OK, DialogResult.No).Count);
+                Assert.Equal("Hall lamp", form.tabel.GetName(1, 11));
+                Assert.Equal(home, form.mFilename);
+                Assert.Equal(75, Belvevik.Belvevik.Version);
+            }
+            File.Delete(panels);
+        }
+
+        [Fact]
         public void AFileThatIsNoProjectLeavesAUsableNewInstallation()
         {
             string file = Path.Combine(Path.GetTempPath(), "MainWindowTests.txt");

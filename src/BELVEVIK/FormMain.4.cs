@@ -604,8 +604,24 @@ namespace Belvevik
             DlgOpen.Filter = belvevik + "(*.welsarex)|*.welsarex|" + RsmPro.GetString("All_files") + " (*.*)|*.*";
             if (DlgOpen.ShowDialog() == DialogResult.OK)
             {
+                // An open that stops keeps the previous tables, so their name, system and version
+                // come back with them.
+                ELTANEX.Tables previous = tabel;
+                string filename = mFilename, title = Text, file = Belvevik.FileName;
+                int system = TDSSystem, version = Belvevik.Version;
+                bool isNew = mNew;
                 mFilename = DlgOpen.FileName;
                 OpenFile(mFilename);
+                if (tabel == previous)
+                {
+                    mFilename = filename;
+                    Text = title;
+                    Belvevik.FileName = file;
+                    Belvevik.Version = version;
+                    UpdateTSLVersion();
+                    TDSSystem = system;
+                    mNew = isNew;
+                }
             }
             else if (tabel == null)
                 NewWELSAREX(TDSSystem);

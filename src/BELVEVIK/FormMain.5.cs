@@ -84,8 +84,9 @@ namespace Belvevik
 						{
 							string question = RsmText.GetString("msbText19") + "\n" + RsmText.GetString("msbText20");
 							// The default button is No. Yes relinks every icon to the program's
-							// own GUI Icons folder. No stops loading and keeps the previous tabel,
-							// or a new system 3 one if there was none.
+							// own GUI Icons folder. No stops loading and keeps the previous tabel
+							// (OpenWELSAREX puts back its name, system and version), or makes a new
+							// system 3 installation if there was none.
 							if (MessageBox.Show(question, "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 							{
 								foreach (GuiTable guitable in Tabel.guis)
@@ -165,7 +166,7 @@ namespace Belvevik
 							{
 								if (tabel == null)
 								{
-									tabel = new ELTANEX.Tables(3);
+									NewWELSAREX(3);
 								}
 								return;
 							}
