@@ -162,6 +162,21 @@ namespace BELVEVIK.Tests
         }
 
         [Fact]
+        public void AnExportFolderThatMayNotBeWrittenEndsTheExportWithItsMessage()
+        {
+            string folder = NewFolder();
+            using (FormMain form = SavedProjectWithGui(folder))
+            {
+                // No folder may be made in /sys, not even by root.
+                form.tabel.guis[0].mPath = "/sys";
+                List<string> dialogs = Answer(() => Call(form, "createGUIFilesforActiveGUIToolStripMenuItem_Click", form, EventArgs.Empty),
+                    DialogResult.Yes, DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                // The question, the test dialog, the folder browser and the error message.
+                Assert.Equal(new[] { "MessageBoxForm", "FormTestLic", "DialogForm", "MessageBoxForm" }, dialogs);
+            }
+        }
+
+        [Fact]
         public void TheLicenceDialogAddsAndRemovesAProjectLicenceAndMarksTheProjectUnsaved()
         {
             FormMain form = new FormMain();

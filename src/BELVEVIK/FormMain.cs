@@ -517,7 +517,7 @@ namespace Belvevik
                     }
                 }
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 Cursor.Current = Cursors.Default;
                 MessageBox.Show(RsmText.GetString("msbText16"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Error);
