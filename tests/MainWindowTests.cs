@@ -96,6 +96,26 @@ namespace BELVEVIK.Tests
             File.Delete(panels);
         }
 
+        // A licence of a kind that cannot be serialized.
+        private class UnwritableLicense : GuiLicense
+        {
+            public UnwritableLicense() : base("LIC-X", "PC-X", "ACT-X", "Hall panel") { }
+        }
+
+        [Fact]
+        public void ASaveThatCannotWriteTheTablesLeavesTheProjectUnsaved()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "MainWindowTests.welsarex");
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                form.tabel.guilics.Add(new UnwritableLicense());
+                form.Saved = false;
+                AnswerDialogs(() => Call(form, "SaveWELSAREX", file));
+                Assert.False(form.Saved);
+            }
+            File.Delete(file);
+        }
+
         [Fact]
         public void AFileThatIsNoProjectLeavesAUsableNewInstallation()
         {

@@ -541,25 +541,29 @@ namespace Belvevik
             {
                 {
                     try {
-                        Stream s = File.Open(filename, FileMode.Create);
-                        IFormatter formatter = new BinaryFormatter();
-                        s.WriteByte(75);
-                        s.WriteByte(38);
-                        s.WriteByte(80);
-                        s.WriteByte((byte)Belvevik.Version);
-                        s.WriteByte(Glb.System);
-                        try {
-                            formatter.Serialize(s, tabel);
+                        // The stream is closed however the save ends; a table that cannot be
+                        // written leaves the project unsaved.
+                        using (Stream s = File.Open(filename, FileMode.Create)) {
+                            IFormatter formatter = new BinaryFormatter();
+                            s.WriteByte(75);
+                            s.WriteByte(38);
+                            s.WriteByte(80);
+                            s.WriteByte((byte)Belvevik.Version);
+                            s.WriteByte(Glb.System);
+                            try {
+                                formatter.Serialize(s, tabel);
+                            }
+                            catch (Exception ex) {
+                                MessageBox.Show(ex.Message);
+                                return;
+                            }
+                            s.WriteByte(75);
+                            s.WriteByte(38);
+                            s.WriteByte(80);
+                            s.Close();
+                            mOldFile = false;
+                            Saved = true;
                         }
-                        catch (Exception ex) {
-                            MessageBox.Show(ex.Message);
-                        }
-                        s.WriteByte(75);
-                        s.WriteByte(38);
-                        s.WriteByte(80);
-                        mOldFile = false;
-                        Saved = true;
-                        s.Close();
                     }
                     catch (UnauthorizedAccessException ex1)
                     {
