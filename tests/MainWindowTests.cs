@@ -96,6 +96,19 @@ namespace BELVEVIK.Tests
             File.Delete(panels);
         }
 
+        [Fact]
+        public void ACancelledSaveAsKeepsTheUnsavedProjectOpen()
+        {
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                form.Saved = false;
+                // Yes to saving the changes, then Cancel in the Save As dialog.
+                List<string> dialogs = AnswerDialogs(() => Call(form, "newToolStripButton_Click", form, EventArgs.Empty), DialogResult.Yes, DialogResult.Cancel);
+                Assert.Equal(new[] { "MessageBoxForm", "DialogForm" }, dialogs);
+                Assert.Equal("Hall lamp", form.tabel.GetName(1, 11));
+            }
+        }
+
         // A licence of a kind that cannot be serialized.
         private class UnwritableLicense : GuiLicense
         {

@@ -384,8 +384,9 @@ namespace Belvevik
                     MessageBoxDefaultButton.Button1);
                 if (dlgRslt == DialogResult.Yes)
                 {
+                    // A cancelled or failed save leaves the project unsaved, and it stays open.
                     saveToolStripMenuItem_Click(sender, e);
-                    return true;
+                    return mSaved;
                 }
                 else if (dlgRslt == DialogResult.Cancel)
                     return false;
@@ -596,7 +597,11 @@ namespace Belvevik
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1);
                 if (dlgRslt == DialogResult.Yes)
+                {
+                    // A cancelled or failed save keeps the window open.
                     saveToolStripMenuItem_Click(sender, (System.EventArgs)e);
+                    e.Cancel = !mSaved;
+                }
                 else if (dlgRslt == DialogResult.Cancel)
                     e.Cancel = true;
             }
