@@ -82,6 +82,7 @@ namespace Belvevik
         {
             FrmCom lrki = new FrmCom(this, true);
             lrki.ShowDialog();
+            lrki.Dispose();
         }
 
         private void transmitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -98,6 +99,7 @@ namespace Belvevik
         {
             FrmCom lrki = new FrmCom(this, false);
             lrki.ShowDialog();
+            lrki.Dispose();
             UpdateAll();
         }
 
@@ -236,15 +238,17 @@ namespace Belvevik
 
         private void createWebservToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Stream file = System.IO.File.Open("WebSrv1.txt", FileMode.Create, FileAccess.Write);
-            System.IO.StreamWriter sw = new System.IO.StreamWriter(file);
-            sw.AutoFlush = true;
-            sw.WriteLine("CYLADEX WEBSRV V100");
-            ClsTable<byte> clsTemp = new ClsTable<byte>();
-            WriteWebSrv(sw);
-            sw.Flush();
-            sw.Close();
-            file.Close();
+            using (Stream file = System.IO.File.Open("WebSrv1.txt", FileMode.Create, FileAccess.Write))
+            using (System.IO.StreamWriter sw = new System.IO.StreamWriter(file))
+            {
+                sw.AutoFlush = true;
+                sw.WriteLine("CYLADEX WEBSRV V100");
+                ClsTable<byte> clsTemp = new ClsTable<byte>();
+                WriteWebSrv(sw);
+                sw.Flush();
+                sw.Close();
+                file.Close();
+            }
         }
 
         private void WriteWebSrv(StreamWriter sw)
@@ -447,22 +451,23 @@ namespace Belvevik
                         }
                         foreach (Page page in gui.pages) {
                             if (page.GetImage() != null) {
-                                FileStream stream = new FileStream(datafolder + @"\GUI_" + tabel.guis.IndexOf(gui) + @"\PAGE_" + gui.pages.IndexOf(page) + page.GetImageExt(), FileMode.Create);
-                                switch (page.GetImageExt().ToLower()) {
-                                    case ".png":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                                        break;
-                                    case ".bmp":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
-                                        break;
-                                    case ".jpg":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
-                                        break;
-                                    case ".gif":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Gif);
-                                        break;
+                                using (FileStream stream = new FileStream(datafolder + @"\GUI_" + tabel.guis.IndexOf(gui) + @"\PAGE_" + gui.pages.IndexOf(page) + page.GetImageExt(), FileMode.Create)) {
+                                    switch (page.GetImageExt().ToLower()) {
+                                        case ".png":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                                            break;
+                                        case ".bmp":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                                            break;
+                                        case ".jpg":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                            break;
+                                        case ".gif":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Gif);
+                                            break;
+                                    }
+                                    stream.Close();
                                 }
-                                stream.Close();
                             }
                             foreach (GuiItem item in page.items) {
                                 string prefix = "T";
@@ -534,7 +539,9 @@ namespace Belvevik
                         }
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex) {
+                    MessageBox.Show(ex.Message);
+                }
             }
 
 

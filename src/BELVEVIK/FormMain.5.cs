@@ -200,7 +200,9 @@ namespace Belvevik
                                             {
                                                 item.GetGuiIcon().SetImage(stub + "\\" + stub2 + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\" + item.GetGuiIcon().mName + "-on.gif");
                                             }
+                                            Image loaded = item.Image;
                                             item.Image = new Bitmap(item.GetGuiIcon().mImage, new System.Drawing.Size(x, y));
+                                            loaded.Dispose();
                                         }
                                         catch
                                         {
@@ -292,9 +294,11 @@ namespace Belvevik
 			int version = Belvevik.Version;
             Belvevik.Version = 75;
 			FormSelectVersion sel = new FormSelectVersion();
+			bool chosen = sel.ShowDialog() == DialogResult.OK;
+			sel.Dispose();
 			// With no tabel at all, a new installation is built even if the dialog is cancelled,
 			// so tabel is never left null. Otherwise Cancel leaves the open project's version.
-			if (sel.ShowDialog() == DialogResult.OK || tabel == null)
+			if (chosen || tabel == null)
 			{
 				UpdateTSLVersion();
 				// The Saved setter clears mNew, so mNew must be set after it.
@@ -397,7 +401,7 @@ namespace Belvevik
 				{
 					saveToolStripMenuItem.Enabled = true;
 					saveToolStripButton.Enabled = true;
-					if (HList && Focused)
+					if (HList && ContainsFocus)
 					{
 						FillHList();
 					}
