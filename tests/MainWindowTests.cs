@@ -22,20 +22,32 @@ namespace BELVEVIK.Tests
             return form;
         }
 
-        // Answers every modal window opened meanwhile (the version question, messages) with OK.
-        private static void AnswerDialogs(Action action)
+        // Answers the modal windows opened meanwhile (the version question, messages, file
+        // dialogs) in their order, with answers and then OK, and returns their kinds. A file
+        // dialog's OK is its accept button, which takes the file name it was given.
+        private static List<string> AnswerDialogs(Action action, params DialogResult[] answers)
         {
+            List<string> seen = new List<string>();
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
             using (Timer timer = new Timer())
             {
                 timer.Interval = 100;
                 timer.Tick += delegate
                 {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        dialog.DialogResult = DialogResult.OK;
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+                    if (dialog == null)
+                        return;
+                    DialogResult answer = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                    seen.Add(dialog.GetType().Name);
+                    if (answer == DialogResult.OK && dialog.GetType().Name == "DialogForm")
+                        dialog.AcceptButton.PerformClick();
+                    else
+                        dialog.DialogResult = answer;
                 };
                 timer.Start();
                 action();
             }
+            return seen;
         }
 
         [Fact]
@@ -54,6 +66,65 @@ namespace BELVEVIK.Tests
                 Assert.Equal(TelBase.MICROS, form.TDSSystem);
                 Assert.Equal(80, Belvevik.Belvevik.Version);
                 Assert.True(form.Saved);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void DecliningToRelinkTheIconsOfAProjectWithoutItsDataFolderKeepsTheOpenProject()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MainWindowTests")).FullName;
+            string panels = Path.Combine(folder, "Panels.welsarex"), home = Path.Combine(folder, "Home.welsarex");
+            using (FormMain form = NewMicros())
+            {
+                form.tabel.guis.Add(new GuiTable());
+                AnswerDialogs(() => Call(form, "SaveWELSAREX", panels));
+            }
+            Directory.Delete(Path.Combine(folder, "Panels.data"), true);
+
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                Belvevik.Belvevik.Version = 75;
+                form.mFilename = home;
+                Field<OpenFileDialog>(form, "DlgOpen").FileName = panels;
+                // The file dialog, then No to relinking the icons.
+                Assert.Equal(2, AnswerDialogs(() => form.OpenWELSAREX(), DialogResult.OK, DialogResult.No).Count);
+                Assert.Equal("Hall lamp", form.tabel.GetName(1, 11));
+                Assert.Equal(home, form.mFilename);
+                Assert.Equal(75, Belvevik.Belvevik.Version);
+            }
+            File.Delete(panels);
+        }
+
+        [Fact]
+        public void ACancelledSaveAsKeepsTheUnsavedProjectOpen()
+        {
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                form.Saved = false;
+                // Yes to saving the changes, then Cancel in the Save As dialog.
+                List<string> dialogs = AnswerDialogs(() => Call(form, "newToolStripButton_Click", form, EventArgs.Empty), DialogResult.Yes, DialogResult.Cancel);
+                Assert.Equal(new[] { "MessageBoxForm", "DialogForm" }, dialogs);
+                Assert.Equal("Hall lamp", form.tabel.GetName(1, 11));
+            }
+        }
+
+        // A licence of a kind that cannot be serialized.
+        private class UnwritableLicense : GuiLicense
+        {
+            public UnwritableLicense() : base("LIC-X", "PC-X", "ACT-X", "Hall panel") { }
+        }
+
+        [Fact]
+        public void ASaveThatCannotWriteTheTablesLeavesTheProjectUnsaved()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "MainWindowTests.welsarex");
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                form.tabel.guilics.Add(new UnwritableLicense());
+                form.Saved = false;
+                AnswerDialogs(() => Call(form, "SaveWELSAREX", file));
+                Assert.False(form.Saved);
             }
             File.Delete(file);
         }
@@ -155,6 +226,34 @@ namespace BELVEVIK.Tests
                 Assert.StartsWith("TMD ", function.Text);
                 Assert.Contains("Stairs", function.Text);
                 Assert.Equal(new[] { 5, 1 }, (int[])function.Tag);
+            }
+        }
+
+        [Fact]
+        public void EachSearchOfTheHierarchicListWarnsOnceOfItsLoops()
+        {
+            using (FormMain form = MainWindowWithInstallation())
+            {
+                // Three if-else functions switch relay 11 and, when false, themselves.
+                for (int i = 1; i <= 3; i++)
+                    form.tabel.ifelsefncs.Add(i, new IfElseFnc("Loop " + i, new FncSet(0, 0), new FncSet(1, 11), new FncSet(4, i)));
+                // The relay's search, as the hierarchic list makes it, each time warns once.
+                TreeNode relay = new TreeNode("Relays").Nodes.Add("Hall lamp");
+                Assert.Single(AnswerDialogs(() => Call(form, "ZoekFunctie", 1, 11, 0, relay)));
+                Assert.Single(AnswerDialogs(() => Call(form, "ZoekFunctie", 1, 11, 0, relay)));
+            }
+        }
+
+        [Fact]
+        public void TheIconLibraryIsSetUpWhileTheMainWindowIsMade()
+        {
+            using (FormMain form = new FormMain())
+            {
+                // As the window is made, before the icon thread has read the library.
+                Assert.Equal(View.Tile, Field<ListView>(form, "lsvGuiIcons").View);
+                Field<System.Threading.Thread>(form, "GuiThread").Join();
+                Click(Field<Button>(form, "btnRight"));
+                Assert.Equal(1, Field<int>(form, "mIconCategory"));
             }
         }
 

@@ -82,6 +82,7 @@ namespace Belvevik
         {
             FrmCom lrki = new FrmCom(this, true);
             lrki.ShowDialog();
+            lrki.Dispose();
         }
 
         private void transmitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -98,6 +99,7 @@ namespace Belvevik
         {
             FrmCom lrki = new FrmCom(this, false);
             lrki.ShowDialog();
+            lrki.Dispose();
             UpdateAll();
         }
 
@@ -236,15 +238,17 @@ namespace Belvevik
 
         private void createWebservToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Stream file = System.IO.File.Open("WebSrv1.txt", FileMode.Create, FileAccess.Write);
-            System.IO.StreamWriter sw = new System.IO.StreamWriter(file);
-            sw.AutoFlush = true;
-            sw.WriteLine("CYLADEX WEBSRV V100");
-            ClsTable<byte> clsTemp = new ClsTable<byte>();
-            WriteWebSrv(sw);
-            sw.Flush();
-            sw.Close();
-            file.Close();
+            using (Stream file = System.IO.File.Open("WebSrv1.txt", FileMode.Create, FileAccess.Write))
+            using (System.IO.StreamWriter sw = new System.IO.StreamWriter(file))
+            {
+                sw.AutoFlush = true;
+                sw.WriteLine("CYLADEX WEBSRV V100");
+                ClsTable<byte> clsTemp = new ClsTable<byte>();
+                WriteWebSrv(sw);
+                sw.Flush();
+                sw.Close();
+                file.Close();
+            }
         }
 
         private void WriteWebSrv(StreamWriter sw)
@@ -384,8 +388,9 @@ namespace Belvevik
                     MessageBoxDefaultButton.Button1);
                 if (dlgRslt == DialogResult.Yes)
                 {
+                    // A cancelled or failed save leaves the project unsaved, and it stays open.
                     saveToolStripMenuItem_Click(sender, e);
-                    return true;
+                    return mSaved;
                 }
                 else if (dlgRslt == DialogResult.Cancel)
                     return false;
@@ -446,22 +451,23 @@ namespace Belvevik
                         }
                         foreach (Page page in gui.pages) {
                             if (page.GetImage() != null) {
-                                FileStream stream = new FileStream(datafolder + @"\GUI_" + tabel.guis.IndexOf(gui) + @"\PAGE_" + gui.pages.IndexOf(page) + page.GetImageExt(), FileMode.Create);
-                                switch (page.GetImageExt().ToLower()) {
-                                    case ".png":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                                        break;
-                                    case ".bmp":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
-                                        break;
-                                    case ".jpg":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
-                                        break;
-                                    case ".gif":
-                                        page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Gif);
-                                        break;
+                                using (FileStream stream = new FileStream(datafolder + @"\GUI_" + tabel.guis.IndexOf(gui) + @"\PAGE_" + gui.pages.IndexOf(page) + page.GetImageExt(), FileMode.Create)) {
+                                    switch (page.GetImageExt().ToLower()) {
+                                        case ".png":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                                            break;
+                                        case ".bmp":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                                            break;
+                                        case ".jpg":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                            break;
+                                        case ".gif":
+                                            page.GetImage().Save(stream, System.Drawing.Imaging.ImageFormat.Gif);
+                                            break;
+                                    }
+                                    stream.Close();
                                 }
-                                stream.Close();
                             }
                             foreach (GuiItem item in page.items) {
                                 string prefix = "T";
@@ -533,7 +539,9 @@ namespace Belvevik
                         }
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex) {
+                    MessageBox.Show(ex.Message);
+                }
             }
 
 
@@ -541,25 +549,29 @@ namespace Belvevik
             {
                 {
                     try {
-                        Stream s = File.Open(filename, FileMode.Create);
-                        IFormatter formatter = new BinaryFormatter();
-                        s.WriteByte(75);
-                        s.WriteByte(38);
-                        s.WriteByte(80);
-                        s.WriteByte((byte)Belvevik.Version);
-                        s.WriteByte(Glb.System);
-                        try {
-                            formatter.Serialize(s, tabel);
+                        // The stream is closed however the save ends; a table that cannot be
+                        // written leaves the project unsaved.
+                        using (Stream s = File.Open(filename, FileMode.Create)) {
+                            IFormatter formatter = new BinaryFormatter();
+                            s.WriteByte(75);
+                            s.WriteByte(38);
+                            s.WriteByte(80);
+                            s.WriteByte((byte)Belvevik.Version);
+                            s.WriteByte(Glb.System);
+                            try {
+                                formatter.Serialize(s, tabel);
+                            }
+                            catch (Exception ex) {
+                                MessageBox.Show(ex.Message);
+                                return;
+                            }
+                            s.WriteByte(75);
+                            s.WriteByte(38);
+                            s.WriteByte(80);
+                            s.Close();
+                            mOldFile = false;
+                            Saved = true;
                         }
-                        catch (Exception ex) {
-                            MessageBox.Show(ex.Message);
-                        }
-                        s.WriteByte(75);
-                        s.WriteByte(38);
-                        s.WriteByte(80);
-                        mOldFile = false;
-                        Saved = true;
-                        s.Close();
                     }
                     catch (UnauthorizedAccessException ex1)
                     {
@@ -592,7 +604,11 @@ namespace Belvevik
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1);
                 if (dlgRslt == DialogResult.Yes)
+                {
+                    // A cancelled or failed save keeps the window open.
                     saveToolStripMenuItem_Click(sender, (System.EventArgs)e);
+                    e.Cancel = !mSaved;
+                }
                 else if (dlgRslt == DialogResult.Cancel)
                     e.Cancel = true;
             }
@@ -604,8 +620,24 @@ namespace Belvevik
             DlgOpen.Filter = belvevik + "(*.welsarex)|*.welsarex|" + RsmPro.GetString("All_files") + " (*.*)|*.*";
             if (DlgOpen.ShowDialog() == DialogResult.OK)
             {
+                // An open that stops keeps the previous tables, so their name, system and version
+                // come back with them.
+                ELTANEX.Tables previous = tabel;
+                string filename = mFilename, title = Text, file = Belvevik.FileName;
+                int system = TDSSystem, version = Belvevik.Version;
+                bool isNew = mNew;
                 mFilename = DlgOpen.FileName;
                 OpenFile(mFilename);
+                if (tabel == previous)
+                {
+                    mFilename = filename;
+                    Text = title;
+                    Belvevik.FileName = file;
+                    Belvevik.Version = version;
+                    UpdateTSLVersion();
+                    TDSSystem = system;
+                    mNew = isNew;
+                }
             }
             else if (tabel == null)
                 NewWELSAREX(TDSSystem);

@@ -84,8 +84,9 @@ namespace Belvevik
 						{
 							string question = RsmText.GetString("msbText19") + "\n" + RsmText.GetString("msbText20");
 							// The default button is No. Yes relinks every icon to the program's
-							// own GUI Icons folder. No stops loading and keeps the previous tabel,
-							// or a new system 3 one if there was none.
+							// own GUI Icons folder. No stops loading and keeps the previous tabel
+							// (OpenWELSAREX puts back its name, system and version), or makes a new
+							// system 3 installation if there was none.
 							if (MessageBox.Show(question, "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 							{
 								foreach (GuiTable guitable in Tabel.guis)
@@ -165,7 +166,7 @@ namespace Belvevik
 							{
 								if (tabel == null)
 								{
-									tabel = new ELTANEX.Tables(3);
+									NewWELSAREX(3);
 								}
 								return;
 							}
@@ -199,7 +200,9 @@ namespace Belvevik
                                             {
                                                 item.GetGuiIcon().SetImage(stub + "\\" + stub2 + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\" + item.GetGuiIcon().mName + "-on.gif");
                                             }
+                                            Image loaded = item.Image;
                                             item.Image = new Bitmap(item.GetGuiIcon().mImage, new System.Drawing.Size(x, y));
+                                            loaded.Dispose();
                                         }
                                         catch
                                         {
@@ -291,9 +294,11 @@ namespace Belvevik
 			int version = Belvevik.Version;
             Belvevik.Version = 75;
 			FormSelectVersion sel = new FormSelectVersion();
+			bool chosen = sel.ShowDialog() == DialogResult.OK;
+			sel.Dispose();
 			// With no tabel at all, a new installation is built even if the dialog is cancelled,
 			// so tabel is never left null. Otherwise Cancel leaves the open project's version.
-			if (sel.ShowDialog() == DialogResult.OK || tabel == null)
+			if (chosen || tabel == null)
 			{
 				UpdateTSLVersion();
 				// The Saved setter clears mNew, so mNew must be set after it.
@@ -396,7 +401,7 @@ namespace Belvevik
 				{
 					saveToolStripMenuItem.Enabled = true;
 					saveToolStripButton.Enabled = true;
-					if (HList && Focused)
+					if (HList && ContainsFocus)
 					{
 						FillHList();
 					}
@@ -626,13 +631,16 @@ namespace Belvevik
 				MessageBox.Show(RsmText.GetString("msbText18"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			// Waits for GuiThread before tabel.guis is read. GuiThread must have been started,
-			// because Join on an unstarted Thread throws.
+			// Waits for GuiThread before tabel.guis and the icon library are used. GuiThread must
+			// have been started, because Join on an unstarted Thread throws.
 			if (GuiThread.IsAlive)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 			}
 			GuiThread.Join();
+			// The image lists are filled before they are given to lsvGuiIcons.
+			lsvGuiIcons.LargeImageList = mImg32;
+			lsvGuiIcons.SmallImageList = mImg32;
 			Cursor.Current = Cursors.Default;
 			bool newGui = false;
 			if (tabel.guis == null)
