@@ -193,16 +193,27 @@ namespace BELVEVIK.Tests
         {
             TcpListener listener = new TcpListener(name == "::1" ? IPAddress.IPv6Loopback : IPAddress.Loopback, 0);
             listener.Start();
-            Tds_Port port = new Tds_Port(name, ((IPEndPoint)listener.LocalEndpoint).Port, false);
             try
             {
-                Assert.True(port.Connect());
-                port.Close();
-                Assert.True(port.Connect());
+                // The receive of the closed socket ends while the next one connects, so ports are
+                // made and reconnected again and again to meet that moment.
+                for (int i = 0; i < 50; i++)
+                {
+                    Tds_Port port = new Tds_Port(name, ((IPEndPoint)listener.LocalEndpoint).Port, false);
+                    try
+                    {
+                        Assert.True(port.Connect());
+                        port.Close();
+                        Assert.True(port.Connect());
+                    }
+                    finally
+                    {
+                        port.Close();
+                    }
+                }
             }
             finally
             {
-                port.Close();
                 listener.Stop();
             }
         }

@@ -77,7 +77,9 @@ namespace Cyladex
                 {
                     pfnCallBack = new AsyncCallback(OnDataReceived);
                 }
-               IpSocket.BeginReceive(buf, 0,buf.Length , SocketFlags.None, pfnCallBack, null);
+               // The socket travels with the receive, so that it is ended on its own socket even
+               // when a reconnect has put another one in IpSocket.
+               IpSocket.BeginReceive(buf, 0,buf.Length , SocketFlags.None, pfnCallBack, IpSocket);
             }
             catch (Exception )
             {
@@ -200,7 +202,8 @@ namespace Cyladex
 
             try
             {
-                int bytesRead =IpSocket.EndReceive(ar);
+                Socket socket = (Socket)ar.AsyncState;
+                int bytesRead =socket.EndReceive(ar);
                 if (bytesRead > 0)
                 {
                     // Copy the bytes received in seperate/private reception buffer
@@ -222,7 +225,7 @@ namespace Cyladex
                 {
                     // If no bytes are read it means that the connection has died.  This happens when
                     // the remote host closes the connection.  We must then close the connection.
-                    IpSocket.Close();
+                    socket.Close();
                 }
             }
 
