@@ -80,7 +80,7 @@ namespace BELVEVIK.Tests
             Field<TextBox>(relays, "txbOutName").Text = "Hall lamp";
             Run(relays, "btnOK_Click");
             Run(new FormOutputDef(OZONE_DIMMER, -1, list), "btnOK_Click");
-            typeof(FormList).GetMethod("FillDataGrid", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int) }, null).Invoke(list, new object[] { 3 });
+            FillDataGrid(list, 3);
 
             Run(list, "btnCopie_Click");
 
