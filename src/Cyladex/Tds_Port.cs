@@ -294,8 +294,7 @@ namespace Cyladex
                 // The return value of Srv.Send is not checked here; success is judged only by the
                 // acknowledgement.
                 Srv.Send(mbytes);
-                DateTime time = DateTime.Now;
-                long stime = time.Ticks;
+                long stime = DateTime.Now.Ticks;
                 bool sendTimeout = false;
                 while (!sendTimeout && Srv.GetSendBufferLength()>0)
                 {
@@ -323,8 +322,7 @@ namespace Cyladex
         /// </summary>
         private void waitAck(int waitTime)
         {
-            DateTime time = DateTime.Now;
-            long stime = time.Ticks;
+            long stime = DateTime.Now.Ticks;
             bool noTimeout = false;
             while (!noTimeout && !RecAckn)
             {
@@ -338,8 +336,7 @@ namespace Cyladex
         /// </summary>
         private void Wait(int waitTime)
         {
-            DateTime time = DateTime.Now;
-            long stime = time.Ticks;
+            long stime = DateTime.Now.Ticks;
             bool noTimeout = false;
             while ( !noTimeout)
             {
@@ -361,9 +358,7 @@ namespace Cyladex
                 {
                     if (ChSum() == true)
                     {
-                        byte CCT;
-                        CCT = RecBuff[2];
-                        switch (CCT)
+                        switch (RecBuff[2])
                         {
                             // A type-8 reply needs at least three bytes after the type byte. Its
                             // length byte must therefore be at least 5, otherwise RecBuff[5]
