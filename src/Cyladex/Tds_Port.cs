@@ -167,9 +167,9 @@ namespace Cyladex
             // Returns 1 only when Srv.Send returns 0, which these methods treat as success. A null
             // Srv gives 0.
             if (Srv == null) return 0;
-            byte[] temp = new byte[1];
-            temp[0] = tosend;
-            if (Srv.Send(temp) == 0) return 1;
+            byte[] buffer = new byte[1];
+            buffer[0] = tosend;
+            if (Srv.Send(buffer) == 0) return 1;
             return 0;
         }
 
@@ -245,12 +245,12 @@ namespace Cyladex
         /// Ignored on the serial line. On TCP, Connect must have run first, otherwise Srv is null
         /// and the cast fails.
         /// </summary>
-        public void SetNoDelay(bool del)
+        public void SetNoDelay(bool noDelay)
         {
             // Disable Nagle's algorithm, for TCP/IP circuits
             // No delay, for accurate read-delays
             if (mComPort) return;
-            ((TdsSocket)Srv).IpSocket.NoDelay = del;
+            ((TdsSocket)Srv).IpSocket.NoDelay = noDelay;
         }
 
         // Convert Array Of Bytes to TDS-String _
@@ -267,14 +267,14 @@ namespace Cyladex
                 // ToByte throw, which returns -1.
                 byte charLength = System.Convert.ToByte(bytes.Length + 2);
                 RecAckn = false;
-                byte[] mbytes = new byte[charLength + 1];
+                byte[] frame = new byte[charLength + 1];
                 // The frame is sent at most twice, and the loop stops at the first
                 // acknowledgement. RecAckn is cleared only once before the loop, so an
                 // acknowledgement arriving late from the first send also counts.
-                for (int broadcast = 0; broadcast < 2; broadcast++) 
+                for (int attempt = 0; attempt < 2; attempt++) 
                 {
-                mbytes[0] =  2; 
-                mbytes[1] = charLength; 
+                frame[0] =  2; 
+                frame[1] = charLength; 
 
                 // CS = Function( STX ; LenofMessage ; Message ) 
                 // Bytes: Sum of all this bytes = CS 
@@ -283,17 +283,17 @@ namespace Cyladex
                 int i;
                 for (i = 0; i < charLength - 2; i++)
                 {
-                    mbytes[2 + i] = bytes[i];
+                    frame[2 + i] = bytes[i];
                     // Byte addition wraps modulo 256. The checksum is the low byte of the sum of
                     // STX, the length and the payload, the same rule ChSum applies to replies.
                     checksum += bytes[i];
                 }
                 
 
-                mbytes[charLength] = checksum;
+                frame[charLength] = checksum;
                 // The return value of Srv.Send is not checked here; success is judged only by the
                 // acknowledgement.
-                Srv.Send(mbytes);
+                Srv.Send(frame);
                 long stime = DateTime.Now.Ticks;
                 bool sendTimeout = false;
                 while (!sendTimeout && Srv.GetSendBufferLength()>0)
@@ -323,11 +323,11 @@ namespace Cyladex
         private void waitAck(int waitTime)
         {
             long stime = DateTime.Now.Ticks;
-            bool noTimeout = false;
-            while (!noTimeout && !RecAckn)
+            bool timeout = false;
+            while (!timeout && !RecAckn)
             {
                 Application.DoEvents();
-                noTimeout = (DateTime.Now.Ticks - stime) > 10000 * waitTime;
+                timeout = (DateTime.Now.Ticks - stime) > 10000 * waitTime;
             }
         }
 
@@ -337,11 +337,11 @@ namespace Cyladex
         private void Wait(int waitTime)
         {
             long stime = DateTime.Now.Ticks;
-            bool noTimeout = false;
-            while ( !noTimeout)
+            bool timeout = false;
+            while ( !timeout)
             {
                 Application.DoEvents();
-                noTimeout = (DateTime.Now.Ticks - stime) > 10000 * waitTime;
+                timeout = (DateTime.Now.Ticks - stime) > 10000 * waitTime;
             }
         }
 
@@ -427,10 +427,10 @@ namespace Cyladex
         {
             while (Srv.GetReceiveBufferLength() > 0)
             {
-                byte temp = Srv.ByteReceived();
+                byte rcvByte = Srv.ByteReceived();
                 // All bytes waiting in the receive buffer are drained on each event.
-                if (TDSLib) CharRcv(temp);
-                else lock (ByteRecBuff) ByteRecBuff.Add(temp);
+                if (TDSLib) CharRcv(rcvByte);
+                else lock (ByteRecBuff) ByteRecBuff.Add(rcvByte);
             }
         }
 
