@@ -494,7 +494,7 @@ namespace Cyladex
         public double ConvertSensValToTemp(int val)  //int -> temp code to -40 .. 80
         {
             if (val < 240)
-                return ((double)val/2.00) - 40.0;
+                return (val/2.00) - 40.0;
             else
                 return -40;
         }
