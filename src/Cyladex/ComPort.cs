@@ -74,16 +74,16 @@ namespace Cyladex
 
         public byte ByteReceived()
         {
-            byte byt = 0;
+            byte rcvByte = 0;
             lock (RcvBuffer)
             {
                 if (RcvBuffer.Count > 0)
                 {
-                    byt = RcvBuffer[0];
+                    rcvByte = RcvBuffer[0];
                     RcvBuffer.RemoveAt(0);
                 }
             }
-            return byt;
+            return rcvByte;
         }
 
         private void OnDataReceived(object sender, SerialDataReceivedEventArgs e)

@@ -27,15 +27,15 @@ namespace Cyladex
  
         internal TdsSocket(String SrvName, int SrvPort)
         {
-            IPHostEntry ip=  null;
-            ip = Dns.GetHostEntry(SrvName);
-            if (ip==null)
+            IPHostEntry hostEntry=  null;
+            hostEntry = Dns.GetHostEntry(SrvName);
+            if (hostEntry==null)
                 return;
             // Each resolved address is tried in turn and the first connected socket is kept. If
             // none connects, the last address's error is thrown, and with no address at all
             // IpSocket stays null and no receive is started.
             SocketException error = null;
-            foreach (IPAddress IPadr in ip.AddressList)
+            foreach (IPAddress IPadr in hostEntry.AddressList)
             {
                 IPEndPoint remoteEndPoint;
                 remoteEndPoint = new IPEndPoint(IPadr, SrvPort);
@@ -136,16 +136,16 @@ namespace Cyladex
         /// </summary>
         public byte ByteReceived()
         {
-            byte byt = 0;
+            byte rcvByte = 0;
             lock (RcvBuffer)
             {
                 if (RcvBuffer.Count > 0)
                 {
-                    byt =RcvBuffer[0];
+                    rcvByte =RcvBuffer[0];
                     RcvBuffer.RemoveAt(0);
                 }
             }
-            return byt;
+            return rcvByte;
         }
        
         private void OnEvent()
