@@ -124,9 +124,9 @@ namespace Stubs
                         s.WriteByte(21);
                         continue;
                     }
-                    byte[] p = new byte[len - 2];
-                    Array.Copy(frame, 2, p, 0, p.Length);
-                    Answer(s, p, logs);
+                    byte[] payload = new byte[len - 2];
+                    Array.Copy(frame, 2, payload, 0, payload.Length);
+                    Answer(s, payload, logs);
                 }
             }
             catch (Exception) { }
@@ -136,44 +136,44 @@ namespace Stubs
             }
         }
 
-        private void Answer(NetworkStream s, byte[] p, List<int> logs)
+        private void Answer(NetworkStream s, byte[] payload, List<int> logs)
         {
             int lvl;
-            switch (p[0])
+            switch (payload[0])
             {
                 case 1: // FunctionSet: fnc, load, level, option
-                    lock (this) mLevels[p[1] * 256 + p[2]] = p[3];
+                    lock (this) mLevels[payload[1] * 256 + payload[2]] = payload[3];
                     s.WriteByte(13);
-                    if (logs.Contains(p[1]))
-                        Send(s, new byte[] { 8, p[1], p[2], p[3] }, false);
+                    if (logs.Contains(payload[1]))
+                        Send(s, new byte[] { 8, payload[1], payload[2], payload[3] }, false);
                     break;
                 case 2: // FunctionGet: fnc, load
-                    lvl = GetLevel(p[1], p[2]);
+                    lvl = GetLevel(payload[1], payload[2]);
                     s.WriteByte(13);
-                    Send(s, new byte[] { 8, p[1], p[2], (byte)lvl }, false);
+                    Send(s, new byte[] { 8, payload[1], payload[2], (byte)lvl }, false);
                     break;
                 case 3: // FunctionLog: fnc, on (not 0) or off
-                    if (p[2] != 0) logs.Add(p[1]);
-                    else logs.RemoveAll(delegate(int f) { return f == p[1]; });
+                    if (payload[2] != 0) logs.Add(payload[1]);
+                    else logs.RemoveAll(delegate(int f) { return f == payload[1]; });
                     s.WriteByte(13);
                     break;
                 case 16: // system and version
                     Send(s, new byte[] { 16, (byte)System, (byte)Version }, false);
                     break;
                 case 17: // a transmission starts: image length
-                    int length = (p[1] << 24) | (p[2] << 16) | (p[3] << 8) | p[4];
+                    int length = (payload[1] << 24) | (payload[2] << 16) | (payload[3] << 8) | payload[4];
                     mIncoming = new byte[length];
                     mBlocks = new bool[(length + BLOCKSIZE - 1) / BLOCKSIZE];
                     Send(s, new byte[] { 17 }, false);
                     break;
                 case 18: // block: number, data
-                    int nr = (p[1] << 8) | p[2];
+                    int nr = (payload[1] << 8) | payload[2];
                     if (mBlocks == null || nr >= mBlocks.Length)
                     {
                         s.WriteByte(21);
                         break;
                     }
-                    Array.Copy(p, 3, mIncoming, nr * BLOCKSIZE, p.Length - 3);
+                    Array.Copy(payload, 3, mIncoming, nr * BLOCKSIZE, payload.Length - 3);
                     mBlocks[nr] = true;
                     if (Array.IndexOf(mBlocks, false) < 0)
                         Store();
@@ -186,7 +186,7 @@ namespace Stubs
                             spoil = true;
                         }
                     }
-                    Send(s, new byte[] { 18, p[1], p[2] }, spoil);
+                    Send(s, new byte[] { 18, payload[1], payload[2] }, spoil);
                     break;
                 case 19: // the stored image's length
                     byte[] image = Image;
@@ -194,14 +194,14 @@ namespace Stubs
                     break;
                 case 20: // block of the stored image: number
                     image = Image;
-                    int start = ((p[1] << 8) | p[2]) * BLOCKSIZE;
+                    int start = ((payload[1] << 8) | payload[2]) * BLOCKSIZE;
                     int count = Math.Max(0, Math.Min(BLOCKSIZE, image.Length - start));
-                    byte[] a = new byte[3 + count];
-                    a[0] = 20;
-                    a[1] = p[1];
-                    a[2] = p[2];
-                    Array.Copy(image, start, a, 3, count);
-                    Send(s, a, false);
+                    byte[] reply = new byte[3 + count];
+                    reply[0] = 20;
+                    reply[1] = payload[1];
+                    reply[2] = payload[2];
+                    Array.Copy(image, start, reply, 3, count);
+                    Send(s, reply, false);
                     break;
                 default:
                     s.WriteByte(21);
@@ -220,13 +220,13 @@ namespace Stubs
         }
 
         // Frame: 2, payload length + 2, payload, low byte of the sum of all bytes before it.
-        private static void Send(NetworkStream s, byte[] p, bool spoil)
+        private static void Send(NetworkStream s, byte[] payload, bool spoil)
         {
-            byte[] frame = new byte[p.Length + 3];
+            byte[] frame = new byte[payload.Length + 3];
             frame[0] = 2;
-            frame[1] = (byte)(p.Length + 2);
-            Array.Copy(p, 0, frame, 2, p.Length);
-            frame[p.Length + 2] = (byte)(Sum(frame, p.Length + 2) + (spoil ? 1 : 0));
+            frame[1] = (byte)(payload.Length + 2);
+            Array.Copy(payload, 0, frame, 2, payload.Length);
+            frame[payload.Length + 2] = (byte)(Sum(frame, payload.Length + 2) + (spoil ? 1 : 0));
             s.Write(frame, 0, frame.Length);
         }
 
