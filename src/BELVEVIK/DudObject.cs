@@ -27,7 +27,7 @@ namespace Belvevik
 			return mValue.ToString("0.0");
 		}
 
-		public float GetIndex()
+		public float GetValue()
 		{
 			return mValue;
 		}

@@ -498,7 +498,7 @@ namespace Belvevik
 			}
 			for (int i = 0; i < dudTemp.Items.Count; i++)
 			{
-				if (((DudObject)dudTemp.Items[i]).GetIndex() == glbVar.getAnalogDeltaVal())
+				if (((DudObject)dudTemp.Items[i]).GetValue() == glbVar.getAnalogDeltaVal())
 				{
 					dudTemp.SelectedIndex = i;
 					break;
@@ -525,7 +525,7 @@ namespace Belvevik
 				chbAutoModus.Checked = true;
 				for (int i = 0; i < dudDelta.Items.Count; i++)
 				{
-					if (((DudObject)dudDelta.Items[i]).GetIndex() == glbVar.getDeltaTempVal())
+					if (((DudObject)dudDelta.Items[i]).GetValue() == glbVar.getDeltaTempVal())
 					{
 						dudDelta.SelectedIndex = i;
 						break;
@@ -552,7 +552,7 @@ namespace Belvevik
 			}
 			for (int i = 0; i < dudFrost.Items.Count; i++)
 			{
-				if (((DudObject)dudFrost.Items[i]).GetIndex() == glbVar.getVriesTempVal())
+				if (((DudObject)dudFrost.Items[i]).GetValue() == glbVar.getVriesTempVal())
 				{
 					dudFrost.SelectedIndex = i;
 					break;
@@ -576,7 +576,7 @@ namespace Belvevik
 			}
 			for (int i = 0; i < dudHysHum.Items.Count; i++)
 			{
-				if ((int)((DudObject)dudHysHum.Items[i]).GetIndex() == glbVar.hysHum)
+				if ((int)((DudObject)dudHysHum.Items[i]).GetValue() == glbVar.hysHum)
 				{
 					dudHysHum.SelectedIndex = i;
 					break;
@@ -737,7 +737,7 @@ namespace Belvevik
 					{
 						foreach (DudObject ctl in dud.Items)
 						{
-							if (ctl.GetIndex() == txt)
+							if (ctl.GetValue() == txt)
 							{
 								dud.SelectedItem = ctl;
 								break;
@@ -767,7 +767,7 @@ namespace Belvevik
 				{
 					if (dudObject)
 					{
-						if ((((DudObject)dud.Items[i]).GetIndex() == val))
+						if ((((DudObject)dud.Items[i]).GetValue() == val))
 						{
 							dud.SelectedIndex = i;
 							return;
@@ -1098,7 +1098,7 @@ namespace Belvevik
 		{
 			if (dudTemp.SelectedItem != null)
 			{
-				glbVar.SetAnalogDelta(((DudObject)dudTemp.SelectedItem).GetIndex());
+				glbVar.SetAnalogDelta(((DudObject)dudTemp.SelectedItem).GetValue());
 				// Both cycle labels depend on the analog delta, so both are recomputed.
 				RecalHeatPWM();
 				RecalCoolPWM();
@@ -1109,7 +1109,7 @@ namespace Belvevik
 		{
 			try
 			{
-				glbVar.SetDeltaTemp(((DudObject)dudDelta.SelectedItem).GetIndex());
+				glbVar.SetDeltaTemp(((DudObject)dudDelta.SelectedItem).GetValue());
 			}
 			catch (NullReferenceException)
 			{
@@ -1120,7 +1120,7 @@ namespace Belvevik
 		{
 			if (dudFrost.SelectedItem != null)
 			{
-				glbVar.SetVriesTemp(((DudObject)dudFrost.SelectedItem).GetIndex());
+				glbVar.SetVriesTemp(((DudObject)dudFrost.SelectedItem).GetValue());
 			}
 		}
 
@@ -1136,7 +1136,7 @@ namespace Belvevik
 		{
 			if (dudHysHum.SelectedItem != null)
 			{
-				glbVar.hysHum = (int)((DudObject)dudHysHum.SelectedItem).GetIndex();
+				glbVar.hysHum = (int)((DudObject)dudHysHum.SelectedItem).GetValue();
 			}
 		}
 
