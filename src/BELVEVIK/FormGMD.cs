@@ -79,13 +79,13 @@ namespace Belvevik
             int[] output = (int[])dtgLevels.SelectedRows[0].Tag;
             int level = GetLevel(output[0], output[1]);
             // A relay is uncoupled, off or on; a dimmer also takes the levels between.
-            List<int> levels = new List<int>(new int[] { 3, 0 });
+            List<int> levels = new List<int>(new int[] { (int)Tables.inputradio.NOCHANGE, (int)Tables.inputradio.OFF });
             if (output[0] == 2)
             {
                 for (int l = 10; l < 100; l += 10)
                     levels.Add(l);
             }
-            levels.Add(255);
+            levels.Add((int)Tables.inputradio.ON);
             if (!levels.Contains(level))
                 levels.Insert(2, level);
             foreach (int l in levels)

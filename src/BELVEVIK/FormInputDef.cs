@@ -101,10 +101,10 @@ namespace Belvevik
 				mZones[0] = -1;
 
 			FormList picker = new FormList(main, 0);
-			fncShort.setParentFnc(100);
+			fncShort.setParentFnc((int)Tables.fnctype.INTERFACE_FNC);
 			fncShort.setFormList(picker);
 			fncShort.setTables(tabel);
-			fncLong.setParentFnc(100);
+			fncLong.setParentFnc((int)Tables.fnctype.INTERFACE_FNC);
 			fncLong.setFormList(picker);
 			fncLong.setTables(tabel);
 			SetActiveButton(0);

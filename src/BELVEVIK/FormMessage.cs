@@ -24,7 +24,7 @@ namespace Belvevik
             ELTANEX.Message message;
             if (key == -1)
             {
-                key = FormLMD.NextKey(tabel, 54);
+                key = FormLMD.NextKey(tabel, (int)Tables.fnctype.MSG_FNC);
                 message = new ELTANEX.Message("", "", "", (int)Tables.LCDtp.TP_ON, 0);
             }
             else
