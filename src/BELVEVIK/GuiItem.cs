@@ -190,7 +190,7 @@ namespace Belvevik
 
         public GuiItem(GuiIcon gi, int icon)
         {
-            Image i = gi.mImage;
+            Image image = gi.mImage;
             mFncSet = new ELTANEX.FncSet();
             if (gi.mMotor)
                 mFncSet.SetFnc(ELTANEX.FncSet.Fnc.FNC_MOTOR);
@@ -200,7 +200,7 @@ namespace Belvevik
             SetText("");
             // Size must be set before SetImage, because scaling draws the icon at the current
             // Size.
-            this.Size = i.Size;
+            this.Size = image.Size;
             SetImage(gi);
             this.FlatStyle = FlatStyle.Flat;
             this.BackColor = Color.Transparent;
@@ -273,14 +273,14 @@ namespace Belvevik
             // Keeps its own GuiIcon, so later field changes on gi don't reach this item. mImage is
             // still the same object.
             mGuiIcon = new GuiIcon(gi.mPath, gi.mName, gi.mImage, gi.mIcon, gi.mCyladex, gi.mMotor);
-            Image i = gi.mImage;
+            Image image = gi.mImage;
             if (mScaleImage)
             {
-                Image = new Bitmap(i, Size);
+                Image = new Bitmap(image, Size);
             }
             else
             {
-                Image = i;
+                Image = image;
             }
         }
 
@@ -338,9 +338,7 @@ namespace Belvevik
             stream.Position = 0;
             // Goes through GetObjectData and the deserialization constructor, so the icon is
             // reloaded from disk. mFullName is not written, so it comes back null.
-            GuiItem group = (GuiItem)formatter.Deserialize(stream);
-
-            return group;
+            return (GuiItem)formatter.Deserialize(stream);
         }
 
         // Deserialization constructor. 
