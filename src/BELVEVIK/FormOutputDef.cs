@@ -57,20 +57,20 @@ namespace Belvevik
 			switch (group)
 			{
 				case OZONE_DIMMER:
-					mGroup = 3;
+					mGroup = (int)GROUPS.OUT_DIMMERS;
 					blocks = tabel.GetMaxDimmerMod();
 					mShort = p.FrmMain.GlbVar.FncShort[2];
 					Text = Rsm.GetString("DimmerModule");
 					break;
 				case OZONE_MOTOR:
-					mGroup = 4;
+					mGroup = (int)GROUPS.OUT_MOTORS;
 					mCount = 4;
 					blocks = tabel.GetMaxMotorMod();
 					mShort = p.FrmMain.GlbVar.FncShort[103];
 					Text = Rsm.GetString("MotorModule");
 					break;
 				default:
-					mGroup = 2;
+					mGroup = (int)GROUPS.OUT_RELAYS;
 					blocks = tabel.GetMaxRelaisMod();
 					mShort = p.FrmMain.GlbVar.FncShort[1];
 					Text = Rsm.GetString("RelaisModule");
