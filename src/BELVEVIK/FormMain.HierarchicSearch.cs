@@ -158,18 +158,17 @@ namespace Belvevik
 
 		    foreach( TreeNode RfChild in RfNode )
 		    {
-			TreeNode RfChild2 = RfChild;
-			RfChild2.Tag = new int[] { 20, sensors.Keys[sensLoop] };
-			trnode.Nodes.Add(RfChild2);
+			RfChild.Tag = new int[] { 20, sensors.Keys[sensLoop] };
+			trnode.Nodes.Add(RfChild);
 
 			// The sensor becomes the new target under functions 21 to 26, with its key as ld, to
 			// find what drives it in turn.
-			ZoekFunctie( 21, sensors.Keys[sensLoop], steps, RfChild2 );
-			ZoekFunctie( 22, sensors.Keys[sensLoop], steps, RfChild2 );
-			ZoekFunctie( 23, sensors.Keys[sensLoop], steps, RfChild2 );
-			ZoekFunctie( 24, sensors.Keys[sensLoop], steps, RfChild2 );
-			ZoekFunctie( 25, sensors.Keys[sensLoop], steps, RfChild2 );
-			ZoekFunctie( 26, sensors.Keys[sensLoop], steps, RfChild2 );
+			ZoekFunctie( 21, sensors.Keys[sensLoop], steps, RfChild );
+			ZoekFunctie( 22, sensors.Keys[sensLoop], steps, RfChild );
+			ZoekFunctie( 23, sensors.Keys[sensLoop], steps, RfChild );
+			ZoekFunctie( 24, sensors.Keys[sensLoop], steps, RfChild );
+			ZoekFunctie( 25, sensors.Keys[sensLoop], steps, RfChild );
+			ZoekFunctie( 26, sensors.Keys[sensLoop], steps, RfChild );
 		    }
 		}
 		else if ( (pSens.GetSensType() != 6) && (pSens.GetFnc(0) == fnc && pSens.GetLd1(0) == ld ) )
@@ -210,7 +209,7 @@ namespace Belvevik
                 {
                     for( int gmLoop = 0; gmLoop < 5; gmLoop++ )
                     {
-                        if (GenMoods.Values[Loop].GetExtFncs(gmLoop).GetFnc() == (int)fnc 
+                        if (GenMoods.Values[Loop].GetExtFncs(gmLoop).GetFnc() == fnc 
                             && GenMoods.Values[Loop].GetExtFncs(gmLoop).GetLd() == ld)
                         {
                             check = true;
@@ -234,7 +233,7 @@ namespace Belvevik
                 bool check = false;
                 for( int tmLoop = 0; tmLoop < 10; tmLoop++ )
                 {
-                    if( TimedMoods.Values[Loop].GetOutput( tmLoop ).GetFnc() == (int)fnc
+                    if( TimedMoods.Values[Loop].GetOutput( tmLoop ).GetFnc() == fnc
                         && TimedMoods.Values[Loop].GetOutput( tmLoop ).GetLd() == ld )
                     {
                         check = true;

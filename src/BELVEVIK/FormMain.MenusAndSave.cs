@@ -21,9 +21,9 @@ namespace Belvevik
             else if (sw == 253)
                 retString += RsmText.GetString("SENS_ZONE");
             else if ((mSystem == 3) && (ld > 0) && (ld < 5))
-                retString = retString + RsmText.GetString("Button") + " " + ((((ld - 1) * 8) + sw) + 1) + " " + tabel.iinterfaces.Values[ld].getSw((int)sw).GetComment();
+                retString = retString + RsmText.GetString("Button") + " " + ((((ld - 1) * 8) + sw) + 1) + " " + tabel.iinterfaces.Values[ld].getSw(sw).GetComment();
             else
-                retString = retString + RsmText.GetString("Button") + " " + (sw + 1) + " " + tabel.iinterfaces.Values[ld].getSw((int)sw).GetComment();
+                retString = retString + RsmText.GetString("Button") + " " + (sw + 1) + " " + tabel.iinterfaces.Values[ld].getSw(sw).GetComment();
 
             return retString;
         }
@@ -223,8 +223,8 @@ namespace Belvevik
                     lfrmCondition.ShowDialog();
                     break;
                 case 100:
-                    int address = (int)(load / 8);
-                    int button = (int)(load % 8);
+                    int address = load / 8;
+                    int button = load % 8;
                     FormInputDef frmInputDef = new FormInputDef(address, this);
                     frmInputDef.SetActiveButton(button);
                     frmInputDef.ShowDialog();
@@ -477,8 +477,7 @@ namespace Belvevik
                                     if (!item.GetGuiIcon().mCyladex)
                                         prefix = "U";
                                     DirectoryInfo parentFolder = new DirectoryInfo(item.GetGuiIcon().mPath.Substring(0, item.GetGuiIcon().mPath.LastIndexOf(@"\")));
-                                    string parentName = parentFolder.Name;
-                                    switch (parentName) {
+                                    switch (parentFolder.Name) {
                                         case "Lights":
                                             prefix += "L";
                                             break;
@@ -606,7 +605,7 @@ namespace Belvevik
                 if (dlgRslt == DialogResult.Yes)
                 {
                     // A cancelled or failed save keeps the window open.
-                    saveToolStripMenuItem_Click(sender, (System.EventArgs)e);
+                    saveToolStripMenuItem_Click(sender, e);
                     e.Cancel = !mSaved;
                 }
                 else if (dlgRslt == DialogResult.Cancel)
@@ -616,8 +615,7 @@ namespace Belvevik
 
         public void OpenWELSAREX()
         {
-            string belvevik = "BELVEVIK " + RsmPro.GetString("files");
-            DlgOpen.Filter = belvevik + "(*.welsarex)|*.welsarex|" + RsmPro.GetString("All_files") + " (*.*)|*.*";
+            DlgOpen.Filter = "BELVEVIK " + RsmPro.GetString("files") + "(*.welsarex)|*.welsarex|" + RsmPro.GetString("All_files") + " (*.*)|*.*";
             if (DlgOpen.ShowDialog() == DialogResult.OK)
             {
                 // An open that stops keeps the previous tables, so their name, system and version

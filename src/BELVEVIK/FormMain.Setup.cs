@@ -127,8 +127,7 @@ namespace Belvevik {
         }
 
         public void UpdateTSLVersion() {
-            int ver = Belvevik.Version;
-            this.tslVersion.Text = RsmText.GetString("MODE") + ": 2." + ver;
+            this.tslVersion.Text = RsmText.GetString("MODE") + ": 2." + Belvevik.Version;
         }
 
         /// <summary>
@@ -282,8 +281,8 @@ namespace Belvevik {
             for (int i = 0; i < tabel.iinterfaces.Count; i++) {
                 TreeNode node = new TreeNode(GlbVar.FncShort[100] + " " + tabel.iinterfaces.Values[i].GetName(), 0, 0);
                 trvList.Nodes[7].Nodes.Add(node);
-                ZoekFunctie(51, (int)tabel.iinterfaces.Keys[i], 0, node);
-                ZoekFunctie(100, (int)tabel.iinterfaces.Keys[i], 0, node);
+                ZoekFunctie(51, tabel.iinterfaces.Keys[i], 0, node);
+                ZoekFunctie(100, tabel.iinterfaces.Keys[i], 0, node);
             }
             // After Remove the next sibling moves into slot i, so i is stepped back to avoid
             // skipping it. Only interfaces that received linked functions stay in the tree.

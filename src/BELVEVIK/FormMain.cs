@@ -97,12 +97,11 @@ namespace Belvevik
                         if (Directory.Exists(PathInfo.DirectoryName + "\\GUI RunTime"))
                             foreach (string ffile in Directory.GetFiles(PathInfo.DirectoryName + "\\GUI RunTime"))
                             {
-                                string ffil = ffile;
                                 // Only files directly inside GUI RunTime are copied, without
                                 // subfolders. Only FileNotFoundException is ignored here; any
                                 // other IOException, such as a file already present, goes to the
                                 // outer handler and ends the export with msbText16.
-                                File.Copy(ffil, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + Path.GetFileName(ffile));
+                                File.Copy(ffile, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + Path.GetFileName(ffile));
                             }
                     }
                     catch (FileNotFoundException)
@@ -488,7 +487,7 @@ namespace Belvevik
                                     {
                                         byte b = (byte)stream.ReadByte();
                                         b ^= 0xFF;
-                                        output.WriteByte((byte)b);
+                                        output.WriteByte(b);
                                     }
                                     // Three bytes follow the XML, each inverted like the document,
                                     // so output.gui is always the document length plus three.
