@@ -80,9 +80,9 @@ namespace Belvevik
 
         private void Transmit_Click(object sender, EventArgs e)
         {
-            FrmCom lrki = new FrmCom(this, true);
-            lrki.ShowDialog();
-            lrki.Dispose();
+            FrmCom frmCom = new FrmCom(this, true);
+            frmCom.ShowDialog();
+            frmCom.Dispose();
         }
 
         private void transmitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -97,9 +97,9 @@ namespace Belvevik
 
         private void Receive_Click(object sender, EventArgs e)
         {
-            FrmCom lrki = new FrmCom(this, false);
-            lrki.ShowDialog();
-            lrki.Dispose();
+            FrmCom frmCom = new FrmCom(this, false);
+            frmCom.ShowDialog();
+            frmCom.Dispose();
             UpdateAll();
         }
 

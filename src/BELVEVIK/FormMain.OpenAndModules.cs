@@ -77,10 +77,10 @@ namespace Belvevik
 					if (Tabel.guis != null && Tabel.guis.Count > 0)
 					{
 						FileInfo info = new FileInfo(mFilename);
-						string stub = info.DirectoryName;
-						string stub2 = info.Name;
-						stub2 = stub2.Replace(".welsarex", "");
-						if (!Directory.Exists(stub + "\\" + stub2 + ".data"))
+						string projectFolder = info.DirectoryName;
+						string projectName = info.Name;
+						projectName = projectName.Replace(".welsarex", "");
+						if (!Directory.Exists(projectFolder + "\\" + projectName + ".data"))
 						{
 							string question = RsmText.GetString("msbText19") + "\n" + RsmText.GetString("msbText20");
 							// The default button is No. Yes relinks every icon to the program's
@@ -99,7 +99,7 @@ namespace Belvevik
 											FileInfo fi = new FileInfo(Application.ExecutablePath);
 
 											//construct the path
-											string s1 = "CYLADEX";
+											string library = "CYLADEX";
 											// Icon names are read as prefix plus stem. The first
 											// character "U" selects the User folder and anything
 											// else selects CYLADEX. The second character selects
@@ -108,32 +108,32 @@ namespace Belvevik
 											// need at least two characters here.
 											if (item.GetGuiIcon().mName.Substring(0, 1) == "U")
 											{
-												s1 = "User";
+												library = "User";
 											}
 
-											string s2 = "";
+											string category = "";
 											switch (item.GetGuiIcon().mName.Substring(1, 1))
 											{
 												case "L":
-													s2 = "Lights";
+													category = "Lights";
 													break;
 												case "D":
-													s2 = "Devices";
+													category = "Devices";
 													break;
 												case "M":
-													s2 = "Moods";
+													category = "Moods";
 													break;
 												case "C":
-													s2 = "Motors";
+													category = "Motors";
 													break;
 												case "S":
-													s2 = "Sensors";
+													category = "Sensors";
 													break;
 												case "A":
-													s2 = "Audio";
+													category = "Audio";
 													break;
 												case "U":
-													s2 = "Urls";
+													category = "Urls";
 													break;
 											}
 
@@ -142,11 +142,11 @@ namespace Belvevik
 											{
 												if (item.GetGuiIcon().mMotor)
 												{
-													item.GetGuiIcon().SetImage(fi.DirectoryName + "\\GUI Icons\\" + s1 + "\\" + s2 + "\\" + item.GetGuiIcon().mName.Substring(2) + "-opening.gif");
+													item.GetGuiIcon().SetImage(fi.DirectoryName + "\\GUI Icons\\" + library + "\\" + category + "\\" + item.GetGuiIcon().mName.Substring(2) + "-opening.gif");
 												}
 												else
 												{
-													item.GetGuiIcon().SetImage(fi.DirectoryName + "\\GUI Icons\\" + s1 + "\\" + s2 + "\\" + item.GetGuiIcon().mName.Substring(2) + "-on.gif");
+													item.GetGuiIcon().SetImage(fi.DirectoryName + "\\GUI Icons\\" + library + "\\" + category + "\\" + item.GetGuiIcon().mName.Substring(2) + "-on.gif");
 												}
 												item.SetImage(item.GetGuiIcon());
 												// The two-character prefix is stripped only after
@@ -173,7 +173,7 @@ namespace Belvevik
 						}
 						else
 						{
-							int x, y;
+							int width, height;
 							foreach (GuiTable guitable in Tabel.guis)
 							{
 								foreach (Page pag in guitable.pages)
@@ -181,7 +181,7 @@ namespace Belvevik
 									// Images come from a folder per panel and per page. For
 									// example, the third page of the first panel is "GUI_0\PAGE_2"
 									// plus GetImageExt().
-									pag.SetImage(stub + "\\" + stub2 + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\PAGE_" + guitable.pages.IndexOf(pag) + pag.GetImageExt());
+									pag.SetImage(projectFolder + "\\" + projectName + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\PAGE_" + guitable.pages.IndexOf(pag) + pag.GetImageExt());
 									foreach (GuiItem item in pag.items)
 									{
                                         try
@@ -190,18 +190,18 @@ namespace Belvevik
                                             // it is replaced, so the reloaded bitmap keeps the
                                             // item's on-screen size. An item that throws here, for
                                             // example one with no image, is left as it was.
-                                            x = item.Image.Width;
-                                            y = item.Image.Height;
+                                            width = item.Image.Width;
+                                            height = item.Image.Height;
                                             if (item.GetGuiIcon().mMotor)
                                             {
-                                                item.GetGuiIcon().SetImage(stub + "\\" + stub2 + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\" + item.GetGuiIcon().mName + "-opening.gif");
+                                                item.GetGuiIcon().SetImage(projectFolder + "\\" + projectName + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\" + item.GetGuiIcon().mName + "-opening.gif");
                                             }
                                             else
                                             {
-                                                item.GetGuiIcon().SetImage(stub + "\\" + stub2 + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\" + item.GetGuiIcon().mName + "-on.gif");
+                                                item.GetGuiIcon().SetImage(projectFolder + "\\" + projectName + ".data\\GUI_" + Tabel.guis.IndexOf(guitable) + "\\" + item.GetGuiIcon().mName + "-on.gif");
                                             }
                                             Image loaded = item.Image;
-                                            item.Image = new Bitmap(item.GetGuiIcon().mImage, new System.Drawing.Size(x, y));
+                                            item.Image = new Bitmap(item.GetGuiIcon().mImage, new System.Drawing.Size(width, height));
                                             loaded.Dispose();
                                         }
                                         catch
@@ -312,14 +312,14 @@ namespace Belvevik
 			}
 			// System 0 or 1 without its UserString flag falls back to system 3, as does any other
 			// value.
-			bool b = false;
+			bool systemAllowed = false;
 			switch (system)
 			{
 				case 0:
 					if (Glb.UserString.Contains("F"))
 					{
 						mFilename = "PROJECT.welsarex";
-						b = true;
+						systemAllowed = true;
 						TDSSystem = 0;
 					}
 					break;
@@ -327,12 +327,12 @@ namespace Belvevik
 					if (Glb.UserString.Contains("G"))
 					{
 						mFilename = "COMPACT.welsarex";
-						b = true;
+						systemAllowed = true;
 						TDSSystem = 1;
 					}
 					break;
 			}
-			if (b)
+			if (systemAllowed)
 			{
                 tabel = new ELTANEX.Tables(system);
 			}

@@ -30,7 +30,7 @@ namespace Belvevik
             {
                 Cursor.Current = Cursors.WaitCursor;
                 FolderBrowserDialog FolderBrowser = new FolderBrowserDialog();
-                GuiTable tableTemp = (GuiTable)ListGuitoolStripComboBox.SelectedItem;
+                GuiTable gui = (GuiTable)ListGuitoolStripComboBox.SelectedItem;
                 bool singleLic = false;
 
                 try
@@ -71,8 +71,8 @@ namespace Belvevik
                     // The dialog starts at the folder of the last export, or else at the project
                     // folder. If either lookup fails, for example because mPath is null, the error
                     // is ignored and the dialog keeps its default folder.
-                    if (!tableTemp.mPath.Equals(""))
-                        FolderBrowser.SelectedPath = tableTemp.mPath;
+                    if (!gui.mPath.Equals(""))
+                        FolderBrowser.SelectedPath = gui.mPath;
                     else
                         FolderBrowser.SelectedPath = new FileInfo(mFilename).DirectoryName;
                     FolderBrowser.Description = RsmText.GetString("SELECT_DIR");
@@ -84,13 +84,13 @@ namespace Belvevik
                 {
                     // The chosen folder is stored on the GUI before anything is written, so it is
                     // kept as the next default even if the export fails.
-                    tableTemp.mPath = FolderBrowser.SelectedPath;
+                    gui.mPath = FolderBrowser.SelectedPath;
                     // The whole GUI Data folder is removed with its contents before each export,
                     // including an earlier output.gui. The plain File.Copy calls below do not
                     // overwrite, so they rely on starting from an empty folder.
-                    if (Directory.Exists(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data"))
-                        Directory.Delete(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data", true);
-                    Directory.CreateDirectory(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data");
+                    if (Directory.Exists(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data"))
+                        Directory.Delete(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data", true);
+                    Directory.CreateDirectory(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data");
                     try
                     {
                         FileInfo PathInfo = new FileInfo(System.Windows.Forms.Application.ExecutablePath);
@@ -101,7 +101,7 @@ namespace Belvevik
                                 // subfolders. Only FileNotFoundException is ignored here; any
                                 // other IOException, such as a file already present, goes to the
                                 // outer handler and ends the export with msbText16.
-                                File.Copy(ffile, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + Path.GetFileName(ffile));
+                                File.Copy(ffile, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + Path.GetFileName(ffile));
                             }
                     }
                     catch (FileNotFoundException)
@@ -110,7 +110,7 @@ namespace Belvevik
                     }
                     // This is the project file name without ".welsarex", so pictures are read
                     // from "Home.data\GUI_<gui index>\", where SaveWELSAREX writes them.
-                    string HG = mFilename.Replace(".welsarex", "");
+                    string projectStem = mFilename.Replace(".welsarex", "");
                     using (MemoryStream stream = new MemoryStream())
                     {
                         using (XmlTextWriter writer = new XmlTextWriter(stream, null))
@@ -119,19 +119,19 @@ namespace Belvevik
                             // Writes standalone="yes" in the XML declaration.
                             writer.WriteStartDocument(true);
                             writer.WriteStartElement("HUIS");
-                            writer.WriteAttributeString("serialport", tableTemp.mSerialPort.ToString());
+                            writer.WriteAttributeString("serialport", gui.mSerialPort.ToString());
                             // ipaddress is written only for network connections. A serial-port GUI
                             // has no ipaddress attribute at all.
-                            if (!tableTemp.mSerialPort) writer.WriteAttributeString("ipaddress", tableTemp.mIPAddress.ToString());
-                            writer.WriteAttributeString("portnr", tableTemp.mPortNr.ToString());
+                            if (!gui.mSerialPort) writer.WriteAttributeString("ipaddress", gui.mIPAddress.ToString());
+                            writer.WriteAttributeString("portnr", gui.mPortNr.ToString());
                             DateTime time = DateTime.Now;
                             // The export date is split into three unpadded numbers, so 5 March is
                             // written as dag="5" maand="3".
                             writer.WriteAttributeString("dag", time.Day + ""); writer.WriteAttributeString("maand", time.Month + ""); writer.WriteAttributeString("jaar", time.Year + "");
-                            writer.WriteAttributeString("fullscreen", tableTemp.mFullscreen.ToString());
-                            writer.WriteAttributeString("width", tableTemp.mWidth.ToString());
-                            writer.WriteAttributeString("height", tableTemp.mHeight.ToString());
-                            writer.WriteAttributeString("audiofb", tableTemp.mAudio.ToString());
+                            writer.WriteAttributeString("fullscreen", gui.mFullscreen.ToString());
+                            writer.WriteAttributeString("width", gui.mWidth.ToString());
+                            writer.WriteAttributeString("height", gui.mHeight.ToString());
+                            writer.WriteAttributeString("audiofb", gui.mAudio.ToString());
                             writer.WriteAttributeString("belvevikversion", "BELVEVIK SUITE V" + Application.ProductVersion);
                             // The machine licence, when it can be read, is written first and the
                             // table licences follow. Duplicates are not removed, so a licence held
@@ -169,7 +169,7 @@ namespace Belvevik
                                 }
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("PAGES");
-                                foreach (Page p in tableTemp.pages)
+                                foreach (Page p in gui.pages)
                                 {
                                     writer.WriteStartElement("PAGE");
                                     writer.WriteAttributeString("naam", p.mName);
@@ -180,13 +180,13 @@ namespace Belvevik
                                     // of the path has no effect. For the third page of a GUI the
                                     // name is "PAGE_2", and the page image extension is appended
                                     // to it both for the copy and for the src attribute.
-                                    FileInfo imageLocation = new FileInfo(mFilename + ".Data\\GUI_" + tabel.guis.IndexOf(tableTemp) + "\\PAGE_" + tableTemp.pages.IndexOf(p));
+                                    FileInfo imageLocation = new FileInfo(mFilename + ".Data\\GUI_" + tabel.guis.IndexOf(gui) + "\\PAGE_" + gui.pages.IndexOf(p));
                                     try
                                     {
                                         // If the background file is missing or the copy fails, the
                                         // error is ignored and src still names the file, so a page
                                         // can point at an image that was not exported.
-                                        File.Copy(HG + ".data\\GUI_" + tabel.guis.IndexOf(tableTemp) + "\\" + imageLocation.Name + p.GetImageExt(), FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + imageLocation.Name + p.GetImageExt());
+                                        File.Copy(projectStem + ".data\\GUI_" + tabel.guis.IndexOf(gui) + "\\" + imageLocation.Name + p.GetImageExt(), FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + imageLocation.Name + p.GetImageExt());
                                     }
                                     catch (Exception)
                                     {
@@ -205,7 +205,7 @@ namespace Belvevik
                                             {
                                                 if (i.GetGuiIcon().mMotor)
                                                 {
-                                                    imagename = HG + ".data\\GUI_" + tabel.guis.IndexOf(tableTemp) + "\\" + i.GetGuiIcon().mName + "-opening.gif";
+                                                    imagename = projectStem + ".data\\GUI_" + tabel.guis.IndexOf(gui) + "\\" + i.GetGuiIcon().mName + "-opening.gif";
                                                     imagenameopened = imagename.Replace("-opening.", "-opened.");
                                                     imagenameclosed = imagename.Replace("-opening.", "-closed.");
                                                     imagenameclosing = imagename.Replace("-opening.", "-closing.");
@@ -215,12 +215,12 @@ namespace Belvevik
                                                     // failure on "-opened" leaves none of the four state
                                                     // files, and a later item with the same icon tries
                                                     // again. Any failure inside this try is ignored.
-                                                    if (!File.Exists(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-opening.gif"))
+                                                    if (!File.Exists(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-opening.gif"))
                                                     {
-                                                        File.Copy(imagenameopened, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-opened.gif");
-                                                        File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-opening.gif");
-                                                        File.Copy(imagenameclosed, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-closed.gif");
-                                                        File.Copy(imagenameclosing, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-closing.gif");
+                                                        File.Copy(imagenameopened, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-opened.gif");
+                                                        File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-opening.gif");
+                                                        File.Copy(imagenameclosed, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-closed.gif");
+                                                        File.Copy(imagenameclosing, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-closing.gif");
                                                     }
                                                 }
                                                 else
@@ -228,12 +228,12 @@ namespace Belvevik
                                                     // Icons that are not motors have only an "-on" and
                                                     // an "-off" state. The source files are always taken
                                                     // as .gif.
-                                                    imagename = HG + ".data\\GUI_" + tabel.guis.IndexOf(tableTemp) + "\\" + i.GetGuiIcon().mName + "-on.gif";
+                                                    imagename = projectStem + ".data\\GUI_" + tabel.guis.IndexOf(gui) + "\\" + i.GetGuiIcon().mName + "-on.gif";
                                                     string imagenameoff = imagename.Replace("-on.", "-off.");
-                                                    if (!File.Exists(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif"))
+                                                    if (!File.Exists(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif"))
                                                     {
-                                                        File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif");
-                                                        File.Copy(imagenameoff, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-off.gif");
+                                                        File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif");
+                                                        File.Copy(imagenameoff, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-off.gif");
                                                     }
                                                 }
 
@@ -308,14 +308,14 @@ namespace Belvevik
                                     {
                                         if (i.mFnc == 1003 || i.mFnc == 1005)
                                         {
-                                            string imagename = HG + ".data\\GUI_" + tabel.guis.IndexOf(tableTemp) + "\\" + i.GetGuiIcon().mName + "-on.gif";
+                                            string imagename = projectStem + ".data\\GUI_" + tabel.guis.IndexOf(gui) + "\\" + i.GetGuiIcon().mName + "-on.gif";
                                             string imagenameoff = imagename.Replace("-on.", "-off.");
-                                            if (!File.Exists(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif"))
+                                            if (!File.Exists(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif"))
                                             {
                                                 try
                                                 {
-                                                    File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif");
-                                                    File.Copy(imagenameoff, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-off.gif");
+                                                    File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif");
+                                                    File.Copy(imagenameoff, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-off.gif");
                                                 }
                                                 catch (Exception)
                                                 {
@@ -363,13 +363,13 @@ namespace Belvevik
                                     {
                                         if (i.mFnc == 1002)
                                         {
-                                            string imagename = HG + ".data\\GUI_" + tabel.guis.IndexOf(tableTemp) + "\\" + i.GetGuiIcon().mName + "-on.gif";
+                                            string imagename = projectStem + ".data\\GUI_" + tabel.guis.IndexOf(gui) + "\\" + i.GetGuiIcon().mName + "-on.gif";
                                             string imagenameoff = imagename.Replace("-on.", "-off.");
-                                            if (!File.Exists(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif"))
+                                            if (!File.Exists(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif"))
                                                 try
                                                 {
-                                                    File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif");
-                                                    File.Copy(imagenameoff, FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-off.gif");
+                                                    File.Copy(imagename, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-on.gif");
+                                                    File.Copy(imagenameoff, FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\" + i.GetGuiIcon().mName + "-off.gif");
                                                 }
                                                 catch (Exception)
                                                 {
@@ -379,10 +379,10 @@ namespace Belvevik
                                             writer.WriteStartElement("GOTO");
                                             int targ = 0;
                                             // Targets are written as a list position in
-                                            // tableTemp.pages, not as the page's own index. If
+                                            // gui.pages, not as the page's own index. If
                                             // several pages match, the last one wins. If none
                                             // matches, the target is 0, the first page.
-                                            foreach (Page t in tableTemp.pages) if (t.GetIndex() == i.mPageTarget.GetIndex()) targ = tableTemp.pages.IndexOf(t);
+                                            foreach (Page t in gui.pages) if (t.GetIndex() == i.mPageTarget.GetIndex()) targ = gui.pages.IndexOf(t);
                                             writer.WriteAttributeString("target", targ + "");
                                             writer.WriteAttributeString("icon", i.mIcon + "");
                                             FileInfo iconSource = new FileInfo(i.GetGuiIcon().mPath);
@@ -478,12 +478,12 @@ namespace Belvevik
                                 // memory stream is rewound and read, or the file would miss the
                                 // tail of the document.
                                 writer.Flush();
-                                using (FileStream output = new FileStream(FolderBrowser.SelectedPath + "\\" + tableTemp.mName + "\\GUI Data\\output.gui", FileMode.Create))
+                                using (FileStream output = new FileStream(FolderBrowser.SelectedPath + "\\" + gui.mName + "\\GUI Data\\output.gui", FileMode.Create))
                                 {
                                     stream.Position = 0;
                                     // Every byte of the UTF-8 XML is written XOR 0xFF, so 0x3C
                                     // becomes 0xC3. Applying the same XOR again restores the byte.
-                                    for (int qq = 0; qq < stream.Length; qq++)
+                                    for (int position = 0; position < stream.Length; position++)
                                     {
                                         byte b = (byte)stream.ReadByte();
                                         b ^= 0xFF;
@@ -510,9 +510,9 @@ namespace Belvevik
                         }
                     }
                     Cursor.Current = Cursors.Default;
-                    if (MessageBox.Show(string.Format(RsmText.GetString("msbText21"), FolderBrowser.SelectedPath + "\\" + tableTemp.mName) + " \n " + RsmText.GetString("msbText22"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show(string.Format(RsmText.GetString("msbText21"), FolderBrowser.SelectedPath + "\\" + gui.mName) + " \n " + RsmText.GetString("msbText22"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        Process.Start("explorer", FolderBrowser.SelectedPath + "\\" + tableTemp.mName);
+                        Process.Start("explorer", FolderBrowser.SelectedPath + "\\" + gui.mName);
                     }
                 }
             }
