@@ -20,7 +20,7 @@ namespace Belvevik
                 retString += RsmText.GetString("Interface");
             else if (sw == 253)
                 retString += RsmText.GetString("SENS_ZONE");
-            else if ((mSystem == 3) && (ld > 0) && (ld < 5))
+            else if ((mSystem == TelBase.MICROS) && (ld > 0) && (ld < 5))
                 retString = retString + RsmText.GetString("Button") + " " + ((((ld - 1) * 8) + sw) + 1) + " " + tabel.iinterfaces.Values[ld].getSw(sw).GetComment();
             else
                 retString = retString + RsmText.GetString("Button") + " " + (sw + 1) + " " + tabel.iinterfaces.Values[ld].getSw(sw).GetComment();

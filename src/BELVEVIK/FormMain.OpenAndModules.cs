@@ -6,6 +6,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Net.Sockets;
+using ELTANEX;
 
 namespace Belvevik
 {
@@ -33,22 +34,22 @@ namespace Belvevik
 				// A system 3 file needs no flag. A system 0 file needs "F" in UserString and a
 				// system 1 file needs "G". Otherwise a new system 3 installation replaces the file
 				// and loading stops.
-				if (tmpSystem != 3)
+				if (tmpSystem != TelBase.MICROS)
 				{
-					if (tmpSystem == 0)
+					if (tmpSystem == TelBase.WXGA)
 					{
 						if (!Glb.UserString.Contains("F"))
 						{
-							NewWELSAREX(3);
+							NewWELSAREX(TelBase.MICROS);
 							MessageBox.Show(RsmText.GetString("msbText3"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							return;
 						}
 					}
-					else if (tmpSystem == 1)
+					else if (tmpSystem == TelBase.DIN)
 					{
 						if (!Glb.UserString.Contains("G"))
 						{
-							NewWELSAREX(3);
+							NewWELSAREX(TelBase.MICROS);
 							MessageBox.Show(RsmText.GetString("msbText4"), "CYLADEX " + RsmPro.GetString("Domotic_System"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							return;
 						}
@@ -166,7 +167,7 @@ namespace Belvevik
 							{
 								if (tabel == null)
 								{
-									NewWELSAREX(3);
+									NewWELSAREX(TelBase.MICROS);
 								}
 								return;
 							}
@@ -315,20 +316,20 @@ namespace Belvevik
 			bool systemAllowed = false;
 			switch (system)
 			{
-				case 0:
+				case TelBase.WXGA:
 					if (Glb.UserString.Contains("F"))
 					{
 						mFilename = "PROJECT.welsarex";
 						systemAllowed = true;
-						TDSSystem = 0;
+						TDSSystem = TelBase.WXGA;
 					}
 					break;
-				case 1:
+				case TelBase.DIN:
 					if (Glb.UserString.Contains("G"))
 					{
 						mFilename = "COMPACT.welsarex";
 						systemAllowed = true;
-						TDSSystem = 1;
+						TDSSystem = TelBase.DIN;
 					}
 					break;
 			}
@@ -338,9 +339,9 @@ namespace Belvevik
 			}
 			else
 			{
-				TDSSystem = 3;
+				TDSSystem = TelBase.MICROS;
 				mFilename = "MICROS.welsarex";
-                tabel = new ELTANEX.Tables(3);
+                tabel = new ELTANEX.Tables(TelBase.MICROS);
 			}
 			mOldFile = false;
 			tabel.InitTabel();
@@ -354,7 +355,7 @@ namespace Belvevik
 		{
             if (ReadyToOpen(sender, e))
             {
-                NewWELSAREX(0);
+                NewWELSAREX(TelBase.WXGA);
             }
 		}
 
@@ -362,7 +363,7 @@ namespace Belvevik
 		{
             if (ReadyToOpen(sender, e))
             {
-                NewWELSAREX(1);
+                NewWELSAREX(TelBase.DIN);
             }
 		}
 
@@ -370,7 +371,7 @@ namespace Belvevik
 		{
             if (ReadyToOpen(sender, e))
             {
-                NewWELSAREX(3);
+                NewWELSAREX(TelBase.MICROS);
             }
 		}
 

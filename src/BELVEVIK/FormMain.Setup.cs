@@ -41,7 +41,7 @@ namespace Belvevik {
             InitializeComponent();
 
             // The value 3 selects MICROS, which matches Sys[3]. Sys[2] has no name.
-            TDSSystem = 3;                                   // 0 = PROJECT en 1 = COMPACT
+            TDSSystem = TelBase.MICROS;                      // 0 = PROJECT en 1 = COMPACT
             InitForm();
             tsbBelvevik_Click(this, new EventArgs());
             tslLicence.Text = tslLicence.Text.Trim();
@@ -159,15 +159,15 @@ namespace Belvevik {
             set {
                 mSystem = value;
                 switch (mSystem) {
-                    case 3:
+                    case TelBase.MICROS:
                         newToolStripButton.ToolTipText = RsmText.GetString("New_MICROS");
                         tlsSystem.Text = "MICROS";
                     break;
-                    case 0:
+                    case TelBase.WXGA:
                         newToolStripButton.ToolTipText = RsmText.GetString("New_PROJECT");
                         tlsSystem.Text = "PROJECT";
                         break;
-                    case 1:
+                    case TelBase.DIN:
                         newToolStripButton.ToolTipText = RsmText.GetString("New_COMPACT");
                         tlsSystem.Text = "COMPACT";
                         break;
