@@ -363,7 +363,7 @@ namespace Belvevik
                     // fnc is tested first, so iinterfaces[ld] is read only when the target is an
                     // interface. TP_ON messages match every interface that IsLCDTP. Other messages
                     // match only the interface whose key equals GetTp().
-                    if( fnc == 100 && tabel.iinterfaces[ld].IsLCDTP() )
+                    if( fnc == (int)Tables.fnctype.INTERFACE_FNC && tabel.iinterfaces[ld].IsLCDTP() )
                     {
                         TreeNode trMsg = new TreeNode( GlbVar.FncShort[54] + " " + tabel.MakeString( 54, Messages.Keys[Loop] ), 2, 2 );
                         trMsg.Tag = new int[] { (int)Tables.fnctype.MSG_FNC, Messages.Keys[Loop] };
@@ -372,7 +372,7 @@ namespace Belvevik
                         ZoekFunctie( 54, Messages.Keys[Loop], steps, trMsg );
                     }
                 }
-                else if( 100 == fnc && Messages.Values[ Loop ].GetTp() == ld )
+                else if( (int)Tables.fnctype.INTERFACE_FNC == fnc && Messages.Values[ Loop ].GetTp() == ld )
                 {
                     TreeNode trMsg = new TreeNode( GlbVar.FncShort[54] + " " + tabel.MakeString( 54, Messages.Keys[Loop] ), 2, 2 );
                     trMsg.Tag = new int[] { (int)Tables.fnctype.MSG_FNC, Messages.Keys[Loop] };
