@@ -243,7 +243,6 @@ namespace Belvevik
             {
                 sw.AutoFlush = true;
                 sw.WriteLine("CYLADEX WEBSRV V100");
-                ClsTable<byte> clsTemp = new ClsTable<byte>();
                 WriteWebSrv(sw);
                 sw.Flush();
                 sw.Close();
