@@ -20,10 +20,10 @@ namespace Belvevik
                 retString += RsmText.GetString("Interface");
             else if (sw == 253)
                 retString += RsmText.GetString("SENS_ZONE");
-            else if ((mSystem == 3) && (ld > 0) && (ld < 5))
-                retString = retString + RsmText.GetString("Button") + " " + ((((ld - 1) * 8) + sw) + 1) + " " + tabel.iinterfaces.Values[ld].getSw((int)sw).GetComment();
+            else if ((mSystem == TelBase.MICROS) && (ld > 0) && (ld < 5))
+                retString = retString + RsmText.GetString("Button") + " " + ((((ld - 1) * 8) + sw) + 1) + " " + tabel.iinterfaces.Values[ld].getSw(sw).GetComment();
             else
-                retString = retString + RsmText.GetString("Button") + " " + (sw + 1) + " " + tabel.iinterfaces.Values[ld].getSw((int)sw).GetComment();
+                retString = retString + RsmText.GetString("Button") + " " + (sw + 1) + " " + tabel.iinterfaces.Values[ld].getSw(sw).GetComment();
 
             return retString;
         }
@@ -80,9 +80,9 @@ namespace Belvevik
 
         private void Transmit_Click(object sender, EventArgs e)
         {
-            FrmCom lrki = new FrmCom(this, true);
-            lrki.ShowDialog();
-            lrki.Dispose();
+            FrmCom frmCom = new FrmCom(this, true);
+            frmCom.ShowDialog();
+            frmCom.Dispose();
         }
 
         private void transmitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -97,9 +97,9 @@ namespace Belvevik
 
         private void Receive_Click(object sender, EventArgs e)
         {
-            FrmCom lrki = new FrmCom(this, false);
-            lrki.ShowDialog();
-            lrki.Dispose();
+            FrmCom frmCom = new FrmCom(this, false);
+            frmCom.ShowDialog();
+            frmCom.Dispose();
             UpdateAll();
         }
 
@@ -223,8 +223,8 @@ namespace Belvevik
                     lfrmCondition.ShowDialog();
                     break;
                 case 100:
-                    int address = (int)(load / 8);
-                    int button = (int)(load % 8);
+                    int address = load / 8;
+                    int button = load % 8;
                     FormInputDef frmInputDef = new FormInputDef(address, this);
                     frmInputDef.SetActiveButton(button);
                     frmInputDef.ShowDialog();
@@ -243,7 +243,6 @@ namespace Belvevik
             {
                 sw.AutoFlush = true;
                 sw.WriteLine("CYLADEX WEBSRV V100");
-                ClsTable<byte> clsTemp = new ClsTable<byte>();
                 WriteWebSrv(sw);
                 sw.Flush();
                 sw.Close();
@@ -477,8 +476,7 @@ namespace Belvevik
                                     if (!item.GetGuiIcon().mCyladex)
                                         prefix = "U";
                                     DirectoryInfo parentFolder = new DirectoryInfo(item.GetGuiIcon().mPath.Substring(0, item.GetGuiIcon().mPath.LastIndexOf(@"\")));
-                                    string parentName = parentFolder.Name;
-                                    switch (parentName) {
+                                    switch (parentFolder.Name) {
                                         case "Lights":
                                             prefix += "L";
                                             break;
@@ -606,7 +604,7 @@ namespace Belvevik
                 if (dlgRslt == DialogResult.Yes)
                 {
                     // A cancelled or failed save keeps the window open.
-                    saveToolStripMenuItem_Click(sender, (System.EventArgs)e);
+                    saveToolStripMenuItem_Click(sender, e);
                     e.Cancel = !mSaved;
                 }
                 else if (dlgRslt == DialogResult.Cancel)
@@ -616,8 +614,7 @@ namespace Belvevik
 
         public void OpenWELSAREX()
         {
-            string belvevik = "BELVEVIK " + RsmPro.GetString("files");
-            DlgOpen.Filter = belvevik + "(*.welsarex)|*.welsarex|" + RsmPro.GetString("All_files") + " (*.*)|*.*";
+            DlgOpen.Filter = "BELVEVIK " + RsmPro.GetString("files") + "(*.welsarex)|*.welsarex|" + RsmPro.GetString("All_files") + " (*.*)|*.*";
             if (DlgOpen.ShowDialog() == DialogResult.OK)
             {
                 // An open that stops keeps the previous tables, so their name, system and version

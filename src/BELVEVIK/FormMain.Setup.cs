@@ -41,7 +41,7 @@ namespace Belvevik {
             InitializeComponent();
 
             // The value 3 selects MICROS, which matches Sys[3]. Sys[2] has no name.
-            TDSSystem = 3;                                   // 0 = PROJECT en 1 = COMPACT
+            TDSSystem = TelBase.MICROS;                      // 0 = PROJECT en 1 = COMPACT
             InitForm();
             tsbBelvevik_Click(this, new EventArgs());
             tslLicence.Text = tslLicence.Text.Trim();
@@ -127,8 +127,7 @@ namespace Belvevik {
         }
 
         public void UpdateTSLVersion() {
-            int ver = Belvevik.Version;
-            this.tslVersion.Text = RsmText.GetString("MODE") + ": 2." + ver;
+            this.tslVersion.Text = RsmText.GetString("MODE") + ": 2." + Belvevik.Version;
         }
 
         /// <summary>
@@ -160,15 +159,15 @@ namespace Belvevik {
             set {
                 mSystem = value;
                 switch (mSystem) {
-                    case 3:
+                    case TelBase.MICROS:
                         newToolStripButton.ToolTipText = RsmText.GetString("New_MICROS");
                         tlsSystem.Text = "MICROS";
                     break;
-                    case 0:
+                    case TelBase.WXGA:
                         newToolStripButton.ToolTipText = RsmText.GetString("New_PROJECT");
                         tlsSystem.Text = "PROJECT";
                         break;
-                    case 1:
+                    case TelBase.DIN:
                         newToolStripButton.ToolTipText = RsmText.GetString("New_COMPACT");
                         tlsSystem.Text = "COMPACT";
                         break;
@@ -282,8 +281,8 @@ namespace Belvevik {
             for (int i = 0; i < tabel.iinterfaces.Count; i++) {
                 TreeNode node = new TreeNode(GlbVar.FncShort[100] + " " + tabel.iinterfaces.Values[i].GetName(), 0, 0);
                 trvList.Nodes[7].Nodes.Add(node);
-                ZoekFunctie(51, (int)tabel.iinterfaces.Keys[i], 0, node);
-                ZoekFunctie(100, (int)tabel.iinterfaces.Keys[i], 0, node);
+                ZoekFunctie(51, tabel.iinterfaces.Keys[i], 0, node);
+                ZoekFunctie(100, tabel.iinterfaces.Keys[i], 0, node);
             }
             // After Remove the next sibling moves into slot i, so i is stepped back to avoid
             // skipping it. Only interfaces that received linked functions stay in the tree.
