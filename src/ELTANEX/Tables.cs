@@ -736,8 +736,7 @@ namespace ELTANEX
             switch (mSystem)
             {
                 case TelBase.MICROS:
-                    int maxMICROS = 36;
-                    return maxMICROS;
+                    return 36;
                 case TelBase.DIN:
                     return 51;
                 case TelBase.WXGA:
@@ -2463,7 +2462,7 @@ namespace ELTANEX
                         {
                             if (!(this.GetName(fnc, i).Equals("")))
                             {
-                                j = (byte)i;
+                                j = i;
                                 break;
                             }
                         }
@@ -2544,7 +2543,6 @@ namespace ELTANEX
                         }
                         break;
                     case 157: //Camera
-                        Camera cam = new Camera();
                         for (counter = 49; counter > 0; counter--)
                         {
                             if (this.cameras.frequentie[counter] > 0 ||
