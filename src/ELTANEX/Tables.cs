@@ -1019,15 +1019,15 @@ namespace ELTANEX
         //when using JP editor, program looks for iconNr in device, not in modul, so use either one here (or the GetIconNr i need it for)
         public string GetIconName(int Fnc, int Ld, bool option)
         {
-            // iconNr holds the room number here. A negative room means the code has neither room
+            // A negative room number means the code has neither room
             // nor icon, and the result is empty. With option true the icon text gets " - " before
             // and after. For room 2 and icon 2 this gives " - " + LoadType[2] + " - ", used as the
             // second part in MakeString.
-            int iconNr;//Nr of room belonging to function
+            int roomNr;//Nr of room belonging to function
             string ss = "";
-            iconNr = GetRoomNr(Fnc, Ld);
+            roomNr = GetRoomNr(Fnc, Ld);
 
-            if (iconNr >= 0)
+            if (roomNr >= 0)
             {
                 if (GetIconNr(Fnc, Ld) == 0)
                 {
@@ -1035,7 +1035,7 @@ namespace ELTANEX
                 }
                 else
                 {
-                    if (iconNr != 0)
+                    if (roomNr != 0)
                     {
                         if (option)
                         {
@@ -1061,29 +1061,29 @@ namespace ELTANEX
         {
             // Mirrors GetIconName, but with the room text, and room 0 shows "» ". The " - "
             // separators are added only when the function also has an icon.
-            int iconNr;//Nr of room belonging to function
+            int roomNr;//Nr of room belonging to function
             string ss = "";
-            int test;
-            test = GetIconNr(Fnc, Ld);
-            iconNr = GetRoomNr(Fnc, Ld);
-            if (iconNr >= 0)
+            int iconNr;
+            iconNr = GetIconNr(Fnc, Ld);
+            roomNr = GetRoomNr(Fnc, Ld);
+            if (roomNr >= 0)
             {
-                if (iconNr == 0)
+                if (roomNr == 0)
                 {
                     ss = ss + "» ";
                 }
                 else
                 {
-                    if (test != 0)
+                    if (iconNr != 0)
                     {
                         if (option)
                         {
                             ss = ss + " - ";
                         }
                     }
-                    ss = ss + this.rooms.GetName(iconNr);
+                    ss = ss + this.rooms.GetName(roomNr);
                 }
-                if (test != 0)
+                if (iconNr != 0)
                 {
                     if (option)
                     {
@@ -1099,12 +1099,12 @@ namespace ELTANEX
             // Returns 0 when the function has no room set, and -1 for codes that have no room at
             // all. The name builders hide both the room and the icon text on -1. A relay or dimmer
             // counts as assigned only when its output name is not blank.
-            int iconNr = 0;//return-value
-            int or_nr, gondel;
+            int roomNr = 0;//return-value
+            int or_nr, output;
 
             if (Ld == -1)
             {
-                return iconNr;//ld does not exist
+                return roomNr;//ld does not exist
             }
             switch (Fnc)
             {
@@ -1114,7 +1114,7 @@ namespace ELTANEX
                     {
                         if (!ointerfaces[or_nr].GetOutput((Ld - 1) % 8).GetName().Trim().Equals(""))// if relais is assigned
                         {
-                            iconNr = ointerfaces[or_nr].GetOutput((Ld - 1) % 8).GetRoom();//number of room in movable module is returned
+                            roomNr = ointerfaces[or_nr].GetOutput((Ld - 1) % 8).GetRoom();//number of room in movable module is returned
                         }
                     }
                     break;
@@ -1128,7 +1128,7 @@ namespace ELTANEX
                     {
                         if (!ointerfaces[or_nr].GetOutput((Ld - 1) % 8).GetName().Trim().Equals(""))//if dimmer is assigned
                         {
-                            iconNr = ointerfaces[or_nr].GetOutput((Ld - 1) % 8).GetRoom();//number of room in movable module is returned
+                            roomNr = ointerfaces[or_nr].GetOutput((Ld - 1) % 8).GetRoom();//number of room in movable module is returned
                         }
                     }
                     break;
@@ -1143,7 +1143,7 @@ namespace ELTANEX
                     {
                         try
                         {
-                            iconNr = ointerfaces[this.BusMotor(motorfncs[Ld].GetDirection().GetLd())].GetOutput((motorfncs[Ld].GetDirection().GetLd() - 1) % 4).GetRoom();
+                            roomNr = ointerfaces[this.BusMotor(motorfncs[Ld].GetDirection().GetLd())].GetOutput((motorfncs[Ld].GetDirection().GetLd() - 1) % 4).GetRoom();
                         }
                         catch (KeyNotFoundException) { return 0; }
                     }
@@ -1154,8 +1154,8 @@ namespace ELTANEX
                             if (!(motorfncs[Ld].GetName().Equals("")))
                             {
                                 or_nr = this.BusRelais(motorfncs[Ld].GetDirection().GetLd());
-                                gondel = (motorfncs[Ld].GetDirection().GetLd() - 1) % 8;
-                                iconNr = ointerfaces[or_nr].GetOutput(gondel).GetRoom();
+                                output = (motorfncs[Ld].GetDirection().GetLd() - 1) % 8;
+                                roomNr = ointerfaces[or_nr].GetOutput(output).GetRoom();
                             }
                         }
                         catch (Exception) { return 0; }
@@ -1164,43 +1164,43 @@ namespace ELTANEX
                 case 103://motor output
                     try
                     {
-                        iconNr = ointerfaces[BusMotor(Ld)].GetOutput((Ld - 1) % 4).GetRoom();
+                        roomNr = ointerfaces[BusMotor(Ld)].GetOutput((Ld - 1) % 4).GetRoom();
                     }
                     catch (Exception) { return 0; }
                     break;
                 case 8://local mood
-                    iconNr = localmoods.GetRoom(Ld);
+                    roomNr = localmoods.GetRoom(Ld);
                     break;
                 case 10://general mood
-                    iconNr = generalmoods.GetRoom(Ld);
+                    roomNr = generalmoods.GetRoom(Ld);
                     break;
                 case 9://timedlocal mood
-                    iconNr = timedlmoods.GetRoom(Ld);
+                    roomNr = timedlmoods.GetRoom(Ld);
                     break;
                 // Flags carry a room only when a Servus interface is present. Otherwise -1 hides
                 // the room column.
                 case 15:
                     if (ServusOn())
                     {
-                        iconNr = flags.GetRoom(Ld);
+                        roomNr = flags.GetRoom(Ld);
                     }
                     else
                     {
-                        iconNr = -1;
+                        roomNr = -1;
                     };
                     break;
                 default:
                     if (ServusOn())
                     {
-                        iconNr = -1;
+                        roomNr = -1;
                     }
                     else
                     {
-                        iconNr = -1;
+                        roomNr = -1;
                     };
                     break;
             }
-            return iconNr;
+            return roomNr;
         }
 
         //Returns the IconNr belonging to a specified function and load(function is only for new modules, not used at this time)
@@ -1209,7 +1209,7 @@ namespace ELTANEX
         {
             // Same layout as GetRoomNr, but returns the icon number, with 0 where there is none.
             int iconNr = 0;//return-value
-            int test;
+            int motorIcon;
             int or_nr;
 
             if (Ld == -1)
@@ -1249,7 +1249,7 @@ namespace ELTANEX
                     {
                         try
                         {
-                            test = ointerfaces[BusMotor(motorfncs[Ld].GetDirection().GetLd())].GetOutput((motorfncs[Ld].GetDirection().GetLd() - 1) % 4).GetIcon();
+                            motorIcon = ointerfaces[BusMotor(motorfncs[Ld].GetDirection().GetLd())].GetOutput((motorfncs[Ld].GetDirection().GetLd() - 1) % 4).GetIcon();
                         }
                         catch (Exception) { return 0; }
                     }
@@ -1259,17 +1259,17 @@ namespace ELTANEX
                         // load, eight to a module.
                         try
                         {
-                            test = ointerfaces[BusRelais(motorfncs[Ld].GetPower().GetLd())].GetOutput((motorfncs[Ld].GetPower().GetLd() - 1) % 8).GetIcon();//number of icon in movable module
+                            motorIcon = ointerfaces[BusRelais(motorfncs[Ld].GetPower().GetLd())].GetOutput((motorfncs[Ld].GetPower().GetLd() - 1) % 8).GetIcon();//number of icon in movable module
                         }
                         catch (Exception) { return 0; }
                     }
                     // Icons 4 and 5 (ICON_MotorP and ICON_MotorD) are shown as 6 (ICON_Motor) for
                     // motor functions.
-                    if (test == 5 || test == 4)
+                    if (motorIcon == 5 || motorIcon == 4)
                     {
-                        test = 6;
+                        motorIcon = 6;
                     }
-                    iconNr = test;
+                    iconNr = motorIcon;
                     break;
                 case 103://motor output
                     try
@@ -1361,7 +1361,7 @@ namespace ELTANEX
             // Counts named entries among the first 36, 51 or 100 by position, not by key; unnamed
             // entries don't count. Returns true unless that many entries exist and all are named,
             // and false for an unknown type.
-            int i = 0;
+            int named = 0;
             switch (mSystem)
             {
                 case TelBase.MICROS:
@@ -1369,10 +1369,10 @@ namespace ELTANEX
                     {
                         if (!iinterfaces.Values[j].GetName().Equals(""))
                         {
-                            i++;
+                            named++;
                         }
                     }
-                    if (i <= 35)
+                    if (named <= 35)
                     { return true; }
                     break;
                 case TelBase.DIN:
@@ -1380,10 +1380,10 @@ namespace ELTANEX
                     {
                         if (!iinterfaces.Values[j].GetName().Equals(""))
                         {
-                            i++;
+                            named++;
                         }
                     }
-                    if (i <= 50)
+                    if (named <= 50)
                     { return true; }
                     break;
                 case TelBase.WXGA:
@@ -1391,10 +1391,10 @@ namespace ELTANEX
                     {
                         if (!iinterfaces.Values[j].GetName().Equals(""))
                         {
-                            i++;
+                            named++;
                         }
                     }
-                    if (i <= 99)
+                    if (named <= 99)
                     { return true; }
                     break;
             }
@@ -1574,7 +1574,7 @@ namespace ELTANEX
         {
             // Counts named zones only and compares them with 10, 16 or 32. It also requires input
             // interface space.
-            int _i = 0;
+            int named = 0;
             if (IInterfaceFree())
             {
                 switch (mSystem)
@@ -1584,10 +1584,10 @@ namespace ELTANEX
                         {
                             if (!audiozones.Values[i].GetName().Equals(""))
                             {
-                                _i++;
+                                named++;
                             }
                         }
-                        if (_i <= 10)
+                        if (named <= 10)
                         { return true; }
                         break;
                     case TelBase.DIN:
@@ -1595,10 +1595,10 @@ namespace ELTANEX
                         {
                             if (!audiozones.Values[i].GetName().Equals(""))
                             {
-                                _i++;
+                                named++;
                             }
                         }
-                        if (_i <= 16)
+                        if (named <= 16)
                         { return true; }
                         break;
                     case TelBase.WXGA:
@@ -1606,10 +1606,10 @@ namespace ELTANEX
                         {
                             if (!audiozones.Values[i].GetName().Equals(""))
                             {
-                                _i++;
+                                named++;
                             }
                         }
-                        if (_i <= 32)
+                        if (named <= 32)
                         { return true; }
                         break;
                 }
@@ -1739,16 +1739,16 @@ namespace ELTANEX
         public Boolean RelaisFree()
         {
             // Counts relay modules (group 2). On a DIN, 120 / 8 = 15 of them fill the unit.
-            int i, num = 0;
+            int i, modules = 0;
 
             for (i = 0; i < ointerfaces.Count; i++)
             {
                 if (ointerfaces.Values[i].GetGroup() == 2)
                 {
-                    num++;
+                    modules++;
                 }
             }
-            if (num >= (GetMaxRelais() / 8))
+            if (modules >= (GetMaxRelais() / 8))
             {
                 return false;
             }
@@ -1757,15 +1757,15 @@ namespace ELTANEX
         //Is there a Dimmer free on the outputInterface?
         public Boolean DimmerFree()
         {
-            int i, num = 0;
+            int i, modules = 0;
             for (i = 0; i < ointerfaces.Count; i++)
             {
                 if (ointerfaces.Values[i].GetGroup() == 3)
                 {
-                    num++;
+                    modules++;
                 }
             }
-            if (num >= (GetMaxDimmer() / 8))
+            if (modules >= (GetMaxDimmer() / 8))
             {
                 return false;
             }
@@ -1774,16 +1774,16 @@ namespace ELTANEX
         //Is there a Motor free on the outputInterface?
         public Boolean MotorFree()
         {
-            int i, num = 0;
+            int i, modules = 0;
 
             for (i = 0; i < ointerfaces.Count; i++)
             {
                 if (ointerfaces.Values[i].GetGroup() == 4)
                 {
-                    num++;
+                    modules++;
                 }
             }
-            if (num >= (GetMaxMotor() / 4))
+            if (modules >= (GetMaxMotor() / 4))
             {
                 return false;
             }
@@ -2279,7 +2279,7 @@ namespace ELTANEX
         //is the function "empty"?
         public Boolean FunctionExist(int fnc, int ld)
         {
-            string t;
+            string name;
             // ld -1 means no load. Codes 155 to 157 count as present when a frequency is set or,
             // for a camera, a DTMF text or a function. Other codes count when GetName gives a
             // non-empty text.
@@ -2310,8 +2310,8 @@ namespace ELTANEX
             }
             else
             {
-                t = GetName(fnc, ld);
-                if (!t.Equals(""))
+                name = GetName(fnc, ld);
+                if (!name.Equals(""))
                 {
                     return true;
                 }
@@ -2387,8 +2387,8 @@ namespace ELTANEX
                     }
                     break;
                 default://all locals, generals and iinterface
-                    int test;
-                    test = GetIconNr(fnc, ld);
+                    int icon;
+                    icon = GetIconNr(fnc, ld);
                     roomNr = GetRoomNr(fnc, ld);
                     // Icon numbers from LoadType are remapped onto the grid: 2 to 0, 1 to 4, 7 to
                     // 5, and 6 and 8 to 1. Any other icon, or a room of 0 or less, stays -1 and
@@ -2396,23 +2396,23 @@ namespace ELTANEX
                     iconNr = -1;
                     if (roomNr > 0)
                     {
-                        if (test == 2)
+                        if (icon == 2)
                         {
                             iconNr = 0;
                         }
-                        else if (test == 1)
+                        else if (icon == 1)
                         {
                             iconNr = 4;
                         }
-                        else if (test == 7)
+                        else if (icon == 7)
                         {
                             iconNr = 5;
                         }
-                        else if (test == 8)
+                        else if (icon == 8)
                         {
                             iconNr = 1;
                         }
-                        else if (test == 6)
+                        else if (icon == 6)
                         {
                             iconNr = 1;
                         }
@@ -2436,9 +2436,9 @@ namespace ELTANEX
         {
             int i;
             int j = 0;
-            Tuner t;
+            Tuner freshTvs;
             int counter;
-            Tuner r;
+            Tuner freshRadios;
             // Returns the highest load in use, or 0 when there is none. Tables give their last
             // key. The catch below turns the out-of-range index of an empty table into 0.
             try
@@ -2519,11 +2519,11 @@ namespace ELTANEX
                         // A tuner slot counts as used when it has a frequency or a name that
                         // differs from a fresh default. Slots run from 49 down to 1, so slot 0 is
                         // never reported.
-                        t = new Tuner(0);
+                        freshTvs = new Tuner(0);
                         for (counter = 49; counter > 0; counter--)
                         {
                             if (this.tvs.frequentie[counter] > 0 ||
-                                this.tvs.GetName(counter) != t.GetName(counter))
+                                this.tvs.GetName(counter) != freshTvs.GetName(counter))
                             {
                                 j = counter;
                                 break;
@@ -2531,11 +2531,11 @@ namespace ELTANEX
                         }
                         break;
                     case 156: //Radiotuner
-                        r = new Tuner(1);
+                        freshRadios = new Tuner(1);
                         for (counter = 49; counter > 0; counter--)
                         {
                             if (this.radios.frequentie[counter] > 0 ||
-                                this.radios.GetName(counter) != r.GetName(counter))
+                                this.radios.GetName(counter) != freshRadios.GetName(counter))
                             {
                                 j = counter;
                                 break;
