@@ -945,7 +945,7 @@ namespace ELTANEX
             }
             for (i = 0; i < ointerfaces.Count; i++)
             {
-                if (ointerfaces.Values[i].GetGroup() == 2)
+                if (ointerfaces.Values[i].GetGroup() == (int)GROUPS.OUT_RELAYS)
                 {
                     if (ointerfaces.Values[i].GetLatch() == (Ld - 1) / 8)
                     {
@@ -967,7 +967,7 @@ namespace ELTANEX
             for (i = 0; i < ointerfaces.Count; i++)
             {
                 // Dimmer modules are group 3, in blocks of eight.
-                if (ointerfaces.Values[i].GetGroup() == 3)
+                if (ointerfaces.Values[i].GetGroup() == (int)GROUPS.OUT_DIMMERS)
                 {
                     if (ointerfaces.Values[i].GetLatch() == (Ld - 1) / 8)
                     {
@@ -990,7 +990,7 @@ namespace ELTANEX
             for (i = 0; i < ointerfaces.Count; i++)
             {
                 // Motor modules are group 4, in blocks of four.
-                if (ointerfaces.Values[i].GetGroup() == 4)
+                if (ointerfaces.Values[i].GetGroup() == (int)GROUPS.OUT_MOTORS)
                 {
                     if (ointerfaces.Values[i].GetLatch() == (Ld - 1) / 4)
                     {
@@ -1004,10 +1004,10 @@ namespace ELTANEX
         //Returns the first block of this group (OInterface.GetGroup) that no output interface holds, or -1
         public int GetFreeLatch(int group)
         {
-            int blocks = group == 4 ? GetMaxMotorMod() : group == 3 ? GetMaxDimmerMod() : GetMaxRelaisMod();
+            int blocks = group == (int)GROUPS.OUT_MOTORS ? GetMaxMotorMod() : group == (int)GROUPS.OUT_DIMMERS ? GetMaxDimmerMod() : GetMaxRelaisMod();
             for (int latch = 0; latch < blocks; latch++)
             {
-                if ((group == 4 ? BusMotor(latch * 4 + 1) : group == 3 ? BusDimmer(latch * 8 + 1) : BusRelais(latch * 8 + 1)) == -1)
+                if ((group == (int)GROUPS.OUT_MOTORS ? BusMotor(latch * 4 + 1) : group == (int)GROUPS.OUT_DIMMERS ? BusDimmer(latch * 8 + 1) : BusRelais(latch * 8 + 1)) == -1)
                 {
                     return latch;
                 }
@@ -1265,9 +1265,9 @@ namespace ELTANEX
                     }
                     // Icons 4 and 5 (ICON_MotorP and ICON_MotorD) are shown as 6 (ICON_Motor) for
                     // motor functions.
-                    if (motorIcon == 5 || motorIcon == 4)
+                    if (motorIcon == (int)Icons.MTRDIR || motorIcon == (int)Icons.MTRPWR)
                     {
-                        motorIcon = 6;
+                        motorIcon = (int)Icons.MOTOR;
                     }
                     iconNr = motorIcon;
                     break;
@@ -1743,7 +1743,7 @@ namespace ELTANEX
 
             for (i = 0; i < ointerfaces.Count; i++)
             {
-                if (ointerfaces.Values[i].GetGroup() == 2)
+                if (ointerfaces.Values[i].GetGroup() == (int)GROUPS.OUT_RELAYS)
                 {
                     modules++;
                 }
@@ -1760,7 +1760,7 @@ namespace ELTANEX
             int i, modules = 0;
             for (i = 0; i < ointerfaces.Count; i++)
             {
-                if (ointerfaces.Values[i].GetGroup() == 3)
+                if (ointerfaces.Values[i].GetGroup() == (int)GROUPS.OUT_DIMMERS)
                 {
                     modules++;
                 }
@@ -1778,7 +1778,7 @@ namespace ELTANEX
 
             for (i = 0; i < ointerfaces.Count; i++)
             {
-                if (ointerfaces.Values[i].GetGroup() == 4)
+                if (ointerfaces.Values[i].GetGroup() == (int)GROUPS.OUT_MOTORS)
                 {
                     modules++;
                 }
@@ -1901,7 +1901,7 @@ namespace ELTANEX
                         {
                             for (j = 0; j <= 1; j++)
                             {
-                                if (iinterfaces[key + i].getSw(j).getSFnc() == 31)
+                                if (iinterfaces[key + i].getSw(j).getSFnc() == (int)fnctype.AUDIO_FNC)
                                 {
                                     audiozones.Remove(iinterfaces[key + i].getSw(j).getSFncSet().GetLd());
                                 }
@@ -1924,7 +1924,7 @@ namespace ELTANEX
                         {
                             for (j = 0; j <= 1; j++)
                             {
-                                if (iinterfaces[key - i].getSw(j).getSFnc() == 31)
+                                if (iinterfaces[key - i].getSw(j).getSFnc() == (int)fnctype.AUDIO_FNC)
                                 {
                                     audiozones.Remove(iinterfaces[key - i].getSw(j).getSFncSet().GetLd());
                                 }
@@ -1964,10 +1964,10 @@ namespace ELTANEX
                     {
                         for (j = 0; j < 8; j++)
                         {
-                            if (iinterfaces[key + loop].getSw(j).getSFnc() == 20)
+                            if (iinterfaces[key + loop].getSw(j).getSFnc() == (int)fnctype.SENS_FNC)
                             {
                                 sensors.Remove(iinterfaces[key + loop].getSw(j).getSFncSet().GetLd());
-                                DeleteReference(20, iinterfaces[key + loop].getSw(j).getSFncSet().GetLd());
+                                DeleteReference((int)fnctype.SENS_FNC, iinterfaces[key + loop].getSw(j).getSFncSet().GetLd());
                             }
                         }
                         iinterfaces.Remove(key + loop);
@@ -1986,7 +1986,7 @@ namespace ELTANEX
                     {
                         servussen.Remove(key);
                     }
-                    DeleteReference(100, key);
+                    DeleteReference((int)fnctype.INTERFACE_FNC, key);
                     break;
                 //audiozones
                 case 14://module
@@ -1996,10 +1996,10 @@ namespace ELTANEX
                     // zone before the module itself goes in the shared tail.
                     for (j = 0; j < 8; j++)
                     {
-                        if (iinterfaces[key].getSw(j).getSFnc() == 31)
+                        if (iinterfaces[key].getSw(j).getSFnc() == (int)fnctype.AUDIO_FNC)
                         {
                             audiozones.Remove(iinterfaces[key].getSw(j).getSFncSet().GetLd());
-                            DeleteReference(31, iinterfaces[key].getSw(j).getSFncSet().GetLd());
+                            DeleteReference((int)fnctype.AUDIO_FNC, iinterfaces[key].getSw(j).getSFncSet().GetLd());
                         }
                     }
                     break;
@@ -2010,10 +2010,10 @@ namespace ELTANEX
                 case 27:
                     for (l = 0; l < 8; l++)
                     {
-                        if (iinterfaces[key].getSw(l).getSFnc() == 31)
+                        if (iinterfaces[key].getSw(l).getSFnc() == (int)fnctype.AUDIO_FNC)
                         {
                             audiozones.Remove(iinterfaces[key].getSw(l).getSFncSet().GetLd());
-                            DeleteReference(31, iinterfaces[key].getSw(l).getSFncSet().GetLd());
+                            DeleteReference((int)fnctype.AUDIO_FNC, iinterfaces[key].getSw(l).getSFncSet().GetLd());
                         }
                     }
                     for (n = 1; n < 5; n++)
@@ -2022,7 +2022,7 @@ namespace ELTANEX
                         {
                             if (iinterfaces[key + n].getKind() == 23 || iinterfaces[key + n].getKind() == 28)
                             {
-                                DeleteReference(100, key + n);
+                                DeleteReference((int)fnctype.INTERFACE_FNC, key + n);
                                 iinterfaces.Remove(key + n);
                             }
                             else
@@ -2046,7 +2046,7 @@ namespace ELTANEX
                             if (iinterfaces[key + m].getKind() == kind)//if kind is same as parent: remove child to prevent lone subchild
                             {
                                 iinterfaces[key + m - 1] = iinterfaces[key + m];//move outdateddata one level up
-                                DeleteReference(100, key + m);
+                                DeleteReference((int)fnctype.INTERFACE_FNC, key + m);
                                 iinterfaces.Remove(key + m);//remove childobject-number
                                 // After a shift, key holds the next child, so the shared tail must
                                 // not remove it. When no later child of the same kind exists,
@@ -2071,7 +2071,7 @@ namespace ELTANEX
             // starts at key) or moved a later child into it.
             if (delete)//delete own interfacenr if not deleted by child of self
             {
-                DeleteReference(100, key);
+                DeleteReference((int)fnctype.INTERFACE_FNC, key);
                 iinterfaces.Remove(key);
             }
         }
@@ -2198,7 +2198,7 @@ namespace ELTANEX
                 // Only an LCD-TP can be the target of a message, so only then are messages
                 // pointing at it reset to TP 0. This reads iinterfaces[ld], so the interface must
                 // still be in the table when it runs.
-                case 100: //references to input screens here
+                case (int)fnctype.INTERFACE_FNC: //references to input screens here
                     if (iinterfaces[ld].IsLCDTP())//an LCD-TP was deleted
                     {
                         for (i = 0; i < messages.Count; i++)
@@ -2212,9 +2212,9 @@ namespace ELTANEX
                     break;
                 // Sensor zones (20), audio zones (31) and code 105 have no references cleared
                 // here.
-                case 20:
+                case (int)fnctype.SENS_FNC:
                     break;
-                case 31:
+                case (int)fnctype.AUDIO_FNC:
                     break;
                 case 105: //references to frequencies here
                     break;
@@ -2396,23 +2396,23 @@ namespace ELTANEX
                     iconNr = -1;
                     if (roomNr > 0)
                     {
-                        if (icon == 2)
+                        if (icon == (int)Icons.LIGHT)
                         {
                             iconNr = 0;
                         }
-                        else if (icon == 1)
+                        else if (icon == (int)Icons.DEVICE)
                         {
                             iconNr = 4;
                         }
-                        else if (icon == 7)
+                        else if (icon == (int)Icons.MOOD)
                         {
                             iconNr = 5;
                         }
-                        else if (icon == 8)
+                        else if (icon == (int)Icons.CONTROL)
                         {
                             iconNr = 1;
                         }
-                        else if (icon == 6)
+                        else if (icon == (int)Icons.MOTOR)
                         {
                             iconNr = 1;
                         }
