@@ -125,7 +125,7 @@ namespace ELTANEX
 
 				int system = (int)s.ReadByte();
 
-				if(system != 0 && system != 1 && system != 3)
+				if(system != TelBase.WXGA && system != TelBase.DIN && system != TelBase.MICROS)
 				{
 					s.Close();
 					MessageBox.Show("nbtlezer: No micros, compact or project file");
@@ -311,7 +311,7 @@ namespace ELTANEX
 			}
 			if(s != null)
 				s.Close();
-			return new Tables(3);
+			return new Tables(TelBase.MICROS);
 		}
 
 		public SortedList<int, Clock> ReadKlokken(string filename, Tables tabel)
@@ -1120,8 +1120,8 @@ namespace ELTANEX
                     {
                         for(int m=0; m<knoppen[j,k].count; m++)
                         {
-                            if(knoppen[j,k].fnc[m] == 20) knoppen[j,k].load[m]++;
-                            if(knoppen[j,k].fnc[m] == 31) knoppen[j,k].load[m]++;
+                            if(knoppen[j,k].fnc[m] == (int)Tables.fnctype.SENS_FNC) knoppen[j,k].load[m]++;
+                            if(knoppen[j,k].fnc[m] == (int)Tables.fnctype.AUDIO_FNC) knoppen[j,k].load[m]++;
                         }
                     }
                 }
@@ -1298,7 +1298,7 @@ namespace ELTANEX
 		{
 			switch(system)
 			{
-				case 0:
+				case TelBase.WXGA:
 			        max_iinterfaces = 100;
 			        max_audiozones = 32;
 			        max_transfncs = 25;
@@ -1316,7 +1316,7 @@ namespace ELTANEX
 			        max_procesfncs = 40;
 			        max_flags = 50;
 					break;
-				case 1:
+				case TelBase.DIN:
 			        max_iinterfaces = 51;
 			        max_audiozones = 16;
 			        max_transfncs = 25;
@@ -1334,7 +1334,7 @@ namespace ELTANEX
 			        max_procesfncs = 30;
 			        max_flags = 45;
 					break;
-				case 3:
+				case TelBase.MICROS:
 			        max_iinterfaces = 36;
 			        max_audiozones = 10;
 			        max_transfncs = 25;
