@@ -176,16 +176,16 @@ namespace ELTANEX
 					tabels.glbVar.outpWait = (int)s.ReadByte();
 					tabels.glbVar.dlaLong = (int)s.ReadByte();
 
-					int[] wdsto = new int[7];
+					int[] workdays = new int[7];
 					for(int i=0; i<7; i++)
 					{
-						wdsto[i] = (int)s.ReadByte();
+						workdays[i] = (int)s.ReadByte();
 					}
 
 					tabels.glbVar.workdays = new int[7];
 					for(int i=0; i<7; i++)
 					{
-						tabels.glbVar.workdays[i] = wdsto[i];
+						tabels.glbVar.workdays[i] = workdays[i];
 					}
 
 					tabels.glbVar.verwarming = (int)s.ReadByte();
@@ -198,19 +198,19 @@ namespace ELTANEX
 					tabels.glbVar.hysHum = (int)s.ReadByte();
 					tabels.glbVar.hysLux = (int)s.ReadByte();
 
-					int[] wdstir = new int[7];
+					int[] teltoString = new int[7];
 					for(int i=0; i<7; i++)
 					{
-						wdstir[i] = (int)s.ReadByte();
+						teltoString[i] = (int)s.ReadByte();
 					}
-					tabels.glbVar.TeltoString = wdstir;
+					tabels.glbVar.TeltoString = teltoString;
 
-					int[] wdstiro = new int[7];
+					int[] teltoNummer = new int[7];
 					for(int i=0; i<7; i++)
 					{
-						wdstiro[i] = (int)s.ReadByte();
+						teltoNummer[i] = (int)s.ReadByte();
 					}
-					tabels.glbVar.TeltoNummer = wdstiro;
+					tabels.glbVar.TeltoNummer = teltoNummer;
 										
 					tabels.glbVar.outpStart = readFncSet();
 
@@ -385,9 +385,9 @@ namespace ELTANEX
 						int dag = (int)s.ReadByte();
 						int maand = (int)s.ReadByte();
 						int jaar = (int)s.ReadByte();
-						int i1 = (int)s.ReadByte();
-						int i2 = (int)s.ReadByte();
-						int i3 = (int)s.ReadByte();
+						int prio_ink = (int)s.ReadByte();
+						int prio_bui = (int)s.ReadByte();
+						int opties = (int)s.ReadByte();
 						int fnc = (int)s.ReadByte();
 						int ld = (int)s.ReadByte();
 						int lvl = (int)s.ReadByte();
@@ -408,7 +408,7 @@ namespace ELTANEX
 							{
 								dt = new DateTime(jaar, maand, dag, uur, minuut, 0);
 								if(fs.GetFnc() != 0)
-									clks.Add(i, new Clock(dt, fs, i3, i2, i1));
+									clks.Add(i, new Clock(dt, fs, opties, prio_bui, prio_ink));
 							}
 							catch(Exception)
 							{
@@ -449,13 +449,13 @@ namespace ELTANEX
 				switch(fs.GetFnc())
 				{
 					case 2:		// dimmer
-						int ii = tabel.BusDimmer(fs.GetLd()-1);
-						if(ii != -1)
+						int dev = tabel.BusDimmer(fs.GetLd()-1);
+						if(dev != -1)
 						{
 							int old = 0;
 							for(int n=15; n>=0; n--)
 							{
-								if(pulstijden[n] < tabel.ointerfaces[ii].GetOutput(((fs.GetLd()-1) % 8)).GetPulseTime())
+								if(pulstijden[n] < tabel.ointerfaces[dev].GetOutput(((fs.GetLd()-1) % 8)).GetPulseTime())
 								{
 									old = n;
 									old = old + (old * 16);
@@ -1252,14 +1252,14 @@ namespace ELTANEX
 			int lvl = vbIntToInt(buffer);
 
 			s.Read(buffer, 0, 2);
-			int roodOmvormer = vbIntToInt(buffer);
+			int dla = vbIntToInt(buffer);
 
 			if(fnc == 65 || fnc == 28 || fnc == 66)
 			{
 				ld+=1;
 			}
 
-			FncSet fs = new FncSet(fnc, ld, opt, (float)lvl, roodOmvormer);
+			FncSet fs = new FncSet(fnc, ld, opt, (float)lvl, dla);
 			return fs;
 		}
 
