@@ -934,8 +934,7 @@ namespace ELTANEX
 			fs = readFncSet();
 			soort = (int)s.ReadByte();
 
-			Service sr = new Service(fs, soort);
-			return sr;
+			return new Service(fs, soort);
 		}
 
 		//------------------------------------------------------------------------
@@ -995,8 +994,7 @@ namespace ELTANEX
 				}
 				if(!name.Trim().Equals(""))
 				{
-					OInterface ot = new OInterface(name, def, pwp, outputs);
-					tabel.Add(i, ot);
+					tabel.Add(i, new OInterface(name, def, pwp, outputs));
 				}
 			}
 			return tabel;
@@ -1179,7 +1177,6 @@ namespace ELTANEX
 
         private ItemList readItemList()
         {
-            ItemList il;
             int[] load = new int[50];
             int[] fnc = new int[50];
             int[] opt = new int[50];
@@ -1203,9 +1200,7 @@ namespace ELTANEX
 
             cnt = (int)s.ReadByte();
 
-            il = new ItemList(load, fnc, opt, cnt);
-
-            return il;
+            return new ItemList(load, fnc, opt, cnt);
         }
 
 		//------------------------------------------------------------------------
@@ -1259,8 +1254,7 @@ namespace ELTANEX
 				ld+=1;
 			}
 
-			FncSet fs = new FncSet(fnc, ld, opt, (float)lvl, dla);
-			return fs;
+			return new FncSet(fnc, ld, opt, (float)lvl, dla);
 		}
 
 		//------------------------------------------------------------------------
@@ -1278,19 +1272,15 @@ namespace ELTANEX
 		//------------------------------------------------------------------------
 		private int vbIntToInt(byte[] buffer)
 		{
-			int retval = 0;
-			retval += (int)buffer[1] * 256 + (int)buffer[0];
-			return retval;
+			return (int)buffer[1] * 256 + (int)buffer[0];
 		}
 
 		//------------------------------------------------------------------------
 		private int vbLongToInt(byte[] buffer)
 		{
-			int retval = 0;
-			retval += (int)buffer[3] * 256 * 256 * 256 + 
+			return (int)buffer[3] * 256 * 256 * 256 + 
 				    (int)buffer[2] * 256 * 256 +
 				    (int)buffer[1] * 256 + (int)buffer[0];
-			return retval;
 		}
 
 		//------------------------------------------------------------------------
