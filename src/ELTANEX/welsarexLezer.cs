@@ -89,7 +89,7 @@ namespace ELTANEX
 				}
 
 				s.ReadByte();
-				int sys = (int)s.ReadByte();
+				int sys = s.ReadByte();
 
 				s.Close();
 				return sys;
@@ -123,7 +123,7 @@ namespace ELTANEX
 
 				byte filever = (byte)s.ReadByte();
 
-				int system = (int)s.ReadByte();
+				int system = s.ReadByte();
 
 				if(system != TelBase.WXGA && system != TelBase.DIN && system != TelBase.MICROS)
 				{
@@ -173,13 +173,13 @@ namespace ELTANEX
 
 					tabels.taal = readVBLong();
 
-					tabels.glbVar.outpWait = (int)s.ReadByte();
-					tabels.glbVar.dlaLong = (int)s.ReadByte();
+					tabels.glbVar.outpWait = s.ReadByte();
+					tabels.glbVar.dlaLong = s.ReadByte();
 
 					int[] workdays = new int[7];
 					for(int i=0; i<7; i++)
 					{
-						workdays[i] = (int)s.ReadByte();
+						workdays[i] = s.ReadByte();
 					}
 
 					tabels.glbVar.workdays = new int[7];
@@ -188,45 +188,45 @@ namespace ELTANEX
 						tabels.glbVar.workdays[i] = workdays[i];
 					}
 
-					tabels.glbVar.verwarming = (int)s.ReadByte();
-					tabels.glbVar.koeling = (int)s.ReadByte();
+					tabels.glbVar.verwarming = s.ReadByte();
+					tabels.glbVar.koeling = s.ReadByte();
 					tabels.glbVar.SetDeltaTemp(Belvevik.Belvevik.TDSSensValToAsc(s.ReadByte(), 1, true));
 					tabels.glbVar.SetVriesTemp(Belvevik.Belvevik.TDSSensValToAsc(s.ReadByte(), 1, false));
 
 					tabels.glbVar.SetAnalogDelta(Belvevik.Belvevik.TDSSensValToAsc(s.ReadByte(), 1, true));
 
-					tabels.glbVar.hysHum = (int)s.ReadByte();
-					tabels.glbVar.hysLux = (int)s.ReadByte();
+					tabels.glbVar.hysHum = s.ReadByte();
+					tabels.glbVar.hysLux = s.ReadByte();
 
 					int[] teltoString = new int[7];
 					for(int i=0; i<7; i++)
 					{
-						teltoString[i] = (int)s.ReadByte();
+						teltoString[i] = s.ReadByte();
 					}
 					tabels.glbVar.TeltoString = teltoString;
 
 					int[] teltoNummer = new int[7];
 					for(int i=0; i<7; i++)
 					{
-						teltoNummer[i] = (int)s.ReadByte();
+						teltoNummer[i] = s.ReadByte();
 					}
 					tabels.glbVar.TeltoNummer = teltoNummer;
 										
 					tabels.glbVar.outpStart = readFncSet();
 
-					tabels.glbVar.autoZomertijd = (int)s.ReadByte();
+					tabels.glbVar.autoZomertijd = s.ReadByte();
 
-					tabels.glbVar.fadeIn = (int)s.ReadByte();
-					tabels.glbVar.fadeOut = (int)s.ReadByte();
+					tabels.glbVar.fadeIn = s.ReadByte();
+					tabels.glbVar.fadeOut = s.ReadByte();
 
-					tabels.res1 = (int)s.ReadByte();
-					tabels.res2 = (int)s.ReadByte();
-					tabels.res3 = (int)s.ReadByte();
+					tabels.res1 = s.ReadByte();
+					tabels.res2 = s.ReadByte();
+					tabels.res3 = s.ReadByte();
 
 					/////////////////////////////////
 
-					tabels.active = (int)s.ReadByte();
-					tabels.type = (int)s.ReadByte();
+					tabels.active = s.ReadByte();
+					tabels.type = s.ReadByte();
 
 					/////////////////////////////////
 
@@ -246,7 +246,7 @@ namespace ELTANEX
 
 					tabels.rooms = readRoom();
 					
-                    servuscount = (int)s.ReadByte();
+                    servuscount = s.ReadByte();
                     if(servuscount>0)
                     {
                         List<byte> serAdr = new List<byte>();
@@ -266,7 +266,7 @@ namespace ELTANEX
 					int[] broodom = new int[101];
 					for(int w = 0; w < 101; w++)
 					{
-						broodom[w] = (int)s.ReadByte();
+						broodom[w] = s.ReadByte();
 					}
 				
 					b1 = (byte)s.ReadByte();
@@ -342,14 +342,14 @@ namespace ELTANEX
 				{
 					for(int i=0; i<100; i++)
 					{
-						int minuut = (int)s.ReadByte();
-						int uur = (int)s.ReadByte();
-						int dag = (int)s.ReadByte();
-						int maand = (int)s.ReadByte();
-						int jaar = (int)s.ReadByte();
-						int prio_ink = (int)s.ReadByte();
-						int prio_bui = (int)s.ReadByte();
-						int opties = (int)s.ReadByte();
+						int minuut = s.ReadByte();
+						int uur = s.ReadByte();
+						int dag = s.ReadByte();
+						int maand = s.ReadByte();
+						int jaar = s.ReadByte();
+						int prio_ink = s.ReadByte();
+						int prio_bui = s.ReadByte();
+						int opties = s.ReadByte();
 
 						FncSet fs = readFncSet();
 
@@ -380,17 +380,17 @@ namespace ELTANEX
 				{
 					for(int i=0; i<100; i++)
 					{
-						int minuut = (int)s.ReadByte();
-						int uur = (int)s.ReadByte();
-						int dag = (int)s.ReadByte();
-						int maand = (int)s.ReadByte();
-						int jaar = (int)s.ReadByte();
-						int prio_ink = (int)s.ReadByte();
-						int prio_bui = (int)s.ReadByte();
-						int opties = (int)s.ReadByte();
-						int fnc = (int)s.ReadByte();
-						int ld = (int)s.ReadByte();
-						int lvl = (int)s.ReadByte();
+						int minuut = s.ReadByte();
+						int uur = s.ReadByte();
+						int dag = s.ReadByte();
+						int maand = s.ReadByte();
+						int jaar = s.ReadByte();
+						int prio_ink = s.ReadByte();
+						int prio_bui = s.ReadByte();
+						int opties = s.ReadByte();
+						int fnc = s.ReadByte();
+						int ld = s.ReadByte();
+						int lvl = s.ReadByte();
 						s.ReadByte();
 						s.ReadByte();
 
@@ -593,8 +593,8 @@ namespace ELTANEX
 				int st, vol;
 				string name;
 
-				st = (int)s.ReadByte();
-				vol = (int)s.ReadByte();
+				st = s.ReadByte();
+				vol = s.ReadByte();
 				name = readString(50);
 
 				if(!name.Trim().Equals(""))
@@ -684,7 +684,7 @@ namespace ELTANEX
 				c1 = readFncSet();
 				c2 = readFncSet();
 				name = readString(50);
-				grp = (int)s.ReadByte();
+				grp = s.ReadByte();
 				if(!name.Trim().Equals(""))
 				{
 					tabel.Add(i, new FanFnc(c1, c2, name, grp));
@@ -734,10 +734,10 @@ namespace ELTANEX
 					fncs[j] = readFncSet();
 				}
 
-				pri = (int)s.ReadByte();
+				pri = s.ReadByte();
 				name = readString(50);
-				uit = (int)s.ReadByte();
-				prim = (int)s.ReadByte();
+				uit = s.ReadByte();
+				prim = s.ReadByte();
 
 
 				if(!name.Trim().Equals(""))
@@ -761,7 +761,7 @@ namespace ELTANEX
 
 			for(int i=0; i<max_timedlmoods; i++)
 			{
-				prim = (int)s.ReadByte();
+				prim = s.ReadByte();
 				fncs = new FncSet[10];
 
 				for(int j=0; j<10; j++)
@@ -770,8 +770,8 @@ namespace ELTANEX
 				}
 
 				name = readString(50);
-				uit = (int)s.ReadByte();
-				pri = (int)s.ReadByte();
+				uit = s.ReadByte();
+				pri = s.ReadByte();
 
 				if(!name.Trim().Equals(""))
 				{
@@ -801,12 +801,12 @@ namespace ELTANEX
 
 				for(int k=0; k<=plsize; k++)
 				{
-					clstopl[k] = (int)s.ReadByte();
+					clstopl[k] = s.ReadByte();
 				}
 				
 				for(int j=0; j<=tlkopsize; j++)
 				{
-					tpltocls[j] = (int)s.ReadByte();
+					tpltocls[j] = s.ReadByte();
 				}
 				for(int j=0; j<=5; j++)
 				{
@@ -814,8 +814,8 @@ namespace ELTANEX
 				}
 
 				name = readString(50);
-				pri = (int)s.ReadByte();
-				uut = (int)s.ReadByte();
+				pri = s.ReadByte();
+				uut = s.ReadByte();
 
 				if(!name.Trim().Equals(""))
 				{
@@ -841,7 +841,7 @@ namespace ELTANEX
 				string name;
 
 				byte first = (byte)s.ReadByte();
-				soort = (int)(first & 7);
+				soort = first & 7;
 				teltype = (byte)(((first & 248) >> 3));
 
 				atimmin = (byte)s.ReadByte();
@@ -932,7 +932,7 @@ namespace ELTANEX
 			FncSet fs;
 			int soort;
 			fs = readFncSet();
-			soort = (int)s.ReadByte();
+			soort = s.ReadByte();
 
 			return new Service(fs, soort);
 		}
@@ -950,8 +950,8 @@ namespace ELTANEX
 				melding = readString(50);
 				datum = readString(16);
 				tijd = readString(16);
-				fnc = (int)s.ReadByte();
-				pri = (int)s.ReadByte();
+				fnc = s.ReadByte();
+				pri = s.ReadByte();
 
 				if(!melding.Trim().Equals(""))
 				{
@@ -973,8 +973,8 @@ namespace ELTANEX
 			for(int i=0; i<max_ointerfaces; i++)
 			{
 				name = readString(50);
-				def = (int)s.ReadByte();
-				pwp = (int)s.ReadByte();
+				def = s.ReadByte();
+				pwp = s.ReadByte();
 
 				outputs = new Output[8];
 
@@ -984,10 +984,10 @@ namespace ELTANEX
 					int rel_type, optie, x,y;
 
 					oname = readString(50);
-					rel_type = (int)s.ReadByte();
+					rel_type = s.ReadByte();
 					optie = readVBInt();
-					x = (int)s.ReadByte();
-					y = (int)s.ReadByte();
+					x = s.ReadByte();
+					y = s.ReadByte();
 					s.ReadByte();
 					s.ReadByte();
 					outputs[j] = new Output(oname, rel_type, optie, x, y);
@@ -1035,8 +1035,8 @@ namespace ELTANEX
 			for(int i=0; i<max_flags; i++)
 			{
 				name = readString(50);
-				res1 = (int)s.ReadByte();
-				res2 = (int)s.ReadByte();
+				res1 = s.ReadByte();
+				res2 = s.ReadByte();
 
 				if(!name.Trim().Equals(""))
 				{
@@ -1077,13 +1077,13 @@ namespace ELTANEX
 			for(int i=0; i<50; i++)
 			{
 				name = readString(25);
-				iconNr = (int)s.ReadByte();
+				iconNr = s.ReadByte();
 
 				int[] record = new int[6];
 
 				for(int j=0; j<6; j++)
 				{
-					record[j] = (int)s.ReadByte();
+					record[j] = s.ReadByte();
 				}
 
 				if(!name.Trim().Equals(""))
@@ -1161,11 +1161,11 @@ namespace ELTANEX
                 name[i] = readString(25);
             for(int i=0; i<50; i++)
             {
-                optie[i] = (int)s.ReadByte();
+                optie[i] = s.ReadByte();
             }
             for(int i=0; i<50; i++)
             {
-                nrofsize[i] = (int)s.ReadByte();
+                nrofsize[i] = s.ReadByte();
             }
             for(int i=0; i<50; i++)
                 serieelCmd[i] = readString(5);
@@ -1185,20 +1185,20 @@ namespace ELTANEX
 
             for(int i=0; i<50; i++)
             {
-                load[i] = (int)s.ReadByte();
+                load[i] = s.ReadByte();
             }
 
             for(int i=0; i<50; i++)
             {
-                fnc[i] = (int)s.ReadByte();
+                fnc[i] = s.ReadByte();
             }
 
             for(int i=0; i<50; i++)
             {
-                opt[i] = (int)s.ReadByte();
+                opt[i] = s.ReadByte();
             }
 
-            cnt = (int)s.ReadByte();
+            cnt = s.ReadByte();
 
             return new ItemList(load, fnc, opt, cnt);
         }
