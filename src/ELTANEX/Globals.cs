@@ -71,8 +71,7 @@ namespace ELTANEX
             MemoryStream stream = new MemoryStream();
             bFormatter.Serialize(stream, this);
             stream.Position = 0;
-            GlbVar Clon = (GlbVar)bFormatter.Deserialize(stream);
-            return Clon;
+            return (GlbVar)bFormatter.Deserialize(stream);
         }
 
         //converteer voorstelling
@@ -240,8 +239,7 @@ namespace ELTANEX
         {
             if (ContainsKey(Ld))
             {
-                TValue Mf= this[Ld];
-                return Mf.GetIcon();
+                return this[Ld].GetIcon();
             }
             return 0;
         }
@@ -252,8 +250,7 @@ namespace ELTANEX
         {
             if (ContainsKey(Ld))
             {
-                TValue Mf = this[Ld];
-                return Mf.GetRoom();
+                return this[Ld].GetRoom();
             }
             return 0;
         }
@@ -265,8 +262,7 @@ namespace ELTANEX
         {
             if (ContainsKey(Ld))
             {
-                TValue Mf = Values[IndexOfKey(Ld)];
-                return Mf.GetName();
+                return Values[IndexOfKey(Ld)].GetName();
             }
             return "";
         }
