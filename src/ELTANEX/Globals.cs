@@ -125,8 +125,8 @@ namespace ELTANEX
         public void Print(PrintElement element, Tables tabel, int key, bool Extended)
         {
             System.Resources.ResourceManager rm = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.OptionForm", typeof(Belvevik.FormMain).Assembly);
-            System.Resources.ResourceManager rm1 = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.MainForm", typeof(Belvevik.FormMain).Assembly);
-            System.Resources.ResourceManager rm2 = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(Belvevik.FormMain).Assembly);
+            System.Resources.ResourceManager rmMain = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.MainForm", typeof(Belvevik.FormMain).Assembly);
+            System.Resources.ResourceManager rmBelveVik = new System.Resources.ResourceManager("BELVEVIK.NET.WELSAREXRes.BelveVikRes", typeof(Belvevik.FormMain).Assembly);
 
             element.AddText( rm.GetString("Specials"),4,1);
             element.AddBlankLine(6);
@@ -134,19 +134,19 @@ namespace ELTANEX
             // follows the machine settings.
             // outpWait counts 2 ms steps, as the options show it.
             element.AddData(rm.GetString("RelDelay"),(outpWait * 2).ToString()+" mSec",3,10);
-            float dlaXln,dlaLon;
+            float directLong,busLong;
             if (Extended)
             {
                 // dlaLong counts half seconds, so the default 2 prints as 1 s and 5 prints as 2.5
                 // s.
-                dlaXln =(float)dlaLong/2F ;
+                directLong =(float)dlaLong/2F ;
                 // Bus long press is 1.5 s unless the direct time exceeds 2 s, in which case it
                 // becomes 3 s.
-                dlaLon = 1.5F;
-                if (dlaXln >2)
-                    dlaLon = 3F;
-                element.AddData(rm.GetString("BusLong"), dlaLon.ToString () + " s", 3, 10);
-                element.AddData(rm.GetString("DirectLong"),dlaXln.ToString()+ " s",3,10);
+                busLong = 1.5F;
+                if (directLong >2)
+                    busLong = 3F;
+                element.AddData(rm.GetString("BusLong"), busLong.ToString () + " s", 3, 10);
+                element.AddData(rm.GetString("DirectLong"),directLong.ToString()+ " s",3,10);
             }
             else
                 element.AddData(rm.GetString("BusLong"),((float)dlaLong/2F).ToString()+" Sec",3,10);
@@ -156,29 +156,29 @@ namespace ELTANEX
             // Index 0 is Monday through 6 for Sunday. workdays needs at least seven entries or
             // this throws.
             if (workdays[0] != 0)
-                element.AddText(rm1.GetString("Monday"),3,10);
+                element.AddText(rmMain.GetString("Monday"),3,10);
             if (workdays[1] != 0)
-                element.AddText(rm1.GetString("Tuesday"),3,10);
+                element.AddText(rmMain.GetString("Tuesday"),3,10);
             if (workdays[2] != 0)
-                element.AddText(rm1.GetString("Wednesday"),3,10);  
+                element.AddText(rmMain.GetString("Wednesday"),3,10);  
             if (workdays[3] != 0)
-                element.AddText(rm1.GetString("Thursday"),3,10);   
+                element.AddText(rmMain.GetString("Thursday"),3,10);   
             if (workdays[4] != 0)
-                element.AddText(rm1.GetString("Friday"),3,10);
+                element.AddText(rmMain.GetString("Friday"),3,10);
             if (workdays[5] != 0)
-                element.AddText(rm1.GetString("Saturday"), 3, 10);
+                element.AddText(rmMain.GetString("Saturday"), 3, 10);
             if (workdays[6] != 0)
-                element.AddText(rm1.GetString("Sunday"), 3, 10);
+                element.AddText(rmMain.GetString("Sunday"), 3, 10);
             element.AddBlankLine();
             element.AddText(rm.GetString("Service"), 4, 1);
             element.AddBlankLine(6);
             element.AddData(rm.GetString("AutoStart"),tabel.MakeString(outpStart.GetFnc(),outpStart.GetLd()),3,10);
             element.AddData(rm.GetString("NoActAlarm"),tabel.MakeString(service.GetAlarm().GetFnc(),service.GetAlarm().GetLd()),3,10);
-            IntervalPicker.IntervalPicker dscr = new IntervalPicker.IntervalPicker();
-            dscr.SetInterval(service.GetNoActionDla());
-            element.AddData(rm.GetString("NoActionTimer"), dscr.GetIntervalString(), 3, 10);
+            IntervalPicker.IntervalPicker picker = new IntervalPicker.IntervalPicker();
+            picker.SetInterval(service.GetNoActionDla());
+            element.AddData(rm.GetString("NoActionTimer"), picker.GetIntervalString(), 3, 10);
             element.AddBlankLine();
-            element.AddText(rm2.GetString("Sensor"), 4, 1);
+            element.AddText(rmBelveVik.GetString("Sensor"), 4, 1);
             element.AddBlankLine(6);
             string heat = "";
             // Values outside 0..4 print an empty heating type.
