@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
+using ELTANEX;
 
 namespace Belvevik
 {
@@ -191,8 +192,8 @@ namespace Belvevik
 		{
 			Visible = false;
 			FrmMain.Activate();
-			// The argument picks the control-unit type: 3 here, 1 for Compact, 0 for Project.
-			FrmMain.NewWELSAREX(3);
+			// The argument picks the control-unit type: MICROS here, DIN for Compact, WXGA for Project.
+			FrmMain.NewWELSAREX(TelBase.MICROS);
 			Close();
             this.Dispose();
 		}
@@ -201,7 +202,7 @@ namespace Belvevik
 		{
             Visible = false;
             FrmMain.Activate();
-            FrmMain.NewWELSAREX(1);
+            FrmMain.NewWELSAREX(TelBase.DIN);
             Close();
             this.Dispose();
 		}
@@ -210,7 +211,7 @@ namespace Belvevik
         {
             Visible = false;
             FrmMain.Activate();
-            FrmMain.NewWELSAREX(0);
+            FrmMain.NewWELSAREX(TelBase.WXGA);
             Close();
             this.Dispose();
         }

@@ -265,10 +265,10 @@ namespace Belvevik
 			// TDSSystem 0 checks project and 1 checks compact. Any other value falls to micros.
 			switch (FrmMain.TDSSystem)
 			{
-				case 0:
+				case TelBase.WXGA:
 					rdbProject.Checked = true;
 					break;
-				case 1:
+				case TelBase.DIN:
 					rdbCompact.Checked = true;
 					break;
 				default:
@@ -378,7 +378,7 @@ namespace Belvevik
 				}
 			}
 			
-			if (mSystem == 3)
+			if (mSystem == TelBase.MICROS)
 			{
 				lblDirectLong.Visible = true;
 				dudDirectLong.Visible = true;
@@ -818,7 +818,7 @@ namespace Belvevik
 					
 					// When leaving system 3, the listed interfaces of FrmMain.tabel are given
 					// fixed kinds directly, not through the clone.
-					if (oldSystem == 3)
+					if (oldSystem == TelBase.MICROS)
 					{
 						ObjectList<int,IInterface> iinterfaces = FrmMain.tabel.iinterfaces;
 						ObjectList<int,OInterface> ointerfaces = FrmMain.tabel.ointerfaces;
@@ -914,14 +914,14 @@ namespace Belvevik
 				// Switching to micros from system 0 or 1 is refused: the message is shown and the
 				// previous radio is checked again. Only otherwise do mSystem and the clone's System
 				// become 3.
-				if (oldSystem == 1 || oldSystem == 0)
+				if (oldSystem == TelBase.DIN || oldSystem == TelBase.WXGA)
 				{
 					MessageBox.Show(
                         RsmOpt.GetString("CHANGE_TO_MIROS"),
 						"CYLADEX " + FrmMain.RsmPro.GetString("Domotic_System"),
 						MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
-					if (oldSystem == 1)
+					if (oldSystem == TelBase.DIN)
 					{
 						rdbCompact.Checked = true;
 					}
@@ -932,7 +932,7 @@ namespace Belvevik
 				}
 				else
 				{
-					mSystem = 3;
+					mSystem = TelBase.MICROS;
 					clsGlb.System = (byte)mSystem;
 				}
 			}
@@ -942,7 +942,7 @@ namespace Belvevik
 		{
 			if (rdbProject.Checked)
 			{
-				mSystem = 0;
+				mSystem = TelBase.WXGA;
 				clsGlb.System = (byte)mSystem;
 			}
 		}
@@ -953,7 +953,7 @@ namespace Belvevik
 			{
 				// Coming from system 0, compact is refused with a message and the project radio is
 				// checked again, so mSystem keeps its value.
-				if (oldSystem == 0)
+				if (oldSystem == TelBase.WXGA)
 				{
 					MessageBox.Show(
 						RsmOpt.GetString("CHANGE_TO_COMPACT"),
@@ -964,7 +964,7 @@ namespace Belvevik
 				}
 				else
 				{
-					mSystem = 1;
+					mSystem = TelBase.DIN;
 					clsGlb.System = (byte)mSystem;
 				}
 			}
@@ -1213,7 +1213,7 @@ namespace Belvevik
 			openFileDialog1.Filter = filter + "(*.welsarex)|*.welsarex|" + FrmMain.RsmPro.GetString("All_files") + " (*.*)|*.*";
 			// Only tvs and radios are taken from the chosen file, and they go straight into
 			// FrmMain.tabel, so Cancel does not undo them.
-			Tables tabel = new Tables(3);
+			Tables tabel = new Tables(TelBase.MICROS);
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				try

@@ -458,8 +458,8 @@ namespace Belvevik
 					}
 				}
 				if (mPrint[67]) {
-					// With system 3, the settings are added with the extra true argument.
-					if (FrmMain.Glb.System == 3) {
+					// With the MICROS system, the settings are added with the extra true argument.
+					if (FrmMain.Glb.System == TelBase.MICROS) {
 						printE.AddPrintObject(rom.glbVar,0,67,true);
 					} else {
 						printE.AddPrintObject(rom.glbVar,0,67);
