@@ -627,7 +627,7 @@ namespace Belvevik {
                             // Motor interfaces are chosen by GetGroup rather than GetListGroup.
                             // They carry 4 outputs, so labels count 4 per latch, while the row key
                             // still steps by 8 per interface.
-                            if ( Olst.Values[i].GetGroup() == 4 ) {
+                            if ( Olst.Values[i].GetGroup() == (int)GROUPS.OUT_MOTORS ) {
                                 for ( int j = 0; j < 4; j++ ) {
                                     ShStr = "MOT " + ( Olst.Values[i].GetLatch() * 4 + j + 1 );
                                     Room = new CmbObject( Olst.Values[i].GetOutput( j ).GetRoom(), FrmMain.tabel.GetRoomName( Olst.Values[i].GetOutput( j ).GetRoom() ) );

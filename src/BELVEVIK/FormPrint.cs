@@ -346,7 +346,7 @@ namespace Belvevik
 				tmpInt=new ObjectList<int,OInterface>();
 				if (mPrint[1]) {
 					for (int i=0;i<rom.ointerfaces.Count;i++) {
-						if (rom.ointerfaces.Values[i].GetGroup()==2) {
+						if (rom.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_RELAYS) {
 							tmpInt.Add(rom.ointerfaces.Values[i].GetLatch(),rom.ointerfaces.Values[i]);
 						}
 					}
@@ -361,7 +361,7 @@ namespace Belvevik
 					// Needed because the relay pass may already have filled tmpInt.
 					tmpInt.Clear();
 					for (int i=0;i<rom.ointerfaces.Count;i++) {
-						if (rom.ointerfaces.Values[i].GetGroup()==3) {
+						if (rom.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_DIMMERS) {
 							tmpInt.Add(rom.ointerfaces.Values[i].GetLatch(),rom.ointerfaces.Values[i]);
 						}
 					}
@@ -375,7 +375,7 @@ namespace Belvevik
 				if (mPrint[103]) {
 					tmpInt.Clear();
 					for (int i=0;i<rom.ointerfaces.Count;i++) {
-						if (rom.ointerfaces.Values[i].GetGroup()==4) {
+						if (rom.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_MOTORS) {
 							tmpInt.Add(rom.ointerfaces.Values[i].GetLatch(),rom.ointerfaces.Values[i]);
 						}
 					}
