@@ -1023,18 +1023,18 @@ namespace Belvevik {
             RefThread.Start();
 
             try {
-                int cbIndex, knx_kind;
+                int cbIndex, kind;
                 // With full-row selection this is the second cell of the selected row, which is
                 // the "name" column only in the two-column layout. All branches below that use
                 // cbIndex are interface lists, which use that layout. When nothing is selected,
                 // the catch disables delete and copy.
-                DataGridViewCell w = dtgList.SelectedCells[1]; //[0]: index 
-                cbIndex = ( (CmbObject)w.Value ).GetIndex();
+                DataGridViewCell cell = dtgList.SelectedCells[1]; //[0]: index 
+                cbIndex = ( (CmbObject)cell.Value ).GetIndex();
                 switch ( mIndex ) {
                     case LIST_INTERFACE: {
                             if ( ( (CmbObject)m_cmbList.SelectedItem ).GetIndex() == OBJ_IINTERFACE ) {
-                                knx_kind = FrmMain.tabel.iinterfaces[cbIndex].getKind();
-                                switch ( knx_kind ) {
+                                kind = FrmMain.tabel.iinterfaces[cbIndex].getKind();
+                                switch ( kind ) {
                                     // These input interface kinds can be neither deleted nor
                                     // copied from this list.
                                     case 1:
@@ -1086,8 +1086,8 @@ namespace Belvevik {
                         }
                     case LIST_OUTPUT: {
                             if ( ( (CmbObject)m_cmbList.SelectedItem ).GetIndex() == OBJ_OINTERFACE ) {
-                                knx_kind = FrmMain.tabel.ointerfaces[cbIndex].GetKind();
-                                switch ( knx_kind ) {
+                                kind = FrmMain.tabel.ointerfaces[cbIndex].GetKind();
+                                switch ( kind ) {
                                     // Output interface kinds 101 to 103 can be neither deleted nor
                                     // copied.
                                     case 101:
@@ -1447,20 +1447,20 @@ namespace Belvevik {
             }
             // In the four-column layout the second cell is room or icon, so the key is read from
             // the fourth cell, "name".
-            DataGridViewCell w = dtgList.SelectedCells[1]; //[0]: index 
+            DataGridViewCell cell = dtgList.SelectedCells[1]; //[0]: index 
             if ( dtgList.Columns[1].Name != "name" )
-                w = dtgList.SelectedCells[3];
-            int index = ( (CmbObject)w.Value ).GetIndex();
+                cell = dtgList.SelectedCells[3];
+            int index = ( (CmbObject)cell.Value ).GetIndex();
             string del = "?";
             switch (mIndex)
             {
                 case LIST_INTERFACE:
                     {
-                        int knxkind = FrmMain.tabel.iinterfaces[index].getKind();
+                        int kind = FrmMain.tabel.iinterfaces[index].getKind();
                         // Types that occupy or own several interface entries get an extra warning
                         // before deletion. This list must agree with the copy counts in
                         // btnCopie_Click and with the delete rules in dtgList_SelectionChanged.
-                        if ( IsMultipleType( knxkind ) ) {
+                        if ( IsMultipleType( kind ) ) {
                             del = del + " \n" + Rsm.GetString( "DELETE_RELATED" );
                         }
                         if ( MessageBox.Show( Rsm.GetString( "DELETE" ) + " " + FrmMain.tabel.iinterfaces[index].GetName()
