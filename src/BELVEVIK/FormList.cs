@@ -998,8 +998,7 @@ namespace Belvevik {
 
         // on_dtgList_CellDoubleClick
         private void dtgList_CellDoubleClick( object sender, System.Windows.Forms.DataGridViewCellEventArgs e ) {
-            int n = dtgList.SelectedRows[0].Index;
-            StartEdit( n );
+            StartEdit( dtgList.SelectedRows[0].Index );
         }
 
         // on_dtgList_SelectionChanged
@@ -1134,8 +1133,7 @@ namespace Belvevik {
 
         // on_dtgList_KeyPress
         private void dtgList_KeyPress( object sender, System.Windows.Forms.KeyPressEventArgs e ) {
-            char NTInpChar = e.KeyChar;         
-            if (NTInpChar == '\r')
+            if (e.KeyChar == '\r')
             {
                 // Enter is handled by the grid, which moves the selection one row down, except
                 // from the last row, before KeyPress arrives. The row Enter was pressed on is the
@@ -1760,12 +1758,9 @@ namespace Belvevik {
                     ShStr = "" + OList.Keys[i];
                     ShStr = ShStr.PadLeft(2, '0');
                     ShStr = shortname + " " + ShStr;
-                    V Val = OList.Values[i];
-                    Room = new CmbObject(Val.GetRoom(), FrmMain.tabel.GetRoomName(Val.GetRoom()));
-                    V Val1 = OList.Values[i];
-                    Icon = new CmbObject(Val1.GetIcon(), FrmMain.tabel.GetIconName(Val1.GetIcon()));
-                    V Val2 = OList.Values[i];
-                    Name = new CmbObject(OList.Keys[i], Val2.GetName());
+                    Room = new CmbObject(item.GetRoom(), FrmMain.tabel.GetRoomName(item.GetRoom()));
+                    Icon = new CmbObject(item.GetIcon(), FrmMain.tabel.GetIconName(item.GetIcon()));
+                    Name = new CmbObject(OList.Keys[i], item.GetName());
                     srtlist.Add(new SortItem(ShStr, Room, Icon, Name));
                 }
             }
