@@ -781,18 +781,18 @@ namespace Belvevik {
                     case OBJ_MOTOR: {
                             // sorteer cyladex.outputs naar latch,lvl
                             SortedList<int, SortItem> tmpsort = new SortedList<int, SortItem>();
-                            int lvl, latch;
+                            int rowKey, latch;
                             foreach( SortItem SrtItem in sortlist ) {
-                                lvl = SrtItem.GetName();
-                                // lvl % 8 is the output slot, and (lvl - slot) / 8 is the
+                                rowKey = SrtItem.GetName();
+                                // rowKey % 8 is the output slot, and (rowKey - slot) / 8 is the
                                 // interface key the row key was built from. Motor rows use only
                                 // slots 0..3 of the same 8 * key + slot scheme.
-                                latch = lvl % 8;
-                                latch = FrmMain.tabel.ointerfaces[( lvl - latch ) / 8].GetLatch();
+                                latch = rowKey % 8;
+                                latch = FrmMain.tabel.ointerfaces[( rowKey - latch ) / 8].GetLatch();
                                 // overhang latch is 8 mogelijkheden, 
                                 // inoutputkaart heeft max latch = 500
                                 // 8*500 = 4000 dus max bereik ( 12bit uit 16 integer ) OK!
-                                tmpsort.Add( ( 8 * latch + lvl % 8 ), SrtItem );
+                                tmpsort.Add( ( 8 * latch + rowKey % 8 ), SrtItem );
                             }
                             sortlist.Clear();
                             foreach( KeyValuePair<int,SortItem> srt in tmpsort ) {
