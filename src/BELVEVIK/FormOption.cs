@@ -596,20 +596,20 @@ namespace Belvevik
 				// (and "/dev/ttyS0", as Mono names the ports, gives 0).
 				cmbCom.Items.Add(new CmbObject(Convert.ToInt32( ports[i].Substring(ports[i].Length - 1)), ports[i]));
 			}
-			bool index = false;
+			bool found = false;
 			for (int i = 0; i < cmbCom.Items.Count; i++)
 			{
 				if (((CmbObject)cmbCom.Items[i]).GetIndex() == clsGlb.ComPort)
 				{
 					cmbCom.SelectedIndex = i;
-					index = true;
+					found = true;
 					break;
 				}
 			}
 			// If the stored port is not present, the first port is selected, and through
 			// cmbCom_SelectedIndexChanged it replaces clsGlb.ComPort. With no ports, nothing is
 			// selected and ComPort is kept.
-			if (!index)
+			if (!found)
 			{
 				if (cmbCom.Items.Count > 0)
 				{
@@ -732,26 +732,26 @@ namespace Belvevik
 			{
 				try
 				{
-					float txt = float.Parse(dud.Text);
+					float typed = float.Parse(dud.Text);
 					if (dudObject)
 					{
-						foreach (DudObject ctl in dud.Items)
+						foreach (DudObject item in dud.Items)
 						{
-							if (ctl.GetIndex() == txt)
+							if (item.GetIndex() == typed)
 							{
-								dud.SelectedItem = ctl;
+								dud.SelectedItem = item;
 								break;
 							}
 						}
 					}
 					else
 					{
-						foreach (CmbObject ctl in dud.Items)
+						foreach (CmbObject item in dud.Items)
 						{
-							if (float.Parse(ctl.ToString()) == txt)
+							if (float.Parse(item.ToString()) == typed)
 							{
 								dud.Text = "";
-								dud.SelectedItem = ctl;
+								dud.SelectedItem = item;
 								break;
 							}
 						}
@@ -1219,10 +1219,10 @@ namespace Belvevik
 				try
 				{
 					Cursor.Current = Cursors.WaitCursor;
-					welsarexLezer Oper = new welsarexLezer();
+					welsarexLezer lezer = new welsarexLezer();
 					string fileName = openFileDialog1.FileName;
-					Oper.CheckFileVersion(fileName);
-					tabel = Oper.readTables(fileName);
+					lezer.CheckFileVersion(fileName);
+					tabel = lezer.readTables(fileName);
 					if (tabel != null)
 					{
 						FrmMain.tabel.tvs = tabel.tvs;
