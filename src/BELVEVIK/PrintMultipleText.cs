@@ -10,40 +10,40 @@ namespace Belvevik
         private int[] aligns;
         private Font[] mFont;
 
-        public PrintMultipleText(String[] t, int[] a, int opt)
+        public PrintMultipleText(String[] texts, int[] aligns, int format)
         {
-            texts = t;
-            aligns = a;
+            this.texts = texts;
+            this.aligns = aligns;
             mFont = new Font[texts.Length];
 
             for(int i=0; i<mFont.Length; i++)
             {
-                mFont[i] = GetFont(opt);
+                mFont[i] = GetFont(format);
             }
         }
 
         /// <summary>
-        /// The font count follows opt.Length, not t.Length. Draw indexes mFont[i] and aligns[i] for
-        /// every text, so both arrays need at least as many entries as texts.
+        /// The font count follows formats.Length, not texts.Length. Draw indexes mFont[i] and
+        /// aligns[i] for every text, so both arrays need at least as many entries as texts.
         /// </summary>
-        public PrintMultipleText(String[] t, int[] a, int[] opt)
+        public PrintMultipleText(String[] texts, int[] aligns, int[] formats)
         {
-            texts = t;
-            aligns = a;
-            mFont = new Font[opt.Length];
+            this.texts = texts;
+            this.aligns = aligns;
+            mFont = new Font[formats.Length];
 
             for (int i = 0; i < mFont.Length; i++)
             {
-                mFont[i] = GetFont(opt[i]);
+                mFont[i] = GetFont(formats[i]);
             }
         }
 
-        private Font GetFont(Int32 opt)
+        private Font GetFont(Int32 format)
         {
             Font f;
-            switch (opt)
+            switch (format)
             {
-                // Unknown options fall back to 12 pt regular, the same as 0 and 3. Options 1 and 5
+                // Unknown formats fall back to 12 pt regular, the same as 0 and 3. Formats 1 and 5
                 // are also identical.
                 default:
                 case 0:

@@ -16,11 +16,11 @@ namespace Belvevik
 		/// </summary>
 		int mAlign;
 
-		public PrintPrimitiveText(string buf,int opt, int align)
+		public PrintPrimitiveText(string text,int format, int align)
 		{
-			Text = buf;
+			Text = text;
 			mAlign = align;
-			switch (opt)
+			switch (format)
 			{
 				case ((int) PrintEngine.PRINTFORMAT.NORMALTEXT):
 					mFont = new Font("Arial", 8, FontStyle.Regular);
@@ -55,7 +55,7 @@ namespace Belvevik
 			return mFont.GetHeight(graphics);
 		}
 		/// <summary>
-		/// Draw the string according to opt and align
+		/// Draw the string according to format and align
 		/// </summary>
 		public void Draw(PrintEngine engine, float yPos, Graphics graphics, Rectangle elementBounds)
 		{
