@@ -43,25 +43,25 @@ namespace Belvevik
             Font f;
             switch (format)
             {
-                // Unknown formats fall back to 12 pt regular, the same as 0 and 3. Formats 1 and 5
-                // are also identical.
+                // Unknown formats fall back to 12 pt regular, the same as NORMAL and HIGHLIGHT.
+                // NORMALTEXT and SMALLTEXT are also identical.
                 default:
-                case 0:
+                case (int)PrintEngine.PRINTFORMAT.NORMAL:
                     f = new Font("Arial", 12, FontStyle.Regular);
                     break;
-                case 1:
+                case (int)PrintEngine.PRINTFORMAT.NORMALTEXT:
                     f = new Font("Arial", 8, FontStyle.Regular);
                     break;
-                case 3:
+                case (int)PrintEngine.PRINTFORMAT.HIGHLIGHT:
                     f = new Font("Arial", 12, FontStyle.Regular);
                     break;
-                case 2:
+                case (int)PrintEngine.PRINTFORMAT.HEADING:
                     f = new Font("Arial", 14, FontStyle.Bold | FontStyle.Underline);
                     break;
-                case 4:
+                case (int)PrintEngine.PRINTFORMAT.TITLE:
                     f = new Font("Arial", 12, FontStyle.Underline);
                     break;
-                case 5:
+                case (int)PrintEngine.PRINTFORMAT.SMALLTEXT:
                     f = new Font("Arial", 8, FontStyle.Regular);
                     break;
             }
@@ -103,19 +103,19 @@ namespace Belvevik
                 // starts at Left+10.
                 switch (aligns[i])
                 {
-                    case 1:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_LEFT:
 
                         textLeft = (float)elementBounds.Left;
                         break;
-                    case 3:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_RIGHT:
                         textLeft = (float)elementBounds.Right - graphics.MeasureString(text, mFont[i]).Width;
                         break;
-                    case 2:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_CENTER:
                         textLeft = (float)((double)elementBounds.Width / 2)
                             - (float)((double)graphics.MeasureString(text, mFont[i]).Width / 2)
                             + (float)elementBounds.Left;
                         break;
-                    case 4:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_BORDERRIGHT:
                         textLeft = (float)((double)elementBounds.Width / 2)
                             + (float)(elementBounds.Left);
                         break;
