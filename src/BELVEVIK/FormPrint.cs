@@ -318,36 +318,36 @@ namespace Belvevik
 		private PrintEngine PrepareEngine() {
 			FillPrintList(mLists);
 			PrintEngine printE=new PrintEngine(FrmMain);
-			ELTANEX.Tables rom=FrmMain.tabel;
+			ELTANEX.Tables tabel=FrmMain.tabel;
 			if (mLists) {
 				if (mPrint[101]) {
 					// Starts at position 1, so room 0, the "none" room, is left out as in the
 					// room list; each room prints under its key.
-					for (int i=1;i<rom.rooms.Count;i++) {
-						printE.AddPrintObject(rom.rooms.Values[i],rom.rooms.Keys[i],101);
+					for (int i=1;i<tabel.rooms.Count;i++) {
+						printE.AddPrintObject(tabel.rooms.Values[i],tabel.rooms.Keys[i],101);
 					}
 				}
 				if (mPrint[31]) {
-					for (int i=0;i<rom.audiozones.Count;i++) {
-						printE.AddPrintObject(rom.audiozones.Values[i],rom.audiozones.Keys[i],31);
+					for (int i=0;i<tabel.audiozones.Count;i++) {
+						printE.AddPrintObject(tabel.audiozones.Values[i],tabel.audiozones.Keys[i],31);
 					}
 				}
 				if (mPrint[213]) {
 					for (int i=0;i<FrmMain.tabel.sensors.Count;i++) {
-						printE.AddPrintObject(rom.sensors.Values[i],rom.sensors.Keys[i],213);
+						printE.AddPrintObject(tabel.sensors.Values[i],tabel.sensors.Keys[i],213);
 					}
 				}
 				if (mPrint[207]) {
-					for (int i=0;i<rom.ointerfaces.Count;i++) {
-						printE.AddPrintObject(rom.ointerfaces.Values[i],rom.ointerfaces.Keys[i],207);
+					for (int i=0;i<tabel.ointerfaces.Count;i++) {
+						printE.AddPrintObject(tabel.ointerfaces.Values[i],tabel.ointerfaces.Keys[i],207);
 					}
 				}
 				ObjectList<int,OInterface> tmpInt;
 				tmpInt=new ObjectList<int,OInterface>();
 				if (mPrint[1]) {
-					for (int i=0;i<rom.ointerfaces.Count;i++) {
-						if (rom.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_RELAYS) {
-							tmpInt.Add(rom.ointerfaces.Values[i].GetLatch(),rom.ointerfaces.Values[i]);
+					for (int i=0;i<tabel.ointerfaces.Count;i++) {
+						if (tabel.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_RELAYS) {
+							tmpInt.Add(tabel.ointerfaces.Values[i].GetLatch(),tabel.ointerfaces.Values[i]);
 						}
 					}
 					// Relay outputs are numbered latch*8+output+1; latch 3, output 0 gives 25.
@@ -360,9 +360,9 @@ namespace Belvevik
 				if (mPrint[2]) {
 					// Needed because the relay pass may already have filled tmpInt.
 					tmpInt.Clear();
-					for (int i=0;i<rom.ointerfaces.Count;i++) {
-						if (rom.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_DIMMERS) {
-							tmpInt.Add(rom.ointerfaces.Values[i].GetLatch(),rom.ointerfaces.Values[i]);
+					for (int i=0;i<tabel.ointerfaces.Count;i++) {
+						if (tabel.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_DIMMERS) {
+							tmpInt.Add(tabel.ointerfaces.Values[i].GetLatch(),tabel.ointerfaces.Values[i]);
 						}
 					}
 					for (int i=0;i<tmpInt.Count;i++) {
@@ -374,9 +374,9 @@ namespace Belvevik
 				}
 				if (mPrint[103]) {
 					tmpInt.Clear();
-					for (int i=0;i<rom.ointerfaces.Count;i++) {
-						if (rom.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_MOTORS) {
-							tmpInt.Add(rom.ointerfaces.Values[i].GetLatch(),rom.ointerfaces.Values[i]);
+					for (int i=0;i<tabel.ointerfaces.Count;i++) {
+						if (tabel.ointerfaces.Values[i].GetGroup()==(int)GROUPS.OUT_MOTORS) {
+							tmpInt.Add(tabel.ointerfaces.Values[i].GetLatch(),tabel.ointerfaces.Values[i]);
 						}
 					}
 					for (int i=0;i<tmpInt.Count;i++) {
@@ -388,81 +388,81 @@ namespace Belvevik
 					}
 				}
 				if (mPrint[211]) {
-					for (int i=0;i<rom.iinterfaces.Count;i++) {
-						printE.AddPrintObject(rom.iinterfaces.Values[i],rom.iinterfaces.Keys[i],211);
+					for (int i=0;i<tabel.iinterfaces.Count;i++) {
+						printE.AddPrintObject(tabel.iinterfaces.Values[i],tabel.iinterfaces.Keys[i],211);
 					}
 				}
 				if (mPrint[100]) {
-					for (int i=0;i<rom.iinterfaces.Count;i++) {
-						printE.AddPrintObject(rom.iinterfaces.Values[i],rom.iinterfaces.Keys[i],100,true);
+					for (int i=0;i<tabel.iinterfaces.Count;i++) {
+						printE.AddPrintObject(tabel.iinterfaces.Values[i],tabel.iinterfaces.Keys[i],100,true);
 					}
 				}
 				if (mPrint[8]) {
-					for (int i=0;i<rom.localmoods.Count;i++) {
-						printE.AddPrintObject(rom.localmoods.Values[i],rom.localmoods.Keys[i],8);
+					for (int i=0;i<tabel.localmoods.Count;i++) {
+						printE.AddPrintObject(tabel.localmoods.Values[i],tabel.localmoods.Keys[i],8);
 					}
 				}
 				if (mPrint[9]) {
-					for (int i=0;i<rom.timedlmoods.Count;i++) {
-						printE.AddPrintObject(rom.timedlmoods.Values[i],rom.timedlmoods.Keys[i],9,true);
+					for (int i=0;i<tabel.timedlmoods.Count;i++) {
+						printE.AddPrintObject(tabel.timedlmoods.Values[i],tabel.timedlmoods.Keys[i],9,true);
 					}
 				}
 				if (mPrint[5]) {
-					for (int i=0;i<rom.timedfncs.Count;i++) {
-						printE.AddPrintObject(rom.timedfncs.Values[i],rom.timedfncs.Keys[i],5);
+					for (int i=0;i<tabel.timedfncs.Count;i++) {
+						printE.AddPrintObject(tabel.timedfncs.Values[i],tabel.timedfncs.Keys[i],5);
 					}
 				}
 				if (mPrint[6]) {
-					for (int i=0;i<rom.motorfncs.Count;i++) {
-						printE.AddPrintObject(rom.motorfncs.Values[i],rom.motorfncs.Keys[i],6);
+					for (int i=0;i<tabel.motorfncs.Count;i++) {
+						printE.AddPrintObject(tabel.motorfncs.Values[i],tabel.motorfncs.Keys[i],6);
 					}
 				}
 				if (mPrint[7]) {
-					for (int i=0;i<rom.fanfncs.Count;i++) {
-						printE.AddPrintObject(rom.fanfncs.Values[i],rom.fanfncs.Keys[i],7);
+					for (int i=0;i<tabel.fanfncs.Count;i++) {
+						printE.AddPrintObject(tabel.fanfncs.Values[i],tabel.fanfncs.Keys[i],7);
 					}
 				}
 				if (mPrint[10]) {
-					for (int i=0;i<rom.generalmoods.Count;i++) {
-						printE.AddPrintObject(rom.generalmoods.Values[i],rom.generalmoods.Keys[i],10);
+					for (int i=0;i<tabel.generalmoods.Count;i++) {
+						printE.AddPrintObject(tabel.generalmoods.Values[i],tabel.generalmoods.Keys[i],10);
 					}
 				}
 				if (mPrint[11]) {
-					for (int i=0;i<rom.transfncs.Count;i++) {
-						printE.AddPrintObject(rom.transfncs.Values[i],rom.transfncs.Keys[i],11);
+					for (int i=0;i<tabel.transfncs.Count;i++) {
+						printE.AddPrintObject(tabel.transfncs.Values[i],tabel.transfncs.Keys[i],11);
 					}
 				}
 				if (mPrint[54]) {
-					for (int i=0;i<rom.messages.Count;i++) {
-						printE.AddPrintObject(rom.messages.Values[i],rom.messages.Keys[i],54);
+					for (int i=0;i<tabel.messages.Count;i++) {
+						printE.AddPrintObject(tabel.messages.Values[i],tabel.messages.Keys[i],54);
 					}
 				}
 				if (mPrint[60]) {
-					for (int i=0;i<rom.conditions.Count;i++) {
-						printE.AddPrintObject(rom.conditions.Values[i],rom.conditions.Keys[i],60);
+					for (int i=0;i<tabel.conditions.Count;i++) {
+						printE.AddPrintObject(tabel.conditions.Values[i],tabel.conditions.Keys[i],60);
 					}
 				}
 				if (mPrint[3]) {
-					for (int i=0;i<rom.procesfncs.Count;i++) {
-						printE.AddPrintObject(rom.procesfncs.Values[i],rom.procesfncs.Keys[i],3);
+					for (int i=0;i<tabel.procesfncs.Count;i++) {
+						printE.AddPrintObject(tabel.procesfncs.Values[i],tabel.procesfncs.Keys[i],3);
 					}
 				}
 				if (mPrint[4]) {
-					for (int i=0;i<rom.ifelsefncs.Count;i++) {
-						printE.AddPrintObject(rom.ifelsefncs.Values[i],rom.ifelsefncs.Keys[i],4);
+					for (int i=0;i<tabel.ifelsefncs.Count;i++) {
+						printE.AddPrintObject(tabel.ifelsefncs.Values[i],tabel.ifelsefncs.Keys[i],4);
 					}
 				}
 				if (mPrint[15]) {
-					for (int i=0;i<rom.flags.Count;i++) {
-						printE.AddPrintObject(rom.flags.Values[i],rom.flags.Keys[i],15);
+					for (int i=0;i<tabel.flags.Count;i++) {
+						printE.AddPrintObject(tabel.flags.Values[i],tabel.flags.Keys[i],15);
 					}
 				}
 				if (mPrint[67]) {
 					// With the MICROS system, the settings are added with the extra true argument.
 					if (FrmMain.Glb.System == TelBase.MICROS) {
-						printE.AddPrintObject(rom.glbVar,0,67,true);
+						printE.AddPrintObject(tabel.glbVar,0,67,true);
 					} else {
-						printE.AddPrintObject(rom.glbVar,0,67);
+						printE.AddPrintObject(tabel.glbVar,0,67);
 					}
 				}
 			} else {
@@ -472,7 +472,7 @@ namespace Belvevik
 						key=mPrint.Keys[i];
 						// mPrint was built from the same iinterfaces keys, so this lookup matches
 						// an existing entry.
-						printE.AddPrintObject(rom.iinterfaces[key],key,100,true);
+						printE.AddPrintObject(tabel.iinterfaces[key],key,100,true);
 					}
 				}
 			}
