@@ -627,7 +627,7 @@ namespace Belvevik {
                             // Motor interfaces are chosen by GetGroup rather than GetListGroup.
                             // They carry 4 outputs, so labels count 4 per latch, while the row key
                             // still steps by 8 per interface.
-                            if ( Olst.Values[i].GetGroup() == 4 ) {
+                            if ( Olst.Values[i].GetGroup() == (int)GROUPS.OUT_MOTORS ) {
                                 for ( int j = 0; j < 4; j++ ) {
                                     ShStr = "MOT " + ( Olst.Values[i].GetLatch() * 4 + j + 1 );
                                     Room = new CmbObject( Olst.Values[i].GetOutput( j ).GetRoom(), FrmMain.tabel.GetRoomName( Olst.Values[i].GetOutput( j ).GetRoom() ) );
@@ -781,18 +781,18 @@ namespace Belvevik {
                     case OBJ_MOTOR: {
                             // sorteer cyladex.outputs naar latch,lvl
                             SortedList<int, SortItem> tmpsort = new SortedList<int, SortItem>();
-                            int lvl, latch;
+                            int rowKey, latch;
                             foreach( SortItem SrtItem in sortlist ) {
-                                lvl = SrtItem.GetName();
-                                // lvl % 8 is the output slot, and (lvl - slot) / 8 is the
+                                rowKey = SrtItem.GetName();
+                                // rowKey % 8 is the output slot, and (rowKey - slot) / 8 is the
                                 // interface key the row key was built from. Motor rows use only
                                 // slots 0..3 of the same 8 * key + slot scheme.
-                                latch = lvl % 8;
-                                latch = FrmMain.tabel.ointerfaces[( lvl - latch ) / 8].GetLatch();
+                                latch = rowKey % 8;
+                                latch = FrmMain.tabel.ointerfaces[( rowKey - latch ) / 8].GetLatch();
                                 // overhang latch is 8 mogelijkheden, 
                                 // inoutputkaart heeft max latch = 500
                                 // 8*500 = 4000 dus max bereik ( 12bit uit 16 integer ) OK!
-                                tmpsort.Add( ( 8 * latch + lvl % 8 ), SrtItem );
+                                tmpsort.Add( ( 8 * latch + rowKey % 8 ), SrtItem );
                             }
                             sortlist.Clear();
                             foreach( KeyValuePair<int,SortItem> srt in tmpsort ) {
@@ -998,8 +998,7 @@ namespace Belvevik {
 
         // on_dtgList_CellDoubleClick
         private void dtgList_CellDoubleClick( object sender, System.Windows.Forms.DataGridViewCellEventArgs e ) {
-            int n = dtgList.SelectedRows[0].Index;
-            StartEdit( n );
+            StartEdit( dtgList.SelectedRows[0].Index );
         }
 
         // on_dtgList_SelectionChanged
@@ -1023,18 +1022,18 @@ namespace Belvevik {
             RefThread.Start();
 
             try {
-                int cbIndex, knx_kind;
+                int cbIndex, kind;
                 // With full-row selection this is the second cell of the selected row, which is
                 // the "name" column only in the two-column layout. All branches below that use
                 // cbIndex are interface lists, which use that layout. When nothing is selected,
                 // the catch disables delete and copy.
-                DataGridViewCell w = dtgList.SelectedCells[1]; //[0]: index 
-                cbIndex = ( (CmbObject)w.Value ).GetIndex();
+                DataGridViewCell cell = dtgList.SelectedCells[1]; //[0]: index 
+                cbIndex = ( (CmbObject)cell.Value ).GetIndex();
                 switch ( mIndex ) {
                     case LIST_INTERFACE: {
                             if ( ( (CmbObject)m_cmbList.SelectedItem ).GetIndex() == OBJ_IINTERFACE ) {
-                                knx_kind = FrmMain.tabel.iinterfaces[cbIndex].getKind();
-                                switch ( knx_kind ) {
+                                kind = FrmMain.tabel.iinterfaces[cbIndex].getKind();
+                                switch ( kind ) {
                                     // These input interface kinds can be neither deleted nor
                                     // copied from this list.
                                     case 1:
@@ -1086,8 +1085,8 @@ namespace Belvevik {
                         }
                     case LIST_OUTPUT: {
                             if ( ( (CmbObject)m_cmbList.SelectedItem ).GetIndex() == OBJ_OINTERFACE ) {
-                                knx_kind = FrmMain.tabel.ointerfaces[cbIndex].GetKind();
-                                switch ( knx_kind ) {
+                                kind = FrmMain.tabel.ointerfaces[cbIndex].GetKind();
+                                switch ( kind ) {
                                     // Output interface kinds 101 to 103 can be neither deleted nor
                                     // copied.
                                     case 101:
@@ -1134,8 +1133,7 @@ namespace Belvevik {
 
         // on_dtgList_KeyPress
         private void dtgList_KeyPress( object sender, System.Windows.Forms.KeyPressEventArgs e ) {
-            char NTInpChar = e.KeyChar;         
-            if (NTInpChar == '\r')
+            if (e.KeyChar == '\r')
             {
                 // Enter is handled by the grid, which moves the selection one row down, except
                 // from the last row, before KeyPress arrives. The row Enter was pressed on is the
@@ -1447,20 +1445,20 @@ namespace Belvevik {
             }
             // In the four-column layout the second cell is room or icon, so the key is read from
             // the fourth cell, "name".
-            DataGridViewCell w = dtgList.SelectedCells[1]; //[0]: index 
+            DataGridViewCell cell = dtgList.SelectedCells[1]; //[0]: index 
             if ( dtgList.Columns[1].Name != "name" )
-                w = dtgList.SelectedCells[3];
-            int index = ( (CmbObject)w.Value ).GetIndex();
+                cell = dtgList.SelectedCells[3];
+            int index = ( (CmbObject)cell.Value ).GetIndex();
             string del = "?";
             switch (mIndex)
             {
                 case LIST_INTERFACE:
                     {
-                        int knxkind = FrmMain.tabel.iinterfaces[index].getKind();
+                        int kind = FrmMain.tabel.iinterfaces[index].getKind();
                         // Types that occupy or own several interface entries get an extra warning
                         // before deletion. This list must agree with the copy counts in
                         // btnCopie_Click and with the delete rules in dtgList_SelectionChanged.
-                        if ( IsMultipleType( knxkind ) ) {
+                        if ( IsMultipleType( kind ) ) {
                             del = del + " \n" + Rsm.GetString( "DELETE_RELATED" );
                         }
                         if ( MessageBox.Show( Rsm.GetString( "DELETE" ) + " " + FrmMain.tabel.iinterfaces[index].GetName()
@@ -1760,12 +1758,9 @@ namespace Belvevik {
                     ShStr = "" + OList.Keys[i];
                     ShStr = ShStr.PadLeft(2, '0');
                     ShStr = shortname + " " + ShStr;
-                    V Val = OList.Values[i];
-                    Room = new CmbObject(Val.GetRoom(), FrmMain.tabel.GetRoomName(Val.GetRoom()));
-                    V Val1 = OList.Values[i];
-                    Icon = new CmbObject(Val1.GetIcon(), FrmMain.tabel.GetIconName(Val1.GetIcon()));
-                    V Val2 = OList.Values[i];
-                    Name = new CmbObject(OList.Keys[i], Val2.GetName());
+                    Room = new CmbObject(item.GetRoom(), FrmMain.tabel.GetRoomName(item.GetRoom()));
+                    Icon = new CmbObject(item.GetIcon(), FrmMain.tabel.GetIconName(item.GetIcon()));
+                    Name = new CmbObject(OList.Keys[i], item.GetName());
                     srtlist.Add(new SortItem(ShStr, Room, Icon, Name));
                 }
             }

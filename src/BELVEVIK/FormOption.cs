@@ -265,10 +265,10 @@ namespace Belvevik
 			// TDSSystem 0 checks project and 1 checks compact. Any other value falls to micros.
 			switch (FrmMain.TDSSystem)
 			{
-				case 0:
+				case TelBase.WXGA:
 					rdbProject.Checked = true;
 					break;
-				case 1:
+				case TelBase.DIN:
 					rdbCompact.Checked = true;
 					break;
 				default:
@@ -378,7 +378,7 @@ namespace Belvevik
 				}
 			}
 			
-			if (mSystem == 3)
+			if (mSystem == TelBase.MICROS)
 			{
 				lblDirectLong.Visible = true;
 				dudDirectLong.Visible = true;
@@ -596,20 +596,20 @@ namespace Belvevik
 				// (and "/dev/ttyS0", as Mono names the ports, gives 0).
 				cmbCom.Items.Add(new CmbObject(Convert.ToInt32( ports[i].Substring(ports[i].Length - 1)), ports[i]));
 			}
-			bool index = false;
+			bool found = false;
 			for (int i = 0; i < cmbCom.Items.Count; i++)
 			{
 				if (((CmbObject)cmbCom.Items[i]).GetIndex() == clsGlb.ComPort)
 				{
 					cmbCom.SelectedIndex = i;
-					index = true;
+					found = true;
 					break;
 				}
 			}
 			// If the stored port is not present, the first port is selected, and through
 			// cmbCom_SelectedIndexChanged it replaces clsGlb.ComPort. With no ports, nothing is
 			// selected and ComPort is kept.
-			if (!index)
+			if (!found)
 			{
 				if (cmbCom.Items.Count > 0)
 				{
@@ -732,26 +732,26 @@ namespace Belvevik
 			{
 				try
 				{
-					float txt = float.Parse(dud.Text);
+					float typed = float.Parse(dud.Text);
 					if (dudObject)
 					{
-						foreach (DudObject ctl in dud.Items)
+						foreach (DudObject item in dud.Items)
 						{
-							if (ctl.GetValue() == txt)
+							if (item.GetValue() == typed)
 							{
-								dud.SelectedItem = ctl;
+								dud.SelectedItem = item;
 								break;
 							}
 						}
 					}
 					else
 					{
-						foreach (CmbObject ctl in dud.Items)
+						foreach (CmbObject item in dud.Items)
 						{
-							if (float.Parse(ctl.ToString()) == txt)
+							if (float.Parse(item.ToString()) == typed)
 							{
 								dud.Text = "";
-								dud.SelectedItem = ctl;
+								dud.SelectedItem = item;
 								break;
 							}
 						}
@@ -818,7 +818,7 @@ namespace Belvevik
 					
 					// When leaving system 3, the listed interfaces of FrmMain.tabel are given
 					// fixed kinds directly, not through the clone.
-					if (oldSystem == 3)
+					if (oldSystem == TelBase.MICROS)
 					{
 						ObjectList<int,IInterface> iinterfaces = FrmMain.tabel.iinterfaces;
 						ObjectList<int,OInterface> ointerfaces = FrmMain.tabel.ointerfaces;
@@ -914,14 +914,14 @@ namespace Belvevik
 				// Switching to micros from system 0 or 1 is refused: the message is shown and the
 				// previous radio is checked again. Only otherwise do mSystem and the clone's System
 				// become 3.
-				if (oldSystem == 1 || oldSystem == 0)
+				if (oldSystem == TelBase.DIN || oldSystem == TelBase.WXGA)
 				{
 					MessageBox.Show(
                         RsmOpt.GetString("CHANGE_TO_MIROS"),
 						"CYLADEX " + FrmMain.RsmPro.GetString("Domotic_System"),
 						MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
-					if (oldSystem == 1)
+					if (oldSystem == TelBase.DIN)
 					{
 						rdbCompact.Checked = true;
 					}
@@ -932,7 +932,7 @@ namespace Belvevik
 				}
 				else
 				{
-					mSystem = 3;
+					mSystem = TelBase.MICROS;
 					clsGlb.System = (byte)mSystem;
 				}
 			}
@@ -942,7 +942,7 @@ namespace Belvevik
 		{
 			if (rdbProject.Checked)
 			{
-				mSystem = 0;
+				mSystem = TelBase.WXGA;
 				clsGlb.System = (byte)mSystem;
 			}
 		}
@@ -953,7 +953,7 @@ namespace Belvevik
 			{
 				// Coming from system 0, compact is refused with a message and the project radio is
 				// checked again, so mSystem keeps its value.
-				if (oldSystem == 0)
+				if (oldSystem == TelBase.WXGA)
 				{
 					MessageBox.Show(
 						RsmOpt.GetString("CHANGE_TO_COMPACT"),
@@ -964,7 +964,7 @@ namespace Belvevik
 				}
 				else
 				{
-					mSystem = 1;
+					mSystem = TelBase.DIN;
 					clsGlb.System = (byte)mSystem;
 				}
 			}
@@ -1213,16 +1213,16 @@ namespace Belvevik
 			openFileDialog1.Filter = filter + "(*.welsarex)|*.welsarex|" + FrmMain.RsmPro.GetString("All_files") + " (*.*)|*.*";
 			// Only tvs and radios are taken from the chosen file, and they go straight into
 			// FrmMain.tabel, so Cancel does not undo them.
-			Tables tabel = new Tables(3);
+			Tables tabel = new Tables(TelBase.MICROS);
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				try
 				{
 					Cursor.Current = Cursors.WaitCursor;
-					welsarexLezer Oper = new welsarexLezer();
+					welsarexLezer lezer = new welsarexLezer();
 					string fileName = openFileDialog1.FileName;
-					Oper.CheckFileVersion(fileName);
-					tabel = Oper.readTables(fileName);
+					lezer.CheckFileVersion(fileName);
+					tabel = lezer.readTables(fileName);
 					if (tabel != null)
 					{
 						FrmMain.tabel.tvs = tabel.tvs;

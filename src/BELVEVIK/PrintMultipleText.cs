@@ -10,58 +10,58 @@ namespace Belvevik
         private int[] aligns;
         private Font[] mFont;
 
-        public PrintMultipleText(String[] t, int[] a, int opt)
+        public PrintMultipleText(String[] texts, int[] aligns, int format)
         {
-            texts = t;
-            aligns = a;
+            this.texts = texts;
+            this.aligns = aligns;
             mFont = new Font[texts.Length];
 
             for(int i=0; i<mFont.Length; i++)
             {
-                mFont[i] = GetFont(opt);
+                mFont[i] = GetFont(format);
             }
         }
 
         /// <summary>
-        /// The font count follows opt.Length, not t.Length. Draw indexes mFont[i] and aligns[i] for
-        /// every text, so both arrays need at least as many entries as texts.
+        /// The font count follows formats.Length, not texts.Length. Draw indexes mFont[i] and
+        /// aligns[i] for every text, so both arrays need at least as many entries as texts.
         /// </summary>
-        public PrintMultipleText(String[] t, int[] a, int[] opt)
+        public PrintMultipleText(String[] texts, int[] aligns, int[] formats)
         {
-            texts = t;
-            aligns = a;
-            mFont = new Font[opt.Length];
+            this.texts = texts;
+            this.aligns = aligns;
+            mFont = new Font[formats.Length];
 
             for (int i = 0; i < mFont.Length; i++)
             {
-                mFont[i] = GetFont(opt[i]);
+                mFont[i] = GetFont(formats[i]);
             }
         }
 
-        private Font GetFont(Int32 opt)
+        private Font GetFont(Int32 format)
         {
             Font f;
-            switch (opt)
+            switch (format)
             {
-                // Unknown options fall back to 12 pt regular, the same as 0 and 3. Options 1 and 5
-                // are also identical.
+                // Unknown formats fall back to 12 pt regular, the same as NORMAL and HIGHLIGHT.
+                // NORMALTEXT and SMALLTEXT are also identical.
                 default:
-                case 0:
+                case (int)PrintEngine.PRINTFORMAT.NORMAL:
                     f = new Font("Arial", 12, FontStyle.Regular);
                     break;
-                case 1:
+                case (int)PrintEngine.PRINTFORMAT.NORMALTEXT:
                     f = new Font("Arial", 8, FontStyle.Regular);
                     break;
-                case 3:
+                case (int)PrintEngine.PRINTFORMAT.HIGHLIGHT:
                     f = new Font("Arial", 12, FontStyle.Regular);
                     break;
-                case 2:
+                case (int)PrintEngine.PRINTFORMAT.HEADING:
                     f = new Font("Arial", 14, FontStyle.Bold | FontStyle.Underline);
                     break;
-                case 4:
+                case (int)PrintEngine.PRINTFORMAT.TITLE:
                     f = new Font("Arial", 12, FontStyle.Underline);
                     break;
-                case 5:
+                case (int)PrintEngine.PRINTFORMAT.SMALLTEXT:
                     f = new Font("Arial", 8, FontStyle.Regular);
                     break;
             }
@@ -103,19 +103,19 @@ namespace Belvevik
                 // starts at Left+10.
                 switch (aligns[i])
                 {
-                    case 1:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_LEFT:
 
                         textLeft = (float)elementBounds.Left;
                         break;
-                    case 3:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_RIGHT:
                         textLeft = (float)elementBounds.Right - graphics.MeasureString(text, mFont[i]).Width;
                         break;
-                    case 2:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_CENTER:
                         textLeft = (float)((double)elementBounds.Width / 2)
                             - (float)((double)graphics.MeasureString(text, mFont[i]).Width / 2)
                             + (float)elementBounds.Left;
                         break;
-                    case 4:
+                    case (int)PrintEngine.PRINTALIGN.PRINTALIGN_BORDERRIGHT:
                         textLeft = (float)((double)elementBounds.Width / 2)
                             + (float)(elementBounds.Left);
                         break;
