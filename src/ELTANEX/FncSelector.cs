@@ -261,8 +261,8 @@ namespace ELTANEX
                     last = mTables.FindLastFunction(2);
                     break;
                 // FindLastFunction counts the sensor zones, keyed from 1, from 0.
-                case 20:
-                    last = mTables.FindLastFunction(20) + 1;
+                case (int)Tables.fnctype.SENS_FNC:
+                    last = mTables.FindLastFunction((int)Tables.fnctype.SENS_FNC) + 1;
                     break;
                 default:
                     last = mTables.FindLastFunction(fnc);

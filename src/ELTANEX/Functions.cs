@@ -19,7 +19,7 @@ namespace ELTANEX
         public void Print(PrintElement element, Tables tabel, int key, bool Extended)
         {
             ShortNames sNames = new ShortNames();
-            element.AddText(sNames.FncShort[31] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(31, key), 4, 1);
+            element.AddText(sNames.FncShort[(int)Tables.fnctype.AUDIO_FNC] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString((int)Tables.fnctype.AUDIO_FNC, key), 4, 1);
             element.AddBlankLine();
         }
     }
@@ -241,7 +241,7 @@ namespace ELTANEX
         public void Print(PrintElement element, Tables tabel, int key, bool Extended)
         {
             ShortNames sNames = new ShortNames();
-            element.AddText(sNames.FncShort[20] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(20, key), 4, 1);
+            element.AddText(sNames.FncShort[(int)Tables.fnctype.SENS_FNC] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString((int)Tables.fnctype.SENS_FNC, key), 4, 1);
             element.AddBlankLine(6);
             for (int i = 0; i < 2; i++)
             {
@@ -350,13 +350,13 @@ namespace ELTANEX
         public void Print(PrintElement element, Tables tabel, int key, bool Extended)
         {
             ShortNames sNames = new ShortNames();
-            element.AddText(sNames.FncShort[54] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(54, key), 4, 1);
+            element.AddText(sNames.FncShort[(int)Tables.fnctype.MSG_FNC] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString((int)Tables.fnctype.MSG_FNC, key), 4, 1);
             element.AddBlankLine(6);
             for (int i = 0; i < tabel.iinterfaces.Count; i++)
             {
                 IInterface tp = tabel.iinterfaces.Values[i];
                 if ((mFnc == (int)Tables.LCDtp.TP_ON && tp.IsLCDTP()) || mFnc == tabel.iinterfaces.Keys[i])
-                    element.AddText(new string[] { sNames.IntShort[tp.getKind()], tabel.MakeString(100, tabel.iinterfaces.Keys[i]) }, new int[] { 10, 80 }, 3);
+                    element.AddText(new string[] { sNames.IntShort[tp.getKind()], tabel.MakeString((int)Tables.fnctype.INTERFACE_FNC, tabel.iinterfaces.Keys[i]) }, new int[] { 10, 80 }, 3);
             }
             element.AddBlankLine();
         }
@@ -482,14 +482,14 @@ namespace ELTANEX
         public void Print(PrintElement element, Tables tabel, int key, bool Extended)
         {
             ShortNames sNames = new ShortNames();
-            element.AddText(sNames.FncShort[101] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(101, key), 4, 1);
+            element.AddText(sNames.FncShort[(int)Tables.fnctype.ROOM_FNC] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString((int)Tables.fnctype.ROOM_FNC, key), 4, 1);
             element.AddBlankLine(6);
             if (mRecord[0] != 0)
-                element.AddText(new string[] { sNames.FncShort[31], tabel.MakeString(31, mRecord[0]) }, new int[] { 10, 80 }, 3);
+                element.AddText(new string[] { sNames.FncShort[(int)Tables.fnctype.AUDIO_FNC], tabel.MakeString((int)Tables.fnctype.AUDIO_FNC, mRecord[0]) }, new int[] { 10, 80 }, 3);
             for (int i = 1; i < mRecord.Length; i++)
             {
                 if (mRecord[i] != 0)
-                    element.AddText(new string[] { sNames.FncShort[20], tabel.MakeString(20, mRecord[i]) }, new int[] { 10, 80 }, 3);
+                    element.AddText(new string[] { sNames.FncShort[(int)Tables.fnctype.SENS_FNC], tabel.MakeString((int)Tables.fnctype.SENS_FNC, mRecord[i]) }, new int[] { 10, 80 }, 3);
             }
             element.AddBlankLine();
         }

@@ -102,12 +102,12 @@ namespace ELTANEX
             System.Resources.ResourceManager rm = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.MainForm", typeof(FormMain).Assembly);
             System.Resources.ResourceManager rm1 = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.PrintForm", typeof(FormMain).Assembly);
             ShortNames sNames = new ShortNames();
-            element.AddText(sNames.IntShort[mKind] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(100, key), 4, 1);
+            element.AddText(sNames.IntShort[mKind] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString((int)Tables.fnctype.INTERFACE_FNC, key), 4, 1);
             element.AddBlankLine(6);
             if (mAudiozone != 0)
-                element.AddData(rm.GetString("AUD_ZONE"), tabel.MakeString(31, mAudiozone), 3, 10);
+                element.AddData(rm.GetString("AUD_ZONE"), tabel.MakeString((int)Tables.fnctype.AUDIO_FNC, mAudiozone), 3, 10);
             if (mSensorzone != 0)
-                element.AddData(rm.GetString("SENS_ZONE"), tabel.MakeString(20, mSensorzone), 3, 10);
+                element.AddData(rm.GetString("SENS_ZONE"), tabel.MakeString((int)Tables.fnctype.SENS_FNC, mSensorzone), 3, 10);
             if (Extended)
             {
                 FncSelector sel = new FncSelector();

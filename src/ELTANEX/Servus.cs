@@ -44,7 +44,7 @@ namespace ELTANEX
             foreach (int fnc in functions)
             {
                 // Sensor and audio zones start at 1, and FindLastFunction gives their last key - 1.
-                int first = (fnc == 20 || fnc == 31) ? 1 : 0;
+                int first = (fnc == (int)Tables.fnctype.SENS_FNC || fnc == (int)Tables.fnctype.AUDIO_FNC) ? 1 : 0;
                 int last = tabel.FindLastFunction(fnc) + first;
                 for (int ld = first; ld <= last; ld++)
                 {
