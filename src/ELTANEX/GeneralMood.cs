@@ -52,10 +52,10 @@ namespace ELTANEX
             // index 1, so index 0 is never printed.
             this.mRlvl = new int[241];
             for (int i = 0; i <= 240; i++)
-                this.mRlvl[i] = 3;
+                this.mRlvl[i] = (int)Tables.inputradio.NOCHANGE;
             this.mDlvl = new int[121];
             for (int i = 0; i <= 120; i++)
-                mDlvl[i] = 3;
+                mDlvl[i] = (int)Tables.inputradio.NOCHANGE;
 
             // Print reads exactly five entries, so this array must hold at least five non-null
             // FncSets.
@@ -144,9 +144,9 @@ namespace ELTANEX
                 RsmG = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.GMDForm", typeof(Belvevik.FormMain).Assembly);
             // 0, 255 and 3 are shown by name. Any other level is printed as a number followed by "
             // %".
-            if (lvl == 0) return RsmG.GetString("OFF");
-            else if (lvl == 255) return RsmG.GetString("ON");
-            else if (lvl == 3) return RsmG.GetString("Uncoupled");
+            if (lvl == (int)Tables.inputradio.OFF) return RsmG.GetString("OFF");
+            else if (lvl == (int)Tables.inputradio.ON) return RsmG.GetString("ON");
+            else if (lvl == (int)Tables.inputradio.NOCHANGE) return RsmG.GetString("Uncoupled");
             else return lvl + " %";
         }
 
@@ -177,7 +177,7 @@ namespace ELTANEX
             // and dimmer entries with MakeString(2, i).
             for (int i = 1; i < mRlvl.Length; i++)
             {
-                if (this.mRlvl[i] != 3)
+                if (this.mRlvl[i] != (int)Tables.inputradio.NOCHANGE)
                 {
                     string[] line = new string[2];
                     line[0] =GetLevelString(this.mRlvl[i]);
@@ -188,7 +188,7 @@ namespace ELTANEX
             element.AddBlankLine(6);
             for (int i = 1; i < mDlvl.Length; i++)
             {
-                if (this.mDlvl[i] != 3)
+                if (this.mDlvl[i] != (int)Tables.inputradio.NOCHANGE)
                 {
                     string[] line = new string[2];
                     line[0] = GetLevelString(this.mDlvl[i]);

@@ -20,7 +20,7 @@ namespace ELTANEX
             : base(name)
         {
             mOutput= new FncSet();
-            mOutput.SetLvl(3.0f);
+            mOutput.SetLvl((int)Tables.inputradio.NOCHANGE);
             mOutput.SetDla(60);
            
         }
