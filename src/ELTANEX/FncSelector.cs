@@ -209,7 +209,7 @@ namespace ELTANEX
             {
                 return RsmG.GetString("OFF");
             }
-            if (fnc == 2 || fnc == 6)
+            if (fnc == 2 || fnc == FncSet.Fnc.FNC_MOTOR)
             {
                 return Cyladex.Tds_Port.ConvertDimValToPerc(lvl) + " %";
             }
@@ -315,7 +315,7 @@ namespace ELTANEX
                 case 0:
                     return;
                 case 2:
-                case 6:
+                case FncSet.Fnc.FNC_MOTOR:
                     for (int i = 100; i > 0; i -= (fnc == 2 ? 1 : 5))
                     {
                         AddLevel(fnc, mTables.PrcTo256[i]);

@@ -103,7 +103,7 @@ namespace ELTANEX
         public void Print(PrintElement element, Tables tabel, int key, bool Extended)
         {
             ShortNames sNames = new ShortNames();
-            element.AddText(sNames.FncShort[6] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(6, key), 4, 1);
+            element.AddText(sNames.FncShort[FncSet.Fnc.FNC_MOTOR] + " " + key.ToString().PadLeft(2, '0') + " " + tabel.MakeString(FncSet.Fnc.FNC_MOTOR, key), 4, 1);
             element.AddBlankLine(6);
             FncSelector sel = new FncSelector();
             sel.setTables(tabel);
