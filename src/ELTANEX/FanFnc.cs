@@ -140,9 +140,9 @@ namespace ELTANEX
         /// </summary>
         public void Print(PrintElement element, Tables tabel, Int32 key, bool Extended)
         {
-            ShortNames s = new ShortNames();
+            ShortNames sNames = new ShortNames();
             // The key is padded to two digits. Key 7 prints as "07", and key 123 stays "123".
-            String temp = s.FncShort[(Int32)Role.Fans] + " " + key.ToString().PadLeft(2, '0');
+            String temp = sNames.FncShort[(Int32)Role.Fans] + " " + key.ToString().PadLeft(2, '0');
             temp += " " + tabel.MakeString((int)Role.Fans, key);
             element.AddText(temp, 4, 1);
 
@@ -153,14 +153,14 @@ namespace ELTANEX
             selector.setTables(tabel);
             selector.setFncSet(mOutplight);
 
-            string[] s0 = new string[3];
-            s0[0] = selector.GetLevelString();
+            string[] line = new string[3];
+            line[0] = selector.GetLevelString();
             // GetFnc() is used directly as an index into FncShort, so it must lie within that
             // table's range or the lookup throws.
-            s0[1] = s.FncShort[mOutplight.GetFnc()];
-            s0[2] = tabel.MakeString(mOutplight.GetFnc(), mOutplight.GetLd());
+            line[1] = sNames.FncShort[mOutplight.GetFnc()];
+            line[2] = tabel.MakeString(mOutplight.GetFnc(), mOutplight.GetLd());
 
-            element.AddText(s0, new int[] { 10, 80, 120 }, 3);
+            element.AddText(line, new int[] { 10, 80, 120 }, 3);
 
             // A new selector bound to mOutpfan, so the level and delay below come from the fan
             // set, not the light set.
@@ -168,29 +168,29 @@ namespace ELTANEX
             selector.setTables(tabel);
             selector.setFncSet(mOutpfan);
             // The fan row has a fourth column for the delay. The light row has none.
-            s0 = new string[4];
-            s0[0] = selector.GetLevelString();
-            s0[1] = s.FncShort[mOutpfan.GetFnc()];
-            s0[2] = tabel.MakeString(mOutpfan.GetFnc(), mOutpfan.GetLd());
-            s0[3] = selector.GetDelayString();
-            element.AddText(s0, new int[] { 10, 80, 120, 5 }, 3);
+            line = new string[4];
+            line[0] = selector.GetLevelString();
+            line[1] = sNames.FncShort[mOutpfan.GetFnc()];
+            line[2] = tabel.MakeString(mOutpfan.GetFnc(), mOutpfan.GetLd());
+            line[3] = selector.GetDelayString();
+            element.AddText(line, new int[] { 10, 80, 120, 5 }, 3);
 
             // ResourceManager.GetString returns null when a key is missing from these resources.
             ResourceManager Rm2 =
                         new ResourceManager("BELVEVIK.NET.Resources.TwoFunctionForm",
                             typeof(FormMain).Assembly);
-            string s1 = "";
+            string settingText = "";
             // Only 0 selects FAN_SETTING_1. Every other value, negative ones included, selects
             // FAN_SETTING_2.
             if (mSetting == 0)
             {
-                s1 = Rm2.GetString("FAN_SETTING_1");
+                settingText = Rm2.GetString("FAN_SETTING_1");
             }
             else
             {
-                s1 = Rm2.GetString("FAN_SETTING_2");
+                settingText = Rm2.GetString("FAN_SETTING_2");
             }
-            element.AddData("FAN_SETTING_LABEL", s1, 3, 10);
+            element.AddData("FAN_SETTING_LABEL", settingText, 3, 10);
 
             element.AddBlankLine();
         }
