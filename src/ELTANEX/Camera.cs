@@ -16,13 +16,13 @@ namespace ELTANEX
         /// The arrays are stored by reference, not copied, so the caller and this object share
         /// them.
         /// </summary>
-        public Camera(int[] freq, String[] n, int[] f, int[] l, String[] dd, String[] dt)
-            : base(freq, n)
+        public Camera(int[] freq, String[] names, int[] fncs, int[] lds, String[] dtmfDoor, String[] dtmfTalk)
+            : base(freq, names)
         {
-            fnc = f;
-            ld = l;
-            dtmfdoor = dd;
-            dtmftalk = dt;
+            fnc = fncs;
+            ld = lds;
+            dtmfdoor = dtmfDoor;
+            dtmftalk = dtmfTalk;
         }
 
         /// <summary>

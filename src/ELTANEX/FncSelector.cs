@@ -141,16 +141,16 @@ namespace ELTANEX
 
         #endregion
 
-        public void setTables(Tables t)
+        public void setTables(Tables tables)
         {
-            mTables = t;
+            mTables = tables;
             FillFunctions();
             ShowFncSet();
         }
 
-        public void setFncSet(FncSet f)
+        public void setFncSet(FncSet fncSet)
         {
-            mFncSet = new FncSet(f.GetFnc(), f.GetLd(), f.GetOpt(), f.GetLvl(), f.GetDla());
+            mFncSet = new FncSet(fncSet.GetFnc(), fncSet.GetLd(), fncSet.GetOpt(), fncSet.GetLvl(), fncSet.GetDla());
             ShowFncSet();
         }
 

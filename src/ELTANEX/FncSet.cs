@@ -138,9 +138,9 @@ namespace ELTANEX {
         /// <summary>
         /// Sets the load.
         /// </summary>
-        /// <param name="l">The new value.</param>
-        public void SetLd(int l) {
-            this.mLd = l;
+        /// <param name="ld">The new value.</param>
+        public void SetLd(int ld) {
+            this.mLd = ld;
         }
 
 

@@ -80,11 +80,11 @@ namespace ELTANEX
         private FncSet mPower;
         private FncSet mDirection;
 
-        public MotorFnc(FncSet c1, FncSet c2, string name)
+        public MotorFnc(FncSet power, FncSet direction, string name)
             : base(name)
         {
-            mPower = c1;
-            mDirection = c2;
+            mPower = power;
+            mDirection = direction;
         }
 
         public FncSet GetPower()

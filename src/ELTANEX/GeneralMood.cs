@@ -29,19 +29,19 @@ namespace ELTANEX
         /// <summary>
         /// Constructs a new general mood object
         /// </summary>
-        /// <param name="rl">the rlc_column</param>
-        /// <param name="dl">the drc_column</param>
-        /// <param name="fsa">The general buttons fns_a_b</param>
+        /// <param name="relayLevels">the rlc_column</param>
+        /// <param name="dimmerLevels">the drc_column</param>
+        /// <param name="extFncs">The general buttons fns_a_b</param>
         /// <param name="name">the parent has one name column: name</param>
         /// <param name="room">the room column</param>
         /// <param name="icon">the icon column</param>
-        public GeneralMood(int[] rl, int[] dl, FncSet[] fsa, String name, int room,int icon)
+        public GeneralMood(int[] relayLevels, int[] dimmerLevels, FncSet[] extFncs, String name, int room,int icon)
             : base(name,icon,room)
         {
             RsmG = new System.Resources.ResourceManager("BELVEVIK.NET.Resources.GMDForm", typeof(Belvevik.FormMain).Assembly);
-            mRlvl = rl;
-            mDlvl = dl;
-            mExtfncs = fsa;
+            mRlvl = relayLevels;
+            mDlvl = dimmerLevels;
+            mExtfncs = extFncs;
         }
 
         public GeneralMood(String name):base(name)

@@ -122,11 +122,11 @@ namespace ELTANEX
         private int mOptie;
 
         /// <summary>
-        /// x and y are the room and icon bytes of the old output record, room first as in the
-        /// old general mood record.
+        /// room and icon are bytes of the old output record, room first as in the old general
+        /// mood record.
         /// </summary>
-        public Output(string name, int relType, int optie, int x, int y)
-            : base(name, y, x)
+        public Output(string name, int relType, int optie, int room, int icon)
+            : base(name, icon, room)
         {
             mRelType = relType;
             mOptie = optie;

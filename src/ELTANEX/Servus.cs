@@ -34,10 +34,10 @@ namespace ELTANEX
         /// Brings the lists in line with the tables. Each cell keeps, in its order, the items that
         /// still fall in it, and gets every named relay, dimmer, mood, motor, sensor zone, audio
         /// zone and flag (the functions the web server names) that falls in it and is missing.
-        /// With b true the cells are emptied first. The cells of a room that is not in the tables
+        /// With emptyFirst true the cells are emptied first. The cells of a room that is not in the tables
         /// are emptied; a room is listed when a cell of it holds an item.
         /// </summary>
-        public void CheckServusList(bool b, Tables tabel)
+        public void CheckServusList(bool emptyFirst, Tables tabel)
         {
             int[] functions = { 1, 2, 8, 9, 10, 55, 20, 31, 15 };
             List<int[]> found = new List<int[]>();
@@ -62,7 +62,7 @@ namespace ELTANEX
                 {
                     ItemList list = icons[icon, room];
                     int n = 0;
-                    for (int i = 0; exists && !b && i < list.count; i++)
+                    for (int i = 0; exists && !emptyFirst && i < list.count; i++)
                     {
                         if (InCell(tabel, list.fnc[i], list.load[i], icon, room + 1))
                         {

@@ -78,10 +78,10 @@ namespace ELTANEX
     {
         FncSet  mAlarm;
         int mNoactiondla;
-        public Service(FncSet a, int n)
+        public Service(FncSet alarm, int noActionDla)
         {
-            mAlarm = a;
-            mNoactiondla = n;
+            mAlarm = alarm;
+            mNoactiondla = noActionDla;
         }
         public FncSet GetAlarm()
         {

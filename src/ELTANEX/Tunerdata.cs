@@ -23,11 +23,11 @@ namespace ELTANEX
         private ResourceManager RsmPro = new ResourceManager("BELVEVIK.NET.Resources.BelvevikNames",
         typeof(FormMain).Assembly);
 
-        public Tuner(int[] f, string[] n)
+        public Tuner(int[] frequencies, string[] names)
         {
             // The arrays are kept by reference, so the caller's later changes show up here.
-            frequentie = f;
-            name = n;
+            frequentie = frequencies;
+            name = names;
         }
 
         public Tuner(int type)
