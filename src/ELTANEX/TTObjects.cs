@@ -301,8 +301,7 @@ namespace ELTANEX
         }
         internal void RecalToPast()
         {
-            DateTime tijd = System.DateTime.Now.Date;
-            RecalToPast(tijd);
+            RecalToPast(System.DateTime.Now.Date);
         }
         /// <summary>
         /// Moves tijd back to the Monday of its week. DayOfWeek is 0 on Sunday, so Sunday goes back

@@ -83,8 +83,7 @@ namespace ELTANEX
 
         public string GetNameByIndex(int index)
         {
-            TValue thisKey = (TValue)Values[index];
-            return thisKey.GetName();
+            return Values[index].GetName();
         }
 
         public string GetName(int Ld)
@@ -92,8 +91,7 @@ namespace ELTANEX
             // An unknown key gives an empty string instead of an exception.
             if (ContainsKey(Ld))
             {
-                TValue thisKey = (TValue)Values[this.IndexOfKey(Ld)];
-                return thisKey.GetName();
+                return Values[this.IndexOfKey(Ld)].GetName();
             }
             else return "";
         }
