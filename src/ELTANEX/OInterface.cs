@@ -55,11 +55,11 @@ namespace ELTANEX
             switch (Belvevik.Belvevik.GetListGroup(mKind))
             {
                 case 12:
-                    return 4;
+                    return (int)GROUPS.OUT_MOTORS;
                 case 13:
-                    return 3;
+                    return (int)GROUPS.OUT_DIMMERS;
                 default:
-                    return 2;
+                    return (int)GROUPS.OUT_RELAYS;
             }
         }
 
@@ -97,11 +97,11 @@ namespace ELTANEX
             element.AddBlankLine(6);
             int count = 8;
             int first = mLatch * 8 + 1;
-            if (GetGroup() == 3)
+            if (GetGroup() == (int)GROUPS.OUT_DIMMERS)
             {
                 first += 1000;
             }
-            else if (GetGroup() == 4)
+            else if (GetGroup() == (int)GROUPS.OUT_MOTORS)
             {
                 count = 4;
                 first = 2000 + mLatch * 4 + 1;
