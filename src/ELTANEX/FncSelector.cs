@@ -205,7 +205,7 @@ namespace ELTANEX
             {
                 return RsmG.GetString("Uncoupled");
             }
-            if (lvl == 0)
+            if (lvl == (int)Tables.inputradio.OFF)
             {
                 return RsmG.GetString("OFF");
             }
@@ -213,7 +213,7 @@ namespace ELTANEX
             {
                 return Cyladex.Tds_Port.ConvertDimValToPerc(lvl) + " %";
             }
-            if (lvl == 255)
+            if (lvl == (int)Tables.inputradio.ON)
             {
                 return RsmG.GetString("ON");
             }
