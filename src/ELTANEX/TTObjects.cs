@@ -61,14 +61,14 @@ namespace ELTANEX
             FncSelector sel = new FncSelector();
              sel.setTables(tabel);
             sel.setFncSet(mOutput);
-            string[] ss = new string[4];
+            string[] line = new string[4];
 
-            ss[0] = sel.GetLevelString();
-            ss[1] = shortnames.FncShort[mOutput.GetFnc()];
-            ss[2] = tabel.MakeString(mOutput.GetFnc(), mOutput.GetLd());
-            ss[3] = sel.GetDelayString();
+            line[0] = sel.GetLevelString();
+            line[1] = shortnames.FncShort[mOutput.GetFnc()];
+            line[2] = tabel.MakeString(mOutput.GetFnc(), mOutput.GetLd());
+            line[3] = sel.GetDelayString();
             int[] width = { 10, 80, 120, 5 };
-            element.AddText(ss, width, 3);
+            element.AddText(line, width, 3);
             element.AddBlankLine();
         }
     }
