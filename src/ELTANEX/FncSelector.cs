@@ -141,16 +141,16 @@ namespace ELTANEX
 
         #endregion
 
-        public void setTables(Tables t)
+        public void setTables(Tables tables)
         {
-            mTables = t;
+            mTables = tables;
             FillFunctions();
             ShowFncSet();
         }
 
-        public void setFncSet(FncSet f)
+        public void setFncSet(FncSet fncSet)
         {
-            mFncSet = new FncSet(f.GetFnc(), f.GetLd(), f.GetOpt(), f.GetLvl(), f.GetDla());
+            mFncSet = new FncSet(fncSet.GetFnc(), fncSet.GetLd(), fncSet.GetOpt(), fncSet.GetLvl(), fncSet.GetDla());
             ShowFncSet();
         }
 
@@ -205,15 +205,15 @@ namespace ELTANEX
             {
                 return RsmG.GetString("Uncoupled");
             }
-            if (lvl == 0)
+            if (lvl == (int)Tables.inputradio.OFF)
             {
                 return RsmG.GetString("OFF");
             }
-            if (fnc == 2 || fnc == 6)
+            if (fnc == 2 || fnc == FncSet.Fnc.FNC_MOTOR)
             {
                 return Cyladex.Tds_Port.ConvertDimValToPerc(lvl) + " %";
             }
-            if (lvl == 255)
+            if (lvl == (int)Tables.inputradio.ON)
             {
                 return RsmG.GetString("ON");
             }
@@ -261,8 +261,8 @@ namespace ELTANEX
                     last = mTables.FindLastFunction(2);
                     break;
                 // FindLastFunction counts the sensor zones, keyed from 1, from 0.
-                case 20:
-                    last = mTables.FindLastFunction(20) + 1;
+                case (int)Tables.fnctype.SENS_FNC:
+                    last = mTables.FindLastFunction((int)Tables.fnctype.SENS_FNC) + 1;
                     break;
                 default:
                     last = mTables.FindLastFunction(fnc);
@@ -315,7 +315,7 @@ namespace ELTANEX
                 case 0:
                     return;
                 case 2:
-                case 6:
+                case FncSet.Fnc.FNC_MOTOR:
                     for (int i = 100; i > 0; i -= (fnc == 2 ? 1 : 5))
                     {
                         AddLevel(fnc, mTables.PrcTo256[i]);

@@ -20,7 +20,7 @@ namespace ELTANEX
             : base(name)
         {
             mOutput= new FncSet();
-            mOutput.SetLvl(3.0f);
+            mOutput.SetLvl((int)Tables.inputradio.NOCHANGE);
             mOutput.SetDla(60);
            
         }
@@ -61,14 +61,14 @@ namespace ELTANEX
             FncSelector sel = new FncSelector();
              sel.setTables(tabel);
             sel.setFncSet(mOutput);
-            string[] ss = new string[4];
+            string[] line = new string[4];
 
-            ss[0] = sel.GetLevelString();
-            ss[1] = shortnames.FncShort[mOutput.GetFnc()];
-            ss[2] = tabel.MakeString(mOutput.GetFnc(), mOutput.GetLd());
-            ss[3] = sel.GetDelayString();
+            line[0] = sel.GetLevelString();
+            line[1] = shortnames.FncShort[mOutput.GetFnc()];
+            line[2] = tabel.MakeString(mOutput.GetFnc(), mOutput.GetLd());
+            line[3] = sel.GetDelayString();
             int[] width = { 10, 80, 120, 5 };
-            element.AddText(ss, width, 3);
+            element.AddText(line, width, 3);
             element.AddBlankLine();
         }
     }
@@ -78,10 +78,10 @@ namespace ELTANEX
     {
         FncSet  mAlarm;
         int mNoactiondla;
-        public Service(FncSet a, int n)
+        public Service(FncSet alarm, int noActionDla)
         {
-            mAlarm = a;
-            mNoactiondla = n;
+            mAlarm = alarm;
+            mNoactiondla = noActionDla;
         }
         public FncSet GetAlarm()
         {
@@ -301,8 +301,7 @@ namespace ELTANEX
         }
         internal void RecalToPast()
         {
-            DateTime tijd = System.DateTime.Now.Date;
-            RecalToPast(tijd);
+            RecalToPast(System.DateTime.Now.Date);
         }
         /// <summary>
         /// Moves tijd back to the Monday of its week. DayOfWeek is 0 on Sunday, so Sunday goes back
